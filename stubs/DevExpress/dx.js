@@ -1,0 +1,75 @@
+// Stand-in for the DevExpress client objects (commercial, not served): one object per control,
+// named by its ClientInstanceName (or id), with only the members the pages' scripts call.
+function dxInit(root) {
+    var els = (root || document).querySelectorAll('[data-dx]');
+    for (var i = 0; i < els.length; i++) dxCreate(els[i]);
+}
+function dxCreate(el) {
+    var o = { el: el, uid: el.getAttribute('data-dxid'), kind: el.getAttribute('data-dx'), events: {} };
+    var ev = JSON.parse(el.getAttribute('data-dxevents') || '{}');
+    for (var k in ev) if (ev[k]) o.events[k] = eval('(' + ev[k] + ')');
+    var props = JSON.parse(el.getAttribute('data-dxprops') || '{}');
+    for (var p in props) o[p] = props[p];
+    o.GetValue = function () {
+        if (o.kind == 'check') return el.checked;
+        if (o.kind == 'date') return el.value ? new Date(el.value + 'T00:00:00') : null;
+        if (o.kind == 'combo') return el.selectedIndex < 0 ? null : el.value;
+        return el.value;
+    };
+    o.SetValue = function (v) {
+        if (o.kind == 'check') el.checked = !!v;
+        else if (o.kind == 'date') el.value = v ? v.getFullYear() + '-' + ('0' + (v.getMonth() + 1)).slice(-2) + '-' + ('0' + v.getDate()).slice(-2) : '';
+        else el.value = v == null ? '' : v;
+    };
+    o.GetText = function () { return o.kind == 'combo' ? (el.selectedIndex < 0 ? '' : el.options[el.selectedIndex].text) : el.value; };
+    o.SetText = o.SetValue;
+    o.GetChecked = function () { return el.checked; };
+    o.SetChecked = function (v) { el.checked = !!v; };
+    o.SetEnabled = function (v) { el.disabled = !v; };
+    o.PerformCallback = function (arg) {
+        if (typeof WebForm_InitCallback == 'function' && typeof __theFormPostData != 'undefined') {
+            __theFormPostData = ''; __theFormPostCollection = []; WebForm_InitCallback();
+        }
+        WebForm_DoCallback(o.uid, arg == null ? '' : String(arg), dxCallbackDone, o, dxCallbackError, true);
+    };
+    o.Show = function () { el.style.display = 'block'; };
+    o.Hide = function () { el.style.display = 'none'; };
+    o.SetContentUrl = function (url) {
+        var f = el.querySelector('iframe');
+        if (!f) { f = document.createElement('iframe'); f.style.cssText = 'width:900px;height:500px;border:0'; el.appendChild(f); }
+        f.src = url;
+    };
+    el.onclick = function (e) {
+        var t = e.target;
+        if (t.getAttribute && t.getAttribute('data-dxclose')) o.Hide();
+        if (o.kind == 'button') {
+            var args = { processOnServer: true };
+            if (o.events.Click) o.events.Click(o, args);
+            var pb = el.getAttribute('data-dxpostback');
+            if (pb && args.processOnServer) eval(pb);
+        }
+        if (o.kind == 'grid' && t.getAttribute && t.getAttribute('data-dxkey') != null) {
+            var keys = [], boxes = el.querySelectorAll('input[data-dxkey]');
+            for (var i = 0; i < boxes.length; i++) if (boxes[i].checked) keys.push(boxes[i].getAttribute('data-dxkey'));
+            el.querySelector('input[name="' + o.uid + '$sel"]').value = keys.join(',');
+        }
+    };
+    el.onchange = function (e) {
+        if (o.kind == 'grid' && e.target.getAttribute('data-dxfilter')) o.PerformCallback('\u0001filter');
+        if (o.events.ValueChanged) o.events.ValueChanged(o, {});
+        if (o.events.CheckedChanged) o.events.CheckedChanged(o, {});
+    };
+    if (o.events.KeyUp) el.onkeyup = function (e) { o.events.KeyUp(o, { htmlEvent: e }); };
+    window[el.getAttribute('data-dxname')] = o;
+    return o;
+}
+function dxCallbackDone(result, o) {
+    var r = JSON.parse(result);
+    o.el.innerHTML = r.html;
+    for (var k in r.props) o[k] = r.props[k];
+    dxInit(o.el);
+    if (o.events.EndCallback) o.events.EndCallback(o, {});
+}
+function dxCallbackError(message) { alert(message); }
+if (document.readyState == 'loading') document.addEventListener('DOMContentLoaded', function () { dxInit(); });
+else dxInit();
