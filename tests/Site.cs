@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Script.Serialization;
+
+/// <summary>A user of the running site (./start.sh): signs in, opens pages, posts back and calls back.</summary>
+class Site
+{
+    public const string Root = "http://127.0.0.1:8080/";
+    readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+    public string Html;
+    string path;
+
+    public static Site SignIn(string user, string profile)
+    {
+        var site = new Site();
+        site.Open("Default.aspx");
+        site.Post(new Dictionary<string, string> { { "CmbUser", user }, { "CmbProfile", profile }, { "BtnSignIn", "Sign in" } });
+        return site;
+    }
+
+    public string Open(string page)
+    {
+        path = page;
+        return Html = client.GetStringAsync(Root + page).Result;
+    }
+
+    /// <summary>Posts the page's form as it stands, with the given fields changed.</summary>
+    public HttpResponseMessage Post(Dictionary<string, string> changes)
+    {
+        var fields = Form(Html);
+        foreach (var c in changes) fields[c.Key] = c.Value;
+        var response = client.PostAsync(Root + path, new FormUrlEncodedContent(fields)).Result;
+        if (response.Content.Headers.ContentType.MediaType == "text/html") Html = response.Content.ReadAsStringAsync().Result;
+        return response;
+    }
+
+    /// <summary>An ASP.NET client callback to the control; answers its JSProperties and sets Html to its content.</summary>
+    public Dictionary<string, object> Callback(string control, string parameter, Dictionary<string, string> changes = null)
+    {
+        var fields = Form(Html);
+        foreach (var c in changes ?? new Dictionary<string, string>()) fields[c.Key] = c.Value;
+        fields["__CALLBACKID"] = control;
+        fields["__CALLBACKPARAM"] = parameter;
+        string answer = client.PostAsync(Root + path, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
+        var result = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(answer.Substring(answer.IndexOf('|') + 1));
+        return (Dictionary<string, object>)result["props"];
+    }
+
+    public string PostAjax(string handler, string query, string letter)
+    {
+        var fields = new Dictionary<string, string> { { "query", query }, { "letter", letter } };
+        return client.PostAsync(Root + handler, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
+    }
+
+    /// <summary>What a browser would post: text and hidden inputs, ticked boxes, chosen options.</summary>
+    public static Dictionary<string, string> Form(string html)
+    {
+        var fields = new Dictionary<string, string>();
+        foreach (Match m in Regex.Matches(html, "<input [^>]*>"))
+        {
+            string type = Attr(m.Value, "type"), name = Attr(m.Value, "name");
+            if (name == null || type == "submit" || type == "button" || ((type == "checkbox" || type == "radio") && !m.Value.Contains("checked"))) continue;
+            fields[name] = Attr(m.Value, "value") ?? "";
+        }
+        foreach (Match m in Regex.Matches(html, "<select [^>]*>(.*?)</select>", RegexOptions.Singleline))
+        {
+            var option = Regex.Match(m.Groups[1].Value, "<option [^>]*selected[^>]*>");
+            if (option.Success) fields[Attr(m.Value, "name")] = Attr(option.Value, "value");
+        }
+        return fields;
+    }
+
+    public static string Attr(string tag, string name)
+    {
+        var m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+        return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+    }
+
+    /// <summary>The texts of a select's options.</summary>
+    public List<string> Options(string id)
+    {
+        var select = Regex.Match(Html, "<select [^>]*id=\"" + id + "\"[^>]*>(.*?)</select>", RegexOptions.Singleline).Groups[1].Value;
+        return Regex.Matches(select, "<option[^>]*>(.*?)</option>").Cast<Match>().Select(m => HttpUtility.HtmlDecode(m.Groups[1].Value)).ToList();
+    }
+}
