@@ -14,7 +14,7 @@ public class SiteTests
         site.Open("DP/CDSL/User/ELRONO_CreateDPAccount.aspx");
         Assert.Contains("Kolkata", site.Options("ComboNomineeCity"));
         Assert.Contains("West Bengal", site.Options("ComboGurdianState"));
-        Assert.Matches("id=\"ComboNomineeState\"[^>]*>(<option[^>]*>[^<]*</option>)*<option [^>]*selected=\"selected\">West Bengal<", site.Html);
+        Assert.Matches("id=\"ComboNomineeState\"[^>]*>\\s*(<option[^>]*>[^<]*</option>\\s*)*<option [^>]*selected=\"selected\">West Bengal<", site.Html);
         Assert.Equal("India", site.Options("ComboNomGurdianCountry")[0]);
         Assert.NotEmpty(site.Options("ComboPanExempt3"));
     }

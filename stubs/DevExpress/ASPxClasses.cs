@@ -59,11 +59,13 @@ namespace DevExpress.Web.ASPxClasses
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
-            writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
             writer.AddAttribute("data-dx", ClientKind);
             writer.AddAttribute("data-dxname", ClientName);
             writer.AddAttribute("data-dxid", UniqueID);
-            writer.AddAttribute("data-dxevents", new JavaScriptSerializer().Serialize(clientSideEvents));
+            var events = new Dictionary<string, string>();
+            foreach (var p in typeof(ClientSideEvents).GetProperties())
+                if (p.GetValue(clientSideEvents) != null) events[p.Name] = (string)p.GetValue(clientSideEvents);
+            writer.AddAttribute("data-dxevents", new JavaScriptSerializer().Serialize(events));
             writer.AddAttribute("data-dxprops", new JavaScriptSerializer().Serialize(jsProperties));
             base.AddAttributesToRender(writer);
         }
