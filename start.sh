@@ -15,7 +15,9 @@ stop
 [ "$1" = stop ] && exit 0
 bash db/setup.sh
 dotnet build CDSL.csproj -nologo -v q
-mkdir -p web/DP/CDSL/CDSLDoc web/DP/CDSL/CDSLLog web/DP/CDSL/CDSLDOC
+# Drafts and export files: with MONO_IOMAP=all the Export page's CDSLDOC/ finds CDSLDoc/ (two
+# folders differing only in case would let Mono pick either when it creates a file).
+mkdir -p web/DP/CDSL/CDSLDoc web/DP/CDSL/CDSLLog
 MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$PWD/web" --socket=tcp:127.0.0.1:9000 \
     --loglevels=Standard > $RUN/fastcgi.log 2>&1 &
 echo $! > $RUN/fastcgi.pid

@@ -98,6 +98,8 @@ CREATE TABLE Master_KYCMain (
     KYCMain_Fax varchar(20),
     KYCMain_Occupation varchar(30),
     KYCMain_Nationality varchar(30),
+    KYCMain_AnnualIncome varchar(30),
+    KYCMain_Status varchar(30),
     KYCMain_CAddress1 varchar(100),
     KYCMain_CAddress2 varchar(100),
     KYCMain_CAddress3 varchar(100),
@@ -237,5 +239,64 @@ BEGIN
     PREPARE InsertStmt FROM @InsertSql;
     EXECUTE InsertStmt;
     DEALLOCATE PREPARE InsertStmt;
+END //
+DELIMITER ;
+
+-- The Create page's list. FetchType Edit: the verified accounts of the company under the draft's
+-- field names (one application when AplicatnNo is given). Otherwise: the company's KYC
+-- applications matching the search (a date of 01-01-1900 or earlier and an empty text mean no
+-- filter), under the names BindFrstHolder copies into a new draft. One page of PageSize rows at
+-- PageNumber, with TotalRecord on every row.
+DELIMITER //
+CREATE PROCEDURE CDSL_Registration_Fetch(IN FetchType varchar(10), IN `User` varchar(10), IN Company varchar(15),
+    IN Fname varchar(30), IN Mname varchar(30), IN Lname varchar(30), IN AplicatnNo varchar(16), IN FormNo varchar(16),
+    IN AplicatnDt datetime, IN PanNo varchar(20), IN DOB datetime, IN EmlID varchar(100), IN ClntType varchar(15),
+    IN CreatedateTime datetime, IN PageSize int, IN PageNumber int, IN FromDate datetime, IN ToDate datetime)
+BEGIN
+    DECLARE Skip int DEFAULT (GREATEST(PageNumber, 1) - 1) * PageSize;
+    IF FetchType = 'Edit' THEN
+        SELECT a.*, a.KRAFormNO AS FormNo, a.FHlderCCity AS FHlderCCityValue, a.FHlderCState AS FHlderCStateValue,
+            a.FHlderCCountry AS FHlderCCountryValue, a.FHlderPCity AS FHlderPCityValue, a.FHlderPState AS FHlderPStateValue,
+            a.FHlderPCountry AS FHlderPCountryValue, COUNT(*) OVER () AS TotalRecord
+        FROM Trans_CDSLOfflineAccount a
+        WHERE a.CompanyID = Company AND (IFNULL(AplicatnNo, '') = '' OR a.KRAAplicatnNo = AplicatnNo)
+        ORDER BY a.CdslOfflineAccount_ID LIMIT Skip, PageSize;
+    ELSE
+        SELECT k.KYCMain_CompanyID AS CompanyID, k.KYCMain_DocNo AS FormNo, k.KYCMain_ApplicationNumber AS KRAAplicatnNo,
+            k.KYCMain_ClientType AS ClientType, k.KYCMain_ClientType AS ClientTypeText, k.KYCMain_ClientUCC AS ClntUCC,
+            k.KYCMain_BranchID AS BranchID, k.KYCMain_FirstName AS FName, k.KYCMain_MiddleName AS MName,
+            k.KYCMain_LastName AS LName, CONCAT_WS(' ', k.KYCMain_FirstName, k.KYCMain_MiddleName, k.KYCMain_LastName) AS Name,
+            k.KYCMain_FatherName AS FatherName, k.KYCMain_CAddress1 AS CAddress1, k.KYCMain_CAddress2 AS CAddress2,
+            k.KYCMain_CAddress3 AS CAddress3, k.KYCMain_CCity AS CCityValue, cc.city_name AS CCityText, k.KYCMain_CPin AS CPin,
+            k.KYCMain_CState AS CStateValue, cs.state AS CStateText, k.KYCMain_CCountry AS CCountryValue, cn.cou_country AS CCountryText,
+            IF(k.KYCMain_CAddress1 = k.KYCMain_PAddress1 AND k.KYCMain_CPin = k.KYCMain_PPin, 'True', 'False') AS SameAdrs,
+            k.KYCMain_PAddress1 AS PAddress1, k.KYCMain_PAddress2 AS PAddress2, k.KYCMain_PAddress3 AS PAddress3,
+            k.KYCMain_PCity AS PCityValue, pc.city_name AS PCityText, k.KYCMain_PPin AS PPin, k.KYCMain_PState AS PStateValue,
+            ps.state AS PStateText, k.KYCMain_PCountry AS PCountryValue, pn.cou_country AS PCountryText,
+            k.KYCMain_OfficePhone AS OPhone, k.KYCMain_ResPhone AS RPhone, k.KYCMain_Fax AS Fax, k.KYCMain_MobileNo AS Mobile,
+            k.KYCMain_EmailID AS EmailID, IF(IFNULL(k.KYCMain_PAN, '') = '', 'Y', 'N') AS PanExmpt, k.KYCMain_PAN AS PanNo,
+            k.KYCMain_UID AS UID, DATE_FORMAT(k.KYCMain_DOB, '%d-%m-%Y') AS DOB, DATE_FORMAT(k.KYCMain_DOB, '%m-%d-%Y') AS DOBDate,
+            k.KYCMain_Gender AS GenderValue, CASE k.KYCMain_Gender WHEN 'M' THEN 'Male' WHEN 'F' THEN 'Female' ELSE '' END AS GenderText,
+            k.KYCMain_Occupation AS OccupationValue, k.KYCMain_Occupation AS OccupationText,
+            k.KYCMain_AnnualIncome AS GAIncomeValue, k.KYCMain_AnnualIncome AS GAIncome,
+            k.KYCMain_Nationality AS NationalityValue, k.KYCMain_Nationality AS NationalityText,
+            k.KYCMain_Status AS StatusValue, k.KYCMain_Status AS StatusText, COUNT(*) OVER () AS TotalRecord
+        FROM Master_KYCMain k
+            LEFT JOIN tbl_master_city cc ON cc.city_id = k.KYCMain_CCity LEFT JOIN tbl_master_state cs ON cs.id = k.KYCMain_CState
+            LEFT JOIN tbl_master_country cn ON cn.cou_id = k.KYCMain_CCountry LEFT JOIN tbl_master_city pc ON pc.city_id = k.KYCMain_PCity
+            LEFT JOIN tbl_master_state ps ON ps.id = k.KYCMain_PState LEFT JOIN tbl_master_country pn ON pn.cou_id = k.KYCMain_PCountry
+        WHERE k.KYCMain_CompanyID = Company
+            AND (IFNULL(Fname, '') = '' OR k.KYCMain_FirstName LIKE CONCAT('%', Fname, '%'))
+            AND (IFNULL(Mname, '') = '' OR k.KYCMain_MiddleName LIKE CONCAT('%', Mname, '%'))
+            AND (IFNULL(Lname, '') = '' OR k.KYCMain_LastName LIKE CONCAT('%', Lname, '%'))
+            AND (IFNULL(ClntType, '') = '' OR k.KYCMain_ClientType = ClntType)
+            AND (IFNULL(AplicatnNo, '') = '' OR k.KYCMain_ApplicationNumber = AplicatnNo)
+            AND (IFNULL(FormNo, '') = '' OR k.KYCMain_DocNo = FormNo)
+            AND (AplicatnDt IS NULL OR AplicatnDt < '1900-01-02' OR DATE(k.KYCMain_ApplicationDate) = DATE(AplicatnDt))
+            AND (IFNULL(PanNo, '') = '' OR k.KYCMain_PAN = PanNo)
+            AND (DOB IS NULL OR DOB < '1900-01-02' OR DATE(k.KYCMain_DOB) = DATE(DOB))
+            AND (IFNULL(EmlID, '') = '' OR k.KYCMain_EmailID = EmlID)
+        ORDER BY k.KYCMain_ApplicationNumber LIMIT Skip, PageSize;
+    END IF;
 END //
 DELIMITER ;

@@ -227,11 +227,11 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             }
             DataSet dsGen = new DataSet();
             PageNumber = PageNbr;
-            if (EntryType == "ADD")
+            if (EntryType == "Add")
             {
                 dsGen = FetchData();
             }
-            else if (EntryType == "EDIT")
+            else if (EntryType == "Edit")
             {
                 dsGen = MergedClientDetailForEdit();
             }

@@ -5,13 +5,18 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Script.Serialization;
+using MySqlConnector;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>A user of the running site (./start.sh): signs in, opens pages, posts back and calls back.</summary>
 class Site
 {
     public const string Root = "http://127.0.0.1:8080/";
     readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
-    public string Html;
+    public string Html, CallbackHtml;
+    /// <summary>The site's folder of drafts, beside the tests in the repository.</summary>
+    public static readonly string Drafts = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../web/DP/CDSL/CDSLDoc"));
     string path;
 
     public static Site SignIn(string user, string profile)
@@ -47,6 +52,7 @@ class Site
         fields["__CALLBACKPARAM"] = parameter;
         string answer = client.PostAsync(Root + path, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
         var result = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(answer.Substring(answer.IndexOf('|') + 1));
+        CallbackHtml = (string)result["html"];
         return (Dictionary<string, object>)result["props"];
     }
 
@@ -85,5 +91,20 @@ class Site
     {
         var select = Regex.Match(Html, "<select [^>]*id=\"" + id + "\"[^>]*>(.*?)</select>", RegexOptions.Singleline).Groups[1].Value;
         return Regex.Matches(select, "<option[^>]*>(.*?)</option>").Cast<Match>().Select(m => HttpUtility.HtmlDecode(m.Groups[1].Value)).ToList();
+    }
+}
+
+/// <summary>The site's database, for the rows a test needs that another page would make.</summary>
+static class Db
+{
+    public static void Execute(string sql, params object[] values)
+    {
+        using (var connection = new MySqlConnection("Server=127.0.0.1;Database=cdsl;User ID=cdsl;Password=cdsl"))
+        using (var command = new MySqlCommand(sql, connection))
+        {
+            for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+            connection.Open();
+            command.ExecuteNonQuery();
+        }
     }
 }

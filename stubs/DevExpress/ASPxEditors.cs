@@ -86,9 +86,17 @@ namespace DevExpress.Web.ASPxEditors
         }
     }
 
+    /// <summary>A radio button; the client clears the others of its GroupName when it is ticked.</summary>
     public class ASPxRadioButton : ASPxCheckBox
     {
+        public string GroupName { get; set; }
         protected override string InputType { get { return "radio"; } }
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            if (GroupName != null) writer.AddAttribute("data-dxgroup", GroupName);
+            base.AddAttributesToRender(writer);
+        }
     }
 
     public class ASPxButton : ASPxWebControl, IPostBackEventHandler

@@ -42,6 +42,11 @@ function dxCreate(el) {
     el.onclick = function (e) {
         var t = e.target;
         if (t.getAttribute && t.getAttribute('data-dxclose')) o.Hide();
+        var group = el.getAttribute('data-dxgroup');
+        if (group) {
+            var radios = document.querySelectorAll('[data-dxgroup="' + group + '"]');
+            for (var r = 0; r < radios.length; r++) if (radios[r] != el) radios[r].checked = false;
+        }
         if (o.kind == 'button') {
             var args = { processOnServer: true };
             if (o.events.Click) o.events.Click(o, args);
@@ -63,12 +68,15 @@ function dxCreate(el) {
     window[el.getAttribute('data-dxname')] = o;
     return o;
 }
+// Applied after Mono's callback loop has let go of this request, so a handler may call back again.
 function dxCallbackDone(result, o) {
-    var r = JSON.parse(result);
-    o.el.innerHTML = r.html;
-    for (var k in r.props) o[k] = r.props[k];
-    dxInit(o.el);
-    if (o.events.EndCallback) o.events.EndCallback(o, {});
+    setTimeout(function () {
+        var r = JSON.parse(result);
+        o.el.innerHTML = r.html;
+        for (var k in r.props) o[k] = r.props[k];
+        dxInit(o.el);
+        if (o.events.EndCallback) o.events.EndCallback(o, {});
+    }, 0);
 }
 function dxCallbackError(message) { alert(message); }
 if (document.readyState == 'loading') document.addEventListener('DOMContentLoaded', function () { dxInit(); });

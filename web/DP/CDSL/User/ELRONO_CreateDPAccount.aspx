@@ -5,7 +5,137 @@
 <link rel="stylesheet" href="../../../App_Themes/CDSL/cdsl.css" />
 <script type="text/javascript" src="../../../scripts/cdsl.js"></script>
 <script type="text/javascript">
+// The entry's ten sections: the callback panel, its save and reload commands and the answers
+// that say whether the section is saved.
+var Sections = [
+    { panel: 'CbpNameAddress', save: 'SaveNameAddress', saved: 'cpSaveNameAddress', unsaved: 'cpNameAddressUnSaved' },
+    { panel: 'CbpContactPan', save: 'SaveContactPan', load: 'BindContactPanUnsaved', enter: 'NameAdrsNext', saved: 'cpSaveContactPan', unsaved: 'cpContactPanUnSaved' },
+    { panel: 'CbpUserDefined', save: 'SaveUserField', load: 'BindUserFldUnSaved', saved: 'cpSaveUserFld', unsaved: 'cpUserFldUnSaved' },
+    { panel: 'CbpSecondAccountHlder', save: 'SaveScndAcntHlder', load: 'BindScndAcntHlderUnSaved', saved: 'cpSaveScndAcntHlder', unsaved: 'cpScndAcntHlderUnSaved' },
+    { panel: 'CbpThirdAccountHlder', save: 'SaveThirdAcntHlder', load: 'BindThirdAcntHlderUnSaved', saved: 'cpSaveThirdAcntHlder', unsaved: 'cpThirdAcntHlderUnSaved' },
+    { panel: 'CbpProductDtls', save: 'SaveProductDtls', load: 'BindProductDtlsUnSaved', enter: 'BindProductDtls', saved: 'cpSaveProductDtls', unsaved: 'cpProductDtlsUnSaved' },
+    { panel: 'CbpPOADtls', save: 'SavePOADtls', load: 'BindPoaDtlsUnSaved', saved: 'cpSavePOADtls', unsaved: 'cpPOADtlsUnSaved' },
+    { panel: 'CbpNomineeNameAdrs', save: 'SaveNomineeNameAdrs', load: 'NomineeNameAdrsUnSaved', saved: 'cpSaveNomineeNameAdrs', unsaved: 'cpNomineeNameAdrsUnSaved' },
+    { panel: 'CbpGurdianNameAdrs', save: 'SaveGurdianNameAdrs', load: 'GurdianNameAdrsUnSaved', saved: 'cpSaveGurdianNameAdrs', unsaved: 'cpGurdianNameAdrsUnSaved' },
+    { panel: 'CbpNomGurdianNameAdrs', save: 'SaveNomGurdianNameAdrs', load: 'NomGurdianNameAdrsUnSaved', saved: 'cpSaveNomGurdianNameAdrs', unsaved: 'cpNomGurdianNameAdrsUnSaved' }
+];
+var ListMode = 'Add', CurrentApp = '', NavStart = 1;
+
 function PageLoad() { }
+
+function Field(id) { return document.getElementById(id).value; }
+
+// A new list starts without paging, so Page_Load binds nothing and an empty result lists nothing.
+function ListGrid(mode, parameter) {
+    ListMode = mode;
+    document.getElementById('hdn_GridBindOrNotBind').value = mode == 'Add' ? 'True' : 'False';
+    document.getElementById('Hdn_PageSize').value = document.getElementById('Hdn_PageNumber').value = '';
+    GridEntryRecord.cpRefreshNavPanel = null;
+    GridEntryRecord.PerformCallback(parameter);
+}
+function Search() {
+    var app = Field('TxtApliNo_hidden') || (Field('TxtApliNo') ? Field('TxtApliNo') + '!' : '');
+    ListGrid('Add', ['BindSearch', Field('TxtFName'), Field('TxtMName'), Field('TxtLName'), Field('CmbClientType'), app,
+        ApliDt.GetValue() ? 'date' : 'null', Field('TxtPanCrdNo'), DOBDt.GetValue() ? 'date' : 'null', Field('TxtEmlID')].join('~'));
+}
+function ListUnSaved() { ListGrid('UnSaved', 'BindForEditUnSaved'); }
+function ListForEdit() { ListGrid('Edit', 'BindForEdit'); }
+function GoToPage(from, flag) {
+    if (flag == 'RightNav') NavStart = from + 10;
+    if (flag == 'LeftNav') NavStart = from - 10;
+    GridEntryRecord.PerformCallback('SearchByNavigation~' + from + '~' + flag);
+}
+// cpRefreshNavPanel is "Flag~StartPage~TotalPage~TotalRecord": ten page links from the window's start.
+function GridEndCallback(s) {
+    if (s.cpRefreshNavPanel) {
+        var nav = s.cpRefreshNavPanel.split('~'), total = parseInt(nav[2]), html = '';
+        if (nav[0] == 'ShowBtnClick') NavStart = 1;
+        if (NavStart > 1) html += '<a href="javascript:GoToPage(' + NavStart + ',\'LeftNav\')">&laquo;</a> ';
+        for (var p = NavStart; p <= total && p < NavStart + 10; p++) html += '<a href="javascript:GoToPage(' + p + ',\'PageNav\')">' + p + '</a> ';
+        if (NavStart + 10 <= total) html += '<a href="javascript:GoToPage(' + NavStart + ',\'RightNav\')">&raquo;</a> ';
+        document.getElementById('NavPanel').innerHTML = html + ' (' + nav[3] + ' records)';
+    } else document.getElementById('NavPanel').innerHTML = '';
+    if (s.cpSetGlobalFields) {
+        document.getElementById('Hdn_PageSize').value = s.cpSetGlobalFields.split('~')[0];
+        document.getElementById('Hdn_PageNumber').value = s.cpSetGlobalFields.split('~')[1];
+    }
+    if (s.cpNoFileFound == 'T') alert('There are no unsaved entries.');
+    if (s.cpAnotherUser == 'T') alert('Only the user who created this entry can delete it.');
+    if (s.cpBindUnSaved == 'T') ListUnSaved();
+}
+function RowOpen(app) {
+    if (ListMode == 'Add') NewEntry(app);
+    else if (ListMode == 'UnSaved') Resume(app);
+    else { CurrentApp = app; CbpNameAddress.PerformCallback('EditNameAddress~' + app); }
+}
+function RowDelete(app) {
+    if (ListMode != 'UnSaved') { alert('Only unsaved entries can be deleted.'); return; }
+    if (confirm('Delete the unsaved entry of ' + app + '?')) GridEntryRecord.PerformCallback('DeleteRecord~' + app);
+}
+
+function NewEntry(app) {
+    if (!app) { alert('Pick an application number first.'); return; }
+    CurrentApp = app;
+    CbpNameAddress.PerformCallback('BindFrstHolder~' + app + '~ ');
+}
+// Reloads every section of the draft, each telling whether it is saved.
+function Resume(app) {
+    CurrentApp = app;
+    CbpNameAddress.PerformCallback('BindFrstHolderUnSaved~' + app);
+    for (var i = 1; i < Sections.length; i++) window[Sections[i].panel].PerformCallback(Sections[i].load);
+    ShowSection(0);
+}
+function ShowSection(i) {
+    document.getElementById('Entry').style.display = 'block';
+    for (var k = 0; k < Sections.length; k++) document.getElementById('Sec' + k).style.display = k == i ? 'block' : 'none';
+}
+function SaveSection(i) { window[Sections[i].panel].PerformCallback(Sections[i].save); }
+function NextSection(i) {
+    var next = Sections[i + 1];
+    if (next.enter) window[next.panel].PerformCallback(next.enter + '~' + CurrentApp);
+    ShowSection(i + 1);
+}
+function SubmitAll() {
+    var open = [];
+    for (var i = 0; i < Sections.length; i++) if (document.getElementById('Status' + i).innerHTML != 'Saved') open.push(i + 1);
+    if (open.length) { alert('Save every section first; not yet saved: ' + open.join(', ')); return; }
+    CbpPOADtls.PerformCallback('SaveAll');
+}
+function ResetAll() {
+    if (confirm('Discard this entry?')) CbpPOADtls.PerformCallback('ResetAll');
+}
+function Show(id, labels, values) {
+    var html = '';
+    for (var i = 0; i < labels.length; i++) html += labels[i] + ': <b>' + (values[i] || '').replace(/&/g, '&amp;').replace(/</g, '&lt;') + '</b><br />';
+    document.getElementById(id).innerHTML = html;
+}
+function PanelEndCallback(s) {
+    for (var i = 0; i < Sections.length; i++) {
+        if (window[Sections[i].panel] != s) continue;
+        if (s[Sections[i].saved] == 'T') document.getElementById('Status' + i).innerHTML = 'Saved';
+        else if (s[Sections[i].unsaved] == 'T') document.getElementById('Status' + i).innerHTML = 'Not saved';
+    }
+    if (s == CbpNameAddress) {
+        if (s.cpCallForFreshEdit == 'T') {
+            if (confirm('An unsaved entry of this application exists. OK starts afresh, Cancel opens it.')) CbpNameAddress.PerformCallback('BindFrstHolder~' + CurrentApp + '~old');
+            else Resume(CurrentApp);
+            return;
+        }
+        if (s.cpCallForAlreadySaved == 'T') { alert('This application is already saved; open it from the unsaved or existing entries.'); return; }
+        if (s.cpBindByXML == 'T') { Resume(CurrentApp); return; }
+        if (s.cpBindFrstHlder) {
+            Show('FrstHlderInfo', ['First name', 'Middle name', 'Last name', "Father's name", 'Address 1', 'Address 2', 'Address 3', 'City', 'PIN', 'State',
+                'Country', 'Same address', 'Permanent address 1', 'Permanent address 2', 'Permanent address 3', 'City', 'PIN', 'State', 'Country'], s.cpBindFrstHlder.split('~'));
+            if (document.getElementById('Entry').style.display != 'block') ShowSection(0);
+        }
+    }
+    if (s == CbpContactPan && s.cpBindFrstHlder)
+        Show('ContactInfo', ['Office phone', 'Home phone', 'Fax', 'Mobile', 'E-mail', 'PAN exempt', 'PAN'], s.cpBindFrstHlder.split('~'));
+    if (s == CbpProductDtls && s.cpBindProductDtls)
+        Show('ProductInfo', ['Date of birth', 'Gender', 'Occupation', 'Annual income', 'Nationality', 'Status'], s.cpBindProductDtls.split('~'));
+    if (s == CbpPOADtls && s.cpSaveAll == 'T') { alert('The entry is submitted.'); document.getElementById('Entry').style.display = 'none'; }
+    if (s == CbpPOADtls && s.cpReset == 'T') { alert('The entry is discarded.'); document.getElementById('Entry').style.display = 'none'; }
+}
 </script>
 </head>
 <body>
@@ -15,7 +145,7 @@ function PageLoad() { }
 <asp:HiddenField ID="hdn_GridBindOrNotBind" runat="server" />
 <table>
 <tr><td>First name</td><td><input type="text" id="TxtFName" /></td><td>Middle name</td><td><input type="text" id="TxtMName" /></td><td>Last name</td><td><input type="text" id="TxtLName" /></td></tr>
-<tr><td>Client type</td><td><select id="CmbClientType"><option value="0">All</option><option value="I">Individual</option><option value="C">Corporate</option></select></td>
+<tr><td>Client type</td><td><select id="CmbClientType"><option value="0">All</option><option value="Individual">Individual</option><option value="Corporate">Corporate</option></select></td>
 <td>Application no.</td><td><asp:TextBox ID="TxtApliNo" runat="server" autocomplete="off" /><input type="hidden" id="TxtApliNo_hidden" /></td>
 <td>Application date</td><td><dxe:ASPxDateEdit ID="ApliDt" runat="server" /></td></tr>
 <tr><td>PAN</td><td><asp:TextBox ID="TxtPanCrdNo" runat="server" autocomplete="off" /></td>
@@ -23,9 +153,29 @@ function PageLoad() { }
 <td>E-mail</td><td><asp:TextBox ID="TxtEmlID" runat="server" autocomplete="off" /></td></tr>
 <tr><td>Records from</td><td><dxe:ASPxDateEdit ID="RecordFrmDt" runat="server" /></td><td>to</td><td><dxe:ASPxDateEdit ID="RecordToDt" runat="server" /></td></tr>
 </table>
-<dxwgv:ASPxGridView ID="GridEntryRecord" runat="server" OnCustomCallback="GridEntryRecord_CustomCallback"></dxwgv:ASPxGridView>
-<h4>NameAddress</h4>
-<dxcp:ASPxCallbackPanel ID="CbpNameAddress" runat="server" OnCallback="CbpNameAddress_Callback">
+<input type="button" value="Search" onclick="Search()" />
+<input type="button" value="New entry for the application" onclick="NewEntry(TxtApliNo.value)" />
+<input type="button" value="Unsaved entries" onclick="ListUnSaved()" />
+<input type="button" value="Edit an existing account" onclick="ListForEdit()" />
+<div id="NavPanel"></div>
+<dxwgv:ASPxGridView ID="GridEntryRecord" runat="server" OnCustomCallback="GridEntryRecord_CustomCallback" ClientSideEvents-EndCallback="GridEndCallback">
+<Columns>
+<dxwgv:GridViewDataTextColumn FieldName="KRAAplicatnNo" Caption="Application No" />
+<dxwgv:GridViewDataTextColumn FieldName="FormNo" Caption="Form No" />
+<dxwgv:GridViewDataTextColumn FieldName="Name" Caption="Name" />
+<dxwgv:GridViewDataTextColumn FieldName="ClientTypeText" Caption="Client Type" />
+<dxwgv:GridViewDataTextColumn FieldName="DOB" Caption="Date of Birth" />
+<dxwgv:GridViewDataTextColumn FieldName="StatusText" Caption="Status" />
+<dxwgv:GridViewDataTextColumn FieldName="CreateUser" Caption="Created By" />
+<dxwgv:GridViewDataTextColumn FieldName="CreatedBy" Caption="Entered By" />
+<dxwgv:GridViewDataTextColumn FieldName="CreateDateTime" Caption="Created On" />
+<dxwgv:GridViewDataTextColumn Caption="Action"><DataItemTemplate><a href="javascript:void(0)" onclick="RowOpen('<%# Eval("KRAAplicatnNo") %>')">Open</a> <a href="javascript:void(0)" class="delete" onclick="RowDelete('<%# Eval("KRAAplicatnNo") %>')">Delete</a></DataItemTemplate></dxwgv:GridViewDataTextColumn>
+</Columns>
+</dxwgv:ASPxGridView>
+<div id="Entry" style="display:none">
+<div class="section" id="Sec0" style="display:none">
+<h4>Name and address</h4>
+<div id="FrstHlderInfo" class="kyc"></div><dxcp:ASPxCallbackPanel ID="CbpNameAddress" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpNameAddress_Callback">
 <table>
 <tr><td>TxtProductType</td><td><asp:TextBox ID="TxtProductType" runat="server" autocomplete="off" /></td></tr>
 <tr><td>TxtTitl1</td><td><dxe:ASPxTextBox ID="TxtTitl1" runat="server" /></td></tr>
@@ -33,8 +183,11 @@ function PageLoad() { }
 <asp:HiddenField ID="TxtProductType_hidden" runat="server" />
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>ContactPan</h4>
-<dxcp:ASPxCallbackPanel ID="CbpContactPan" runat="server" OnCallback="CbpContactPan_Callback">
+<input type="button" value="Save" onclick="SaveSection(0)" /> <span class="status" id="Status0"></span> <input type="button" value="Next" onclick="NextSection(0)" />
+</div>
+<div class="section" id="Sec1" style="display:none">
+<h4>Contact and PAN</h4>
+<div id="ContactInfo" class="kyc"></div><dxcp:ASPxCallbackPanel ID="CbpContactPan" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpContactPan_Callback">
 <table>
 <tr><td>ComboPanExempt1</td><td><dxe:ASPxComboBox ID="ComboPanExempt1" runat="server" /></td></tr>
 <tr><td>ComboPanVerificatn1</td><td><dxe:ASPxComboBox ID="ComboPanVerificatn1" runat="server" SelectedIndex="0"><Items><dxe:ListEditItem Text="Verified" Value="Y" /><dxe:ListEditItem Text="Not Verified" Value="N" /></Items></dxe:ASPxComboBox></td></tr>
@@ -42,16 +195,22 @@ function PageLoad() { }
 <tr><td>TxtDistrict1</td><td><dxe:ASPxTextBox ID="TxtDistrict1" runat="server" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>UserDefined</h4>
-<dxcp:ASPxCallbackPanel ID="CbpUserDefined" runat="server" OnCallback="CbpUserDefined_Callback">
+<input type="button" value="Previous" onclick="ShowSection(0)" /> <input type="button" value="Save" onclick="SaveSection(1)" /> <span class="status" id="Status1"></span> <input type="button" value="Next" onclick="NextSection(1)" />
+</div>
+<div class="section" id="Sec2" style="display:none">
+<h4>User-defined fields</h4>
+<dxcp:ASPxCallbackPanel ID="CbpUserDefined" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpUserDefined_Callback">
 <table>
 <tr><td>TxtUsrTxt1</td><td><dxe:ASPxTextBox ID="TxtUsrTxt1" runat="server" /></td></tr>
 <tr><td>TxtUsrTxt2</td><td><dxe:ASPxTextBox ID="TxtUsrTxt2" runat="server" /></td></tr>
 <tr><td>TxtUsrTxt3</td><td><dxe:ASPxTextBox ID="TxtUsrTxt3" runat="server" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>SecondAccountHlder</h4>
-<dxcp:ASPxCallbackPanel ID="CbpSecondAccountHlder" runat="server" OnCallback="CbpSecondAccountHlder_Callback">
+<input type="button" value="Previous" onclick="ShowSection(1)" /> <input type="button" value="Save" onclick="SaveSection(2)" /> <span class="status" id="Status2"></span> <input type="button" value="Next" onclick="NextSection(2)" />
+</div>
+<div class="section" id="Sec3" style="display:none">
+<h4>Second holder</h4>
+<dxcp:ASPxCallbackPanel ID="CbpSecondAccountHlder" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpSecondAccountHlder_Callback">
 <table>
 <tr><td>TxtTitl2</td><td><dxe:ASPxTextBox ID="TxtTitl2" runat="server" /></td></tr>
 <tr><td>TxtFName1</td><td><dxe:ASPxTextBox ID="TxtFName1" runat="server" /></td></tr>
@@ -59,8 +218,8 @@ function PageLoad() { }
 <tr><td>TxtLName1</td><td><dxe:ASPxTextBox ID="TxtLName1" runat="server" /></td></tr>
 <tr><td>TxtSufx2</td><td><dxe:ASPxTextBox ID="TxtSufx2" runat="server" /></td></tr>
 <tr><td>TxtFthrName1</td><td><dxe:ASPxTextBox ID="TxtFthrName1" runat="server" /></td></tr>
-<tr><td>rdPanxmptY1</td><td><dxe:ASPxRadioButton ID="rdPanxmptY1" runat="server" Text="Yes" /></td></tr>
-<tr><td>rdPanxmptN1</td><td><dxe:ASPxRadioButton ID="rdPanxmptN1" runat="server" Text="No" /></td></tr>
+<tr><td>rdPanxmptY1</td><td><dxe:ASPxRadioButton ID="rdPanxmptY1" runat="server" GroupName="PanExempt1" Text="Yes" /></td></tr>
+<tr><td>rdPanxmptN1</td><td><dxe:ASPxRadioButton ID="rdPanxmptN1" runat="server" GroupName="PanExempt1" Text="No" /></td></tr>
 <tr><td>ComboPanExempt2</td><td><dxe:ASPxComboBox ID="ComboPanExempt2" runat="server" /></td></tr>
 <tr><td>TxtPan1</td><td><dxe:ASPxTextBox ID="TxtPan1" runat="server" /></td></tr>
 <tr><td>ComboPanVerificatn2</td><td><dxe:ASPxComboBox ID="ComboPanVerificatn2" runat="server" SelectedIndex="0"><Items><dxe:ListEditItem Text="Verified" Value="Y" /><dxe:ListEditItem Text="Not Verified" Value="N" /></Items></dxe:ASPxComboBox></td></tr>
@@ -69,8 +228,11 @@ function PageLoad() { }
 <tr><td>CbSkip1</td><td><dxe:ASPxCheckBox ID="CbSkip1" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>ThirdAccountHlder</h4>
-<dxcp:ASPxCallbackPanel ID="CbpThirdAccountHlder" runat="server" OnCallback="CbpThirdAccountHlder_Callback">
+<input type="button" value="Previous" onclick="ShowSection(2)" /> <input type="button" value="Save" onclick="SaveSection(3)" /> <span class="status" id="Status3"></span> <input type="button" value="Next" onclick="NextSection(3)" />
+</div>
+<div class="section" id="Sec4" style="display:none">
+<h4>Third holder</h4>
+<dxcp:ASPxCallbackPanel ID="CbpThirdAccountHlder" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpThirdAccountHlder_Callback">
 <table>
 <tr><td>TxtTitl3</td><td><dxe:ASPxTextBox ID="TxtTitl3" runat="server" /></td></tr>
 <tr><td>TxtFName2</td><td><dxe:ASPxTextBox ID="TxtFName2" runat="server" /></td></tr>
@@ -78,8 +240,8 @@ function PageLoad() { }
 <tr><td>TxtLName2</td><td><dxe:ASPxTextBox ID="TxtLName2" runat="server" /></td></tr>
 <tr><td>TxtSufx3</td><td><dxe:ASPxTextBox ID="TxtSufx3" runat="server" /></td></tr>
 <tr><td>TxtFthrName2</td><td><dxe:ASPxTextBox ID="TxtFthrName2" runat="server" /></td></tr>
-<tr><td>rdPanxmptY2</td><td><dxe:ASPxRadioButton ID="rdPanxmptY2" runat="server" Text="Yes" /></td></tr>
-<tr><td>rdPanxmptN2</td><td><dxe:ASPxRadioButton ID="rdPanxmptN2" runat="server" Text="No" /></td></tr>
+<tr><td>rdPanxmptY2</td><td><dxe:ASPxRadioButton ID="rdPanxmptY2" runat="server" GroupName="PanExempt2" Text="Yes" /></td></tr>
+<tr><td>rdPanxmptN2</td><td><dxe:ASPxRadioButton ID="rdPanxmptN2" runat="server" GroupName="PanExempt2" Text="No" /></td></tr>
 <tr><td>ComboPanExempt3</td><td><dxe:ASPxComboBox ID="ComboPanExempt3" runat="server" /></td></tr>
 <tr><td>TxtPan2</td><td><dxe:ASPxTextBox ID="TxtPan2" runat="server" /></td></tr>
 <tr><td>ComboPanVerificatn3</td><td><dxe:ASPxComboBox ID="ComboPanVerificatn3" runat="server" SelectedIndex="0"><Items><dxe:ListEditItem Text="Verified" Value="Y" /><dxe:ListEditItem Text="Not Verified" Value="N" /></Items></dxe:ASPxComboBox></td></tr>
@@ -88,8 +250,11 @@ function PageLoad() { }
 <tr><td>CbSkip2</td><td><dxe:ASPxCheckBox ID="CbSkip2" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>ProductDtls</h4>
-<dxcp:ASPxCallbackPanel ID="CbpProductDtls" runat="server" OnCallback="CbpProductDtls_Callback">
+<input type="button" value="Previous" onclick="ShowSection(3)" /> <input type="button" value="Save" onclick="SaveSection(4)" /> <span class="status" id="Status4"></span> <input type="button" value="Next" onclick="NextSection(4)" />
+</div>
+<div class="section" id="Sec5" style="display:none">
+<h4>Product details</h4>
+<div id="ProductInfo" class="kyc"></div><dxcp:ASPxCallbackPanel ID="CbpProductDtls" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpProductDtls_Callback">
 <table>
 <tr><td>MaturityDt</td><td><dxe:ASPxDateEdit ID="MaturityDt" runat="server" /></td></tr>
 <tr><td>TxtLifeStyle</td><td><dxe:ASPxTextBox ID="TxtLifeStyle" runat="server" /></td></tr>
@@ -153,8 +318,11 @@ function PageLoad() { }
 <asp:HiddenField ID="TxtDIVNDBnkCCY_hidden" runat="server" />
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>POADtls</h4>
-<dxcp:ASPxCallbackPanel ID="CbpPOADtls" runat="server" OnCallback="CbpPOADtls_Callback">
+<input type="button" value="Previous" onclick="ShowSection(4)" /> <input type="button" value="Save" onclick="SaveSection(5)" /> <span class="status" id="Status5"></span> <input type="button" value="Next" onclick="NextSection(5)" />
+</div>
+<div class="section" id="Sec6" style="display:none">
+<h4>POA</h4>
+<dxcp:ASPxCallbackPanel ID="CbpPOADtls" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpPOADtls_Callback">
 <table>
 <tr><td>TxtPoaId</td><td><asp:TextBox ID="TxtPoaId" runat="server" autocomplete="off" /></td></tr>
 <tr><td>TxtPoaRegNo</td><td><dxe:ASPxTextBox ID="TxtPoaRegNo" runat="server" /></td></tr>
@@ -169,8 +337,11 @@ function PageLoad() { }
 <asp:HiddenField ID="TxtPoaId_hidden" runat="server" />
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>NomineeNameAdrs</h4>
-<dxcp:ASPxCallbackPanel ID="CbpNomineeNameAdrs" runat="server" OnCallback="CbpNomineeNameAdrs_Callback">
+<input type="button" value="Previous" onclick="ShowSection(5)" /> <input type="button" value="Save" onclick="SaveSection(6)" /> <span class="status" id="Status6"></span> <input type="button" value="Next" onclick="NextSection(6)" />
+</div>
+<div class="section" id="Sec7" style="display:none">
+<h4>Nominee</h4>
+<dxcp:ASPxCallbackPanel ID="CbpNomineeNameAdrs" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpNomineeNameAdrs_Callback">
 <table>
 <tr><td>TxtTitl4</td><td><dxe:ASPxTextBox ID="TxtTitl4" runat="server" /></td></tr>
 <tr><td>TxtFName3</td><td><dxe:ASPxTextBox ID="TxtFName3" runat="server" /></td></tr>
@@ -197,8 +368,11 @@ function PageLoad() { }
 <tr><td>CbSkip4</td><td><dxe:ASPxCheckBox ID="CbSkip4" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>GurdianNameAdrs</h4>
-<dxcp:ASPxCallbackPanel ID="CbpGurdianNameAdrs" runat="server" OnCallback="CbpGurdianNameAdrs_Callback">
+<input type="button" value="Previous" onclick="ShowSection(6)" /> <input type="button" value="Save" onclick="SaveSection(7)" /> <span class="status" id="Status7"></span> <input type="button" value="Next" onclick="NextSection(7)" />
+</div>
+<div class="section" id="Sec8" style="display:none">
+<h4>Guardian</h4>
+<dxcp:ASPxCallbackPanel ID="CbpGurdianNameAdrs" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpGurdianNameAdrs_Callback">
 <table>
 <tr><td>TxtTitl5</td><td><dxe:ASPxTextBox ID="TxtTitl5" runat="server" /></td></tr>
 <tr><td>TxtFName4</td><td><dxe:ASPxTextBox ID="TxtFName4" runat="server" /></td></tr>
@@ -225,8 +399,11 @@ function PageLoad() { }
 <tr><td>CbSkip5</td><td><dxe:ASPxCheckBox ID="CbSkip5" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<h4>NomGurdianNameAdrs</h4>
-<dxcp:ASPxCallbackPanel ID="CbpNomGurdianNameAdrs" runat="server" OnCallback="CbpNomGurdianNameAdrs_Callback">
+<input type="button" value="Previous" onclick="ShowSection(7)" /> <input type="button" value="Save" onclick="SaveSection(8)" /> <span class="status" id="Status8"></span> <input type="button" value="Next" onclick="NextSection(8)" />
+</div>
+<div class="section" id="Sec9" style="display:none">
+<h4>Nominee's guardian</h4>
+<dxcp:ASPxCallbackPanel ID="CbpNomGurdianNameAdrs" runat="server" ClientSideEvents-EndCallback="PanelEndCallback" OnCallback="CbpNomGurdianNameAdrs_Callback">
 <table>
 <tr><td>TxtTitl6</td><td><dxe:ASPxTextBox ID="TxtTitl6" runat="server" /></td></tr>
 <tr><td>TxtFName5</td><td><dxe:ASPxTextBox ID="TxtFName5" runat="server" /></td></tr>
@@ -253,6 +430,9 @@ function PageLoad() { }
 <tr><td>CbSkip6</td><td><dxe:ASPxCheckBox ID="CbSkip6" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
+<input type="button" value="Previous" onclick="ShowSection(8)" /> <input type="button" value="Save" onclick="SaveSection(9)" /> <span class="status" id="Status9"></span> <input type="button" value="Submit entry" onclick="SubmitAll()" /> <input type="button" value="Reset entry" onclick="ResetAll()" />
+</div>
+</div>
 </form>
 </body>
 </html>
