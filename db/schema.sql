@@ -300,3 +300,275 @@ BEGIN
     END IF;
 END //
 DELIMITER ;
+-- CDSL_VerifyDPAccount, CDSL_AuthorizeDPAccount and CDSL_ExportDPAccount. No extra columns needed.
+
+-- Verify page (GetRecords, AddVerifyData) and verify-edit page (CompareDataFromXml).
+-- CDSLXML is a DataSet's XML, NewDataSet/CDSLReg, one CDSLReg per draft, one element per field.
+-- The draft fields are the columns of Trans_CDSLOfflineAccount other than CdslOfflineAccount_*.
+-- CallBy:
+--   SingleVerifyList   the F/P drafts created (CreateDateTime, MM-dd-yyyy) from FromDate to ToDate
+--                      for the Company: KRAAplicatnNo, CompanyID, KRAFormNO, FHlderFName,
+--                      FHlderMName, FHlderLName, EntryProfileStatus, MatchStatus ('Single'),
+--                      CreateUser, CreateDateTime.
+--   DoubleVerifyList   the same columns, one row per application of the M/C drafts: maker and
+--                      checker paired; names, profile, user and date are the maker's when there is
+--                      one. MatchStatus: Single (one of the two only), Matched, UnMatched.
+--   AddVerify_Main     the draft stored as the account of its application (an earlier row of that
+--                      application and company is replaced, so the two entries of a double
+--                      verification leave one account, and an edited account is authorized and
+--                      exported again); answers Result = 'Record Saved'.
+--   VerifyPDF          the draft's fields, one row.
+--   DoubleVerifyDetail one row, one column per compared field: 'Red' where maker and checker
+--                      differ, '' where equal. No row unless the XML holds both.
+-- Compared fields (for MatchStatus and DoubleVerifyDetail) are the ones the verify-edit page marks:
+-- all but the application's identity copied from the KYC (CompanyID, DPID, KRAFormNO,
+-- KRAAplicatnNo, ClientType, ClientUCC, BranchID, FinYear), the display texts of coded values
+-- (*Text, ProductType, DOB), the section-saved markers, and who/when/which profile. Values are
+-- compared exactly (case and spaces count). FormNo is not needed: the XML holds just the pair.
+DELIMITER //
+CREATE PROCEDURE CDSL_VerifyDPAccount(IN CallBy varchar(100), IN FromDate datetime, IN ToDate datetime,
+    IN FormNo varchar(16), IN Company longtext, IN CDSLXML longtext)
+BEGIN
+    DECLARE RecCount, RecIndex int DEFAULT 0;
+
+    SELECT GROUP_CONCAT(COLUMN_NAME ORDER BY ORDINAL_POSITION),
+           -- ExtractValue leaves the entities the DataSet wrote (&amp; &lt; &gt;) as they are.
+           GROUP_CONCAT(CONCAT('REPLACE(REPLACE(REPLACE(ExtractValue(@CDSLRec, ''/CDSLReg/', COLUMN_NAME,
+               '''), ''&lt;'', ''<''), ''&gt;'', ''>''), ''&amp;'', ''&'')') ORDER BY ORDINAL_POSITION),
+           GROUP_CONCAT(IF(Compared, CONCAT('m.', COLUMN_NAME, ' = BINARY c.', COLUMN_NAME), NULL)
+               ORDER BY ORDINAL_POSITION SEPARATOR ' AND '),
+           GROUP_CONCAT(IF(Compared, CONCAT('IF(m.', COLUMN_NAME, ' = BINARY c.', COLUMN_NAME, ', '''', ''Red'') AS ',
+               COLUMN_NAME), NULL) ORDER BY ORDINAL_POSITION)
+      INTO @DraftCols, @DraftValues, @SameExpr, @RedCols
+      FROM (SELECT COLUMN_NAME, ORDINAL_POSITION,
+                   COLUMN_NAME NOT LIKE '%Text' AND COLUMN_NAME NOT IN ('CompanyID', 'DPID', 'KRAFormNO',
+                   'KRAAplicatnNo', 'ClientType', 'ClientUCC', 'BranchID', 'FinYear', 'ProductType', 'DOB',
+                   'NameAddress', 'ContactPan', 'UserFld', 'SHlder', 'THlder', 'ProductDtls', 'POADtls',
+                   'NomineeNameAdrs', 'GurdianNameAdrs', 'NomGurdianNameAdrs', 'CreateUser', 'CreateDateTime',
+                   'EntryProfileStatus', 'EntryType', 'VerifyUser') AS Compared
+              FROM information_schema.COLUMNS
+             WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'trans_cdslofflineaccount'
+               AND COLUMN_NAME NOT LIKE 'CdslOfflineAccount%') f;
+
+    -- The drafts as rows: the text of each CDSLReg element is cut out and read on its own.
+    DROP TEMPORARY TABLE IF EXISTS CDSLDraft;
+    CREATE TEMPORARY TABLE CDSLDraft LIKE Trans_CDSLOfflineAccount;
+    SET RecCount = IFNULL(ExtractValue(CDSLXML, 'count(/NewDataSet/CDSLReg)'), 0);
+    SET @InsertDraft = CONCAT('INSERT INTO CDSLDraft (', @DraftCols, ') SELECT ', @DraftValues);
+    PREPARE InsertDraft FROM @InsertDraft;
+    WHILE RecIndex < RecCount DO
+        SET RecIndex = RecIndex + 1;
+        SET @CDSLRec = CONCAT('<CDSLReg>',
+            SUBSTRING_INDEX(SUBSTRING_INDEX(CDSLXML, '</CDSLReg>', RecIndex), '<CDSLReg>', -1), '</CDSLReg>');
+        EXECUTE InsertDraft;
+    END WHILE;
+    DEALLOCATE PREPARE InsertDraft;
+
+    SET @PairFrom = ' FROM (SELECT DISTINCT KRAAplicatnNo, CompanyID FROM CDSLDraft WHERE EntryProfileStatus IN (''M'', ''C'')) a
+        LEFT JOIN CDSLDraft m ON m.KRAAplicatnNo = a.KRAAplicatnNo AND m.CompanyID = a.CompanyID AND m.EntryProfileStatus = ''M''
+        LEFT JOIN CDSLDraft c ON c.KRAAplicatnNo = a.KRAAplicatnNo AND c.CompanyID = a.CompanyID AND c.EntryProfileStatus = ''C''';
+
+    IF CallBy IN ('SingleVerifyList', 'DoubleVerifyList') THEN
+        DELETE FROM CDSLDraft
+         WHERE STR_TO_DATE(CreateDateTime, '%m-%d-%Y') NOT BETWEEN DATE(FromDate) AND DATE(ToDate)
+            OR FIND_IN_SET(CompanyID, REPLACE(REPLACE(Company, '''', ''), ' ', '')) = 0;
+    END IF;
+
+    IF CallBy = 'SingleVerifyList' THEN
+        SELECT KRAAplicatnNo, CompanyID, KRAFormNO, FHlderFName, FHlderMName, FHlderLName, EntryProfileStatus,
+               'Single' AS MatchStatus, CreateUser, CreateDateTime
+          FROM CDSLDraft
+         WHERE EntryProfileStatus IN ('F', 'P')
+         ORDER BY CdslOfflineAccount_ID;
+    ELSEIF CallBy = 'DoubleVerifyList' THEN
+        EXECUTE IMMEDIATE CONCAT('SELECT a.KRAAplicatnNo, a.CompanyID, COALESCE(m.KRAFormNO, c.KRAFormNO) AS KRAFormNO,
+               COALESCE(m.FHlderFName, c.FHlderFName) AS FHlderFName, COALESCE(m.FHlderMName, c.FHlderMName) AS FHlderMName,
+               COALESCE(m.FHlderLName, c.FHlderLName) AS FHlderLName,
+               COALESCE(m.EntryProfileStatus, c.EntryProfileStatus) AS EntryProfileStatus,
+               CASE WHEN m.KRAAplicatnNo IS NULL OR c.KRAAplicatnNo IS NULL THEN ''Single''
+                    WHEN ', @SameExpr, ' THEN ''Matched'' ELSE ''UnMatched'' END AS MatchStatus,
+               COALESCE(m.CreateUser, c.CreateUser) AS CreateUser, COALESCE(m.CreateDateTime, c.CreateDateTime) AS CreateDateTime',
+            @PairFrom, ' ORDER BY a.KRAAplicatnNo');
+    ELSEIF CallBy = 'AddVerify_Main' THEN
+        DELETE t FROM Trans_CDSLOfflineAccount t JOIN CDSLDraft d
+            ON t.CdslOfflineAccount_ApplicationNumber = d.KRAAplicatnNo AND t.CdslOfflineAccount_CompanyID = d.CompanyID;
+        EXECUTE IMMEDIATE CONCAT('INSERT INTO Trans_CDSLOfflineAccount (', @DraftCols,
+            ', CdslOfflineAccount_ApplicationNumber, CdslOfflineAccount_CompanyID, CdslOfflineAccount_CreateUser,
+            CdslOfflineAccount_CreateDateTime) SELECT ', @DraftCols,
+            ', KRAAplicatnNo, CompanyID, NULLIF(CreateUser, ''''), NOW() FROM CDSLDraft');
+        SELECT 'Record Saved' AS Result;
+    ELSEIF CallBy = 'VerifyPDF' THEN
+        EXECUTE IMMEDIATE CONCAT('SELECT ', @DraftCols, ' FROM CDSLDraft LIMIT 1');
+    ELSEIF CallBy = 'DoubleVerifyDetail' THEN
+        EXECUTE IMMEDIATE CONCAT('SELECT ', @RedCols, @PairFrom,
+            ' WHERE m.KRAAplicatnNo IS NOT NULL AND c.KRAAplicatnNo IS NOT NULL LIMIT 1');
+    END IF;
+
+    DROP TEMPORARY TABLE CDSLDraft;
+END //
+DELIMITER ;
+
+-- Authorize page (DataFetchandGridBind). An account is authorized once two different users have
+-- authorized it (NeededAuthorizations; CDSL_ExportDPAccount takes the same number): the page lets
+-- each user authorize an account only once and stops offering it when Pending is 0, so at least
+-- one user besides the first must look at it; the table keeps room for three.
+-- mode S lists; mode U first records Userid as the next empty authorizer (1, 2, then 3, with the
+-- time) of each account in ids (a comma list, '0' for none) that still needs one and that this
+-- user has not authorized yet, then lists. When every given account was refused the answer is a
+-- one-column message instead.
+-- authorizefor: U the accounts still pending, A those authorized, L all of them; accounts created
+-- (CdslOfflineAccount_CreateDateTime) from fromdate to todate, of the Company (a comma list of
+-- company ids, quoted or not) and the segment (Segmentid = exch_internalid, the DP's TM code is
+-- the account's DPID).
+-- Columns, in this order: CdslOfflineAccount_ID, ApplicationNo, HolderName, PanNo, CreatedBy,
+-- Status ('Pending' or 'Authorized'), CreatedOn, CdslOfflineAccount_AuthorizeUser1..3, Pending
+-- (authorizations still needed). A grid showing the first six after its check box has Status in
+-- cell 6, where the page colours it.
+DELIMITER //
+CREATE PROCEDURE CDSL_AuthorizeDPAccount(IN fromdate date, IN todate date, IN ids longtext, IN mode varchar(10),
+    IN authorizefor varchar(1), IN Userid varchar(10), IN Company varchar(500), IN Segmentid varchar(10))
+BEGIN
+    DECLARE NeededAuthorizations int DEFAULT 2;
+    DECLARE Authorized int DEFAULT 0;
+
+    IF mode = 'U' THEN
+        UPDATE Trans_CDSLOfflineAccount
+           SET CdslOfflineAccount_AuthorizeUser1 = Userid, CdslOfflineAccount_AuthorizeDateTime1 = NOW()
+         WHERE FIND_IN_SET(CdslOfflineAccount_ID, ids) AND CdslOfflineAccount_AuthorizeUser1 IS NULL;
+        SET Authorized = ROW_COUNT();
+        UPDATE Trans_CDSLOfflineAccount
+           SET CdslOfflineAccount_AuthorizeUser2 = Userid, CdslOfflineAccount_AuthorizeDateTime2 = NOW()
+         WHERE FIND_IN_SET(CdslOfflineAccount_ID, ids) AND NeededAuthorizations >= 2
+           AND CdslOfflineAccount_AuthorizeUser2 IS NULL AND CdslOfflineAccount_AuthorizeUser1 <> Userid;
+        SET Authorized = Authorized + ROW_COUNT();
+        UPDATE Trans_CDSLOfflineAccount
+           SET CdslOfflineAccount_AuthorizeUser3 = Userid, CdslOfflineAccount_AuthorizeDateTime3 = NOW()
+         WHERE FIND_IN_SET(CdslOfflineAccount_ID, ids) AND NeededAuthorizations >= 3
+           AND CdslOfflineAccount_AuthorizeUser3 IS NULL AND CdslOfflineAccount_AuthorizeUser2 IS NOT NULL
+           AND CdslOfflineAccount_AuthorizeUser1 <> Userid AND CdslOfflineAccount_AuthorizeUser2 <> Userid;
+        SET Authorized = Authorized + ROW_COUNT();
+    END IF;
+
+    IF mode = 'U' AND ids <> '0' AND Authorized = 0 THEN
+        SELECT 'You have already authorized the selected account(s).' AS Message;
+    ELSE
+        SELECT a.CdslOfflineAccount_ID, a.CdslOfflineAccount_ApplicationNumber AS ApplicationNo,
+               TRIM(CONCAT_WS(' ', NULLIF(a.FHlderFName, ''), NULLIF(a.FHlderMName, ''), NULLIF(a.FHlderLName, ''))) AS HolderName,
+               a.FHlderPanNo AS PanNo, u.user_name AS CreatedBy, IF(a.Pending = 0, 'Authorized', 'Pending') AS Status,
+               a.CdslOfflineAccount_CreateDateTime AS CreatedOn, a.CdslOfflineAccount_AuthorizeUser1,
+               a.CdslOfflineAccount_AuthorizeUser2, a.CdslOfflineAccount_AuthorizeUser3, a.Pending
+          FROM (SELECT t.*, GREATEST(NeededAuthorizations - (CdslOfflineAccount_AuthorizeUser1 IS NOT NULL)
+                       - (CdslOfflineAccount_AuthorizeUser2 IS NOT NULL) - (CdslOfflineAccount_AuthorizeUser3 IS NOT NULL), 0) AS Pending
+                  FROM Trans_CDSLOfflineAccount t
+                 WHERE DATE(CdslOfflineAccount_CreateDateTime) BETWEEN fromdate AND todate
+                   AND FIND_IN_SET(CdslOfflineAccount_CompanyID, REPLACE(REPLACE(Company, '''', ''), ' ', ''))
+                   AND DPID IN (SELECT exch_TMCODE FROM tbl_master_companyexchange WHERE exch_internalid = Segmentid)) a
+          LEFT JOIN tbl_master_user u ON u.user_id = a.CdslOfflineAccount_CreateUser
+         WHERE authorizefor = 'L' OR (authorizefor = 'U' AND a.Pending > 0) OR (authorizefor = 'A' AND a.Pending = 0)
+         ORDER BY a.CdslOfflineAccount_ID;
+    END IF;
+END //
+DELIMITER ;
+
+-- Export page (DataFetchandGridBind); every value arrives as text. Company and SegmentID as in
+-- CDSL_AuthorizeDPAccount; authorized means authorized by two users, as there.
+-- ids = 'Screen':
+--   authorizefor U: 1) the authorized accounts not in a batch, created from fromdate to todate:
+--     CdslOfflineAccount_ID, ApplicationNo, HolderName, PanNo, CreatedOn;
+--     2) batchnumber: the next batch number, worked out as the page's own Next query does.
+--   otherwise (the page treats A and L alike): 1) the accounts of the batches exported from
+--     fromdate to todate: batchnumber, CdslOfflineAccount_ID, ApplicationNo, HolderName, PanNo,
+--     ExportedOn; 2) those batches: batchnumber, counting, ExportedOn.
+-- ids = a comma list ('0' for none): the listed accounts not yet in a batch get BatchNumber,
+--   Userid and now. 1) the accounts of the batch, as in U; 2) batchnumber, counting; 3) the lines
+--   of the upload file, none when the batch is empty. Columns of a line are written back to back,
+--   so each is fixed width (RPAD text, LPAD numbers with 0) and a line's unused columns are NULL:
+--   header: '01', DPID 8, batch number 5, account count 5, date ddmmyyyy 8;
+--   account: '02', line number 5, application 16, product 4, first holder (title 10, first,
+--   middle, last name 30 each, suffix 10, father 50), address (3 lines of 36, city, state and
+--   country 25 each, pin 10), contact (office, residence, fax, mobile 17 each, e-mail 50),
+--   identity (PAN 10, date of birth 10, gender 1, occupation 4, nationality 4), second and third
+--   holder (first, middle, last name 30 each, PAN 10), bank (code 11, account type 4, account 20),
+--   nominee (first, middle, last name 30 each).
+DELIMITER //
+CREATE PROCEDURE CDSL_ExportDPAccount(IN fromdate varchar(30), IN todate varchar(30), IN ids longtext,
+    IN authorizefor varchar(10), IN Userid varchar(10), IN Company varchar(500), IN BatchNumber varchar(10),
+    IN SegmentID varchar(10))
+BEGIN
+    DROP TEMPORARY TABLE IF EXISTS ExportAccount;
+    CREATE TEMPORARY TABLE ExportAccount AS
+        SELECT t.*, TRIM(CONCAT_WS(' ', NULLIF(FHlderFName, ''), NULLIF(FHlderMName, ''), NULLIF(FHlderLName, ''))) AS HolderName
+          FROM Trans_CDSLOfflineAccount t
+         WHERE FIND_IN_SET(CdslOfflineAccount_CompanyID, REPLACE(REPLACE(Company, '''', ''), ' ', ''))
+           AND DPID IN (SELECT exch_TMCODE FROM tbl_master_companyexchange WHERE exch_internalid = SegmentID)
+           AND (CdslOfflineAccount_AuthorizeUser1 IS NOT NULL) + (CdslOfflineAccount_AuthorizeUser2 IS NOT NULL)
+               + (CdslOfflineAccount_AuthorizeUser3 IS NOT NULL) >= 2;
+
+    IF ids = 'Screen' AND authorizefor = 'U' THEN
+        SELECT CdslOfflineAccount_ID, CdslOfflineAccount_ApplicationNumber AS ApplicationNo, HolderName,
+               FHlderPanNo AS PanNo, CdslOfflineAccount_CreateDateTime AS CreatedOn
+          FROM ExportAccount
+         WHERE CdslOfflineAccount_BatchNumber IS NULL
+           AND DATE(CdslOfflineAccount_CreateDateTime) BETWEEN CAST(fromdate AS date) AND CAST(todate AS date)
+         ORDER BY CdslOfflineAccount_ID;
+        SELECT CASE WHEN CHAR_LENGTH(IFNULL(MAX(ExportFiles_BatchNumber), 0) + 1) < 3
+                    THEN LPAD(IFNULL(MAX(ExportFiles_BatchNumber), 0) + 1, 3, '0')
+                    ELSE IFNULL(MAX(ExportFiles_BatchNumber), 0) + 1 END AS batchnumber
+          FROM Trans_ExportFiles WHERE ExportFiles_Type = 'CDSLCLNTUPLD';
+    ELSEIF ids = 'Screen' THEN
+        SELECT CdslOfflineAccount_BatchNumber AS batchnumber, CdslOfflineAccount_ID,
+               CdslOfflineAccount_ApplicationNumber AS ApplicationNo, HolderName, FHlderPanNo AS PanNo,
+               CdslOfflineAccount_BatchDateTime AS ExportedOn
+          FROM ExportAccount
+         WHERE CdslOfflineAccount_BatchNumber IS NOT NULL
+           AND DATE(CdslOfflineAccount_BatchDateTime) BETWEEN CAST(fromdate AS date) AND CAST(todate AS date)
+         ORDER BY CdslOfflineAccount_BatchNumber, CdslOfflineAccount_ID;
+        SELECT CdslOfflineAccount_BatchNumber AS batchnumber, COUNT(*) AS counting,
+               MAX(CdslOfflineAccount_BatchDateTime) AS ExportedOn
+          FROM ExportAccount
+         WHERE CdslOfflineAccount_BatchNumber IS NOT NULL
+           AND DATE(CdslOfflineAccount_BatchDateTime) BETWEEN CAST(fromdate AS date) AND CAST(todate AS date)
+         GROUP BY CdslOfflineAccount_BatchNumber
+         ORDER BY CdslOfflineAccount_BatchNumber;
+    ELSE
+        UPDATE Trans_CDSLOfflineAccount t JOIN ExportAccount e ON e.CdslOfflineAccount_ID = t.CdslOfflineAccount_ID
+           SET t.CdslOfflineAccount_BatchNumber = BatchNumber, t.CdslOfflineAccount_BatchUser = Userid,
+               t.CdslOfflineAccount_BatchDateTime = NOW()
+         WHERE FIND_IN_SET(t.CdslOfflineAccount_ID, ids) AND t.CdslOfflineAccount_BatchNumber IS NULL;
+        DELETE FROM ExportAccount WHERE NOT FIND_IN_SET(CdslOfflineAccount_ID, ids) OR CdslOfflineAccount_BatchNumber IS NOT NULL;
+
+        SELECT CdslOfflineAccount_ID, CdslOfflineAccount_ApplicationNumber AS ApplicationNo, HolderName,
+               FHlderPanNo AS PanNo, CdslOfflineAccount_CreateDateTime AS CreatedOn
+          FROM ExportAccount ORDER BY CdslOfflineAccount_ID;
+        SELECT BatchNumber AS batchnumber, COUNT(*) AS counting FROM ExportAccount;
+        SELECT RecordType, LineNumber, Account, FirstHolder, Address, Contact, Identity, SecondHolder, ThirdHolder, Bank, Nominee
+          FROM (SELECT 0 AS SortKey, '01' AS RecordType, RPAD(IFNULL(MAX(DPID), ''), 8) AS LineNumber,
+                       LPAD(BatchNumber, 5, '0') AS Account, LPAD(COUNT(*), 5, '0') AS FirstHolder,
+                       DATE_FORMAT(NOW(), '%d%m%Y') AS Address, NULL AS Contact, NULL AS Identity,
+                       NULL AS SecondHolder, NULL AS ThirdHolder, NULL AS Bank, NULL AS Nominee
+                  FROM ExportAccount HAVING COUNT(*) > 0
+                 UNION ALL
+                SELECT CdslOfflineAccount_ID, '02', LPAD(ROW_NUMBER() OVER (ORDER BY CdslOfflineAccount_ID), 5, '0'),
+                       CONCAT(RPAD(IFNULL(KRAAplicatnNo, ''), 16), RPAD(IFNULL(ProductTypeValue, ''), 4)),
+                       CONCAT(RPAD(IFNULL(FHlderTitle, ''), 10), RPAD(IFNULL(FHlderFName, ''), 30), RPAD(IFNULL(FHlderMName, ''), 30),
+                              RPAD(IFNULL(FHlderLName, ''), 30), RPAD(IFNULL(FHlderSufx, ''), 10), RPAD(IFNULL(FHlderFatherName, ''), 50)),
+                       CONCAT(RPAD(IFNULL(FHlderCAdrs1, ''), 36), RPAD(IFNULL(FHlderCAdrs2, ''), 36), RPAD(IFNULL(FHlderCAdrs3, ''), 36),
+                              RPAD(IFNULL(FHlderCCityText, ''), 25), RPAD(IFNULL(FHlderCStateText, ''), 25),
+                              RPAD(IFNULL(FHlderCCountryText, ''), 25), RPAD(IFNULL(FHlderCPin, ''), 10)),
+                       CONCAT(RPAD(IFNULL(TelOfc, ''), 17), RPAD(IFNULL(TelRes, ''), 17), RPAD(IFNULL(FaxNo, ''), 17),
+                              RPAD(IFNULL(MobileNo, ''), 17), RPAD(IFNULL(EmailID, ''), 50)),
+                       CONCAT(RPAD(IFNULL(FHlderPanNo, ''), 10), RPAD(IFNULL(DOBDate, ''), 10), RPAD(IFNULL(Gender, ''), 1),
+                              RPAD(IFNULL(Occupation, ''), 4), RPAD(IFNULL(Nationality, ''), 4)),
+                       CONCAT(RPAD(IFNULL(SHlderFName, ''), 30), RPAD(IFNULL(SHlderMName, ''), 30), RPAD(IFNULL(SHlderLName, ''), 30),
+                              RPAD(IFNULL(SHlderPanNo, ''), 10)),
+                       CONCAT(RPAD(IFNULL(THlderFName, ''), 30), RPAD(IFNULL(THlderMName, ''), 30), RPAD(IFNULL(THlderLName, ''), 30),
+                              RPAD(IFNULL(THlderPanNo, ''), 10)),
+                       CONCAT(RPAD(IFNULL(BENFBnkCode, ''), 11), RPAD(IFNULL(BENFBnkAcTypeValue, ''), 4), RPAD(IFNULL(BENFBnkAcNo, ''), 20)),
+                       CONCAT(RPAD(IFNULL(NomineeFName, ''), 30), RPAD(IFNULL(NomineeMName, ''), 30), RPAD(IFNULL(NomineeLName, ''), 30))
+                  FROM ExportAccount) l
+         ORDER BY SortKey;
+    END IF;
+
+    DROP TEMPORARY TABLE ExportAccount;
+END //
+DELIMITER ;

@@ -4,22 +4,9 @@
 <head runat="server"><title>Create DP Account</title>
 <link rel="stylesheet" href="../../../App_Themes/CDSL/cdsl.css" />
 <script type="text/javascript" src="../../../scripts/cdsl.js"></script>
+<script type="text/javascript" src="../../../scripts/sections.js"></script>
 <script type="text/javascript">
-// The entry's ten sections: the callback panel, its save and reload commands and the answers
-// that say whether the section is saved.
-var Sections = [
-    { panel: 'CbpNameAddress', save: 'SaveNameAddress', saved: 'cpSaveNameAddress', unsaved: 'cpNameAddressUnSaved' },
-    { panel: 'CbpContactPan', save: 'SaveContactPan', load: 'BindContactPanUnsaved', enter: 'NameAdrsNext', saved: 'cpSaveContactPan', unsaved: 'cpContactPanUnSaved' },
-    { panel: 'CbpUserDefined', save: 'SaveUserField', load: 'BindUserFldUnSaved', saved: 'cpSaveUserFld', unsaved: 'cpUserFldUnSaved' },
-    { panel: 'CbpSecondAccountHlder', save: 'SaveScndAcntHlder', load: 'BindScndAcntHlderUnSaved', saved: 'cpSaveScndAcntHlder', unsaved: 'cpScndAcntHlderUnSaved' },
-    { panel: 'CbpThirdAccountHlder', save: 'SaveThirdAcntHlder', load: 'BindThirdAcntHlderUnSaved', saved: 'cpSaveThirdAcntHlder', unsaved: 'cpThirdAcntHlderUnSaved' },
-    { panel: 'CbpProductDtls', save: 'SaveProductDtls', load: 'BindProductDtlsUnSaved', enter: 'BindProductDtls', saved: 'cpSaveProductDtls', unsaved: 'cpProductDtlsUnSaved' },
-    { panel: 'CbpPOADtls', save: 'SavePOADtls', load: 'BindPoaDtlsUnSaved', saved: 'cpSavePOADtls', unsaved: 'cpPOADtlsUnSaved' },
-    { panel: 'CbpNomineeNameAdrs', save: 'SaveNomineeNameAdrs', load: 'NomineeNameAdrsUnSaved', saved: 'cpSaveNomineeNameAdrs', unsaved: 'cpNomineeNameAdrsUnSaved' },
-    { panel: 'CbpGurdianNameAdrs', save: 'SaveGurdianNameAdrs', load: 'GurdianNameAdrsUnSaved', saved: 'cpSaveGurdianNameAdrs', unsaved: 'cpGurdianNameAdrsUnSaved' },
-    { panel: 'CbpNomGurdianNameAdrs', save: 'SaveNomGurdianNameAdrs', load: 'NomGurdianNameAdrsUnSaved', saved: 'cpSaveNomGurdianNameAdrs', unsaved: 'cpNomGurdianNameAdrsUnSaved' }
-];
-var ListMode = 'Add', CurrentApp = '', NavStart = 1;
+var ListMode = 'Add', NavStart = 1;
 
 function PageLoad() { }
 
@@ -65,7 +52,7 @@ function GridEndCallback(s) {
 }
 function RowOpen(app) {
     if (ListMode == 'Add') NewEntry(app);
-    else if (ListMode == 'UnSaved') Resume(app);
+    else if (ListMode == 'UnSaved') LoadSections(app);
     else { CurrentApp = app; CbpNameAddress.PerformCallback('EditNameAddress~' + app); }
 }
 function RowDelete(app) {
@@ -78,23 +65,6 @@ function NewEntry(app) {
     CurrentApp = app;
     CbpNameAddress.PerformCallback('BindFrstHolder~' + app + '~ ');
 }
-// Reloads every section of the draft, each telling whether it is saved.
-function Resume(app) {
-    CurrentApp = app;
-    CbpNameAddress.PerformCallback('BindFrstHolderUnSaved~' + app);
-    for (var i = 1; i < Sections.length; i++) window[Sections[i].panel].PerformCallback(Sections[i].load);
-    ShowSection(0);
-}
-function ShowSection(i) {
-    document.getElementById('Entry').style.display = 'block';
-    for (var k = 0; k < Sections.length; k++) document.getElementById('Sec' + k).style.display = k == i ? 'block' : 'none';
-}
-function SaveSection(i) { window[Sections[i].panel].PerformCallback(Sections[i].save); }
-function NextSection(i) {
-    var next = Sections[i + 1];
-    if (next.enter) window[next.panel].PerformCallback(next.enter + '~' + CurrentApp);
-    ShowSection(i + 1);
-}
 function SubmitAll() {
     var open = [];
     for (var i = 0; i < Sections.length; i++) if (document.getElementById('Status' + i).innerHTML != 'Saved') open.push(i + 1);
@@ -104,35 +74,18 @@ function SubmitAll() {
 function ResetAll() {
     if (confirm('Discard this entry?')) CbpPOADtls.PerformCallback('ResetAll');
 }
-function Show(id, labels, values) {
-    var html = '';
-    for (var i = 0; i < labels.length; i++) html += labels[i] + ': <b>' + (values[i] || '').replace(/&/g, '&amp;').replace(/</g, '&lt;') + '</b><br />';
-    document.getElementById(id).innerHTML = html;
-}
 function PanelEndCallback(s) {
-    for (var i = 0; i < Sections.length; i++) {
-        if (window[Sections[i].panel] != s) continue;
-        if (s[Sections[i].saved] == 'T') document.getElementById('Status' + i).innerHTML = 'Saved';
-        else if (s[Sections[i].unsaved] == 'T') document.getElementById('Status' + i).innerHTML = 'Not saved';
-    }
+    SectionEndCallback(s);
     if (s == CbpNameAddress) {
         if (s.cpCallForFreshEdit == 'T') {
             if (confirm('An unsaved entry of this application exists. OK starts afresh, Cancel opens it.')) CbpNameAddress.PerformCallback('BindFrstHolder~' + CurrentApp + '~old');
-            else Resume(CurrentApp);
+            else LoadSections(CurrentApp);
             return;
         }
         if (s.cpCallForAlreadySaved == 'T') { alert('This application is already saved; open it from the unsaved or existing entries.'); return; }
-        if (s.cpBindByXML == 'T') { Resume(CurrentApp); return; }
-        if (s.cpBindFrstHlder) {
-            Show('FrstHlderInfo', ['First name', 'Middle name', 'Last name', "Father's name", 'Address 1', 'Address 2', 'Address 3', 'City', 'PIN', 'State',
-                'Country', 'Same address', 'Permanent address 1', 'Permanent address 2', 'Permanent address 3', 'City', 'PIN', 'State', 'Country'], s.cpBindFrstHlder.split('~'));
-            if (document.getElementById('Entry').style.display != 'block') ShowSection(0);
-        }
+        if (s.cpBindByXML == 'T') { LoadSections(CurrentApp); return; }
+        if (s.cpBindFrstHlder && document.getElementById('Entry').style.display != 'block') ShowSection(0);
     }
-    if (s == CbpContactPan && s.cpBindFrstHlder)
-        Show('ContactInfo', ['Office phone', 'Home phone', 'Fax', 'Mobile', 'E-mail', 'PAN exempt', 'PAN'], s.cpBindFrstHlder.split('~'));
-    if (s == CbpProductDtls && s.cpBindProductDtls)
-        Show('ProductInfo', ['Date of birth', 'Gender', 'Occupation', 'Annual income', 'Nationality', 'Status'], s.cpBindProductDtls.split('~'));
     if (s == CbpPOADtls && s.cpSaveAll == 'T') { alert('The entry is submitted.'); document.getElementById('Entry').style.display = 'none'; }
     if (s == CbpPOADtls && s.cpReset == 'T') { alert('The entry is discarded.'); document.getElementById('Entry').style.display = 'none'; }
 }
