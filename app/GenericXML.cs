@@ -48,8 +48,8 @@ public class GenericXML
     }
 
     /// <summary>
-    /// Merges the files (full paths), their records in the order given, into a new file in the
-    /// folder and returns its full path; null when there is no file to merge.
+    /// Merges the files (full paths), their records in the order given, into the folder's file
+    /// Merged.xml (written anew each time) and returns its full path; null when there is no file.
     /// </summary>
     public string AppendXMLFiles(string folder, string[] files)
     {
@@ -62,7 +62,7 @@ public class GenericXML
             ds.ReadXml(file);
             merged.Merge(ds);
         }
-        string outPath = Path.Combine(folder, "Merged_" + Guid.NewGuid().ToString("N") + ".xml");
+        string outPath = Path.Combine(folder, "Merged.xml");
         merged.WriteXml(outPath);
         return outPath;
     }

@@ -99,12 +99,39 @@ static class Db
 {
     public static void Execute(string sql, params object[] values)
     {
+        Scalar(sql, values);
+    }
+
+    public static object Scalar(string sql, params object[] values)
+    {
         using (var connection = new MySqlConnection("Server=127.0.0.1;Database=cdsl;User ID=cdsl;Password=cdsl"))
         using (var command = new MySqlCommand(sql, connection))
         {
             for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
             connection.Open();
-            command.ExecuteNonQuery();
+            return command.ExecuteScalar();
         }
+    }
+}
+
+/// <summary>Entries made as the Create page makes them, for the pages that take them further.</summary>
+static class Entries
+{
+    /// <summary>Removes every draft, log file and account of the application.</summary>
+    public static void Clear(string application)
+    {
+        foreach (string folder in new[] { Site.Drafts, Site.Drafts.Replace("CDSLDoc", "CDSLLog") })
+            foreach (string file in System.IO.Directory.GetFiles(folder, "CDSLReg_" + application + "_*")) System.IO.File.Delete(file);
+        Db.Execute("delete from Trans_CDSLOfflineAccount where KRAAplicatnNo = @p0", application);
+    }
+
+    /// <summary>A submitted entry of the application by the user and profile, its user-defined field 1 as given.</summary>
+    public static void Saved(string user, string profile, string application, string userField)
+    {
+        Site site = Site.SignIn(user, profile);
+        site.Open("DP/CDSL/User/ELRONO_CreateDPAccount.aspx");
+        site.Callback("CbpNameAddress", "BindFrstHolder~" + application + "~ ");
+        site.Callback("CbpUserDefined", "SaveUserField", new Dictionary<string, string> { { "TxtUsrTxt1", userField } });
+        site.Callback("CbpPOADtls", "SaveAll");
     }
 }

@@ -23,6 +23,11 @@ namespace DevExpress.Web.ASPxEditors
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             base.AddAttributesToRender(writer);
         }
+
+        protected void AddBaseAttributes(HtmlTextWriter writer)
+        {
+            base.AddAttributesToRender(writer);
+        }
     }
 
     public class ASPxTextBox : ASPxEditBase
@@ -39,6 +44,10 @@ namespace DevExpress.Web.ASPxEditors
         }
     }
 
+    /// <summary>
+    /// A date box; its value rides in a hidden field, since Mono's client callbacks post only text,
+    /// hidden, check box and radio inputs.
+    /// </summary>
     public class ASPxDateEdit : ASPxEditBase
     {
         public DateTime Date { get; set; }
@@ -52,12 +61,19 @@ namespace DevExpress.Web.ASPxEditors
             }
         }
         protected override string ClientKind { get { return "date"; } }
+        string Text { get { return Date == DateTime.MinValue ? "" : Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture); } }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            writer.Write("<input type=\"hidden\" name=\"" + UniqueID + "\" value=\"" + Text + "\" />");
+            base.Render(writer);
+        }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "date");
-            writer.AddAttribute(HtmlTextWriterAttribute.Value, Date == DateTime.MinValue ? "" : Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-            base.AddAttributesToRender(writer);
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, Text);
+            AddBaseAttributes(writer);
         }
     }
 

@@ -18,7 +18,7 @@ function dxCreate(el) {
     };
     o.SetValue = function (v) {
         if (o.kind == 'check') el.checked = !!v;
-        else if (o.kind == 'date') el.value = v ? v.getFullYear() + '-' + ('0' + (v.getMonth() + 1)).slice(-2) + '-' + ('0' + v.getDate()).slice(-2) : '';
+        else if (o.kind == 'date') el.previousSibling.value = el.value = v ? v.getFullYear() + '-' + ('0' + (v.getMonth() + 1)).slice(-2) + '-' + ('0' + v.getDate()).slice(-2) : '';
         else el.value = v == null ? '' : v;
     };
     o.GetText = function () { return o.kind == 'combo' ? (el.selectedIndex < 0 ? '' : el.options[el.selectedIndex].text) : el.value; };
@@ -60,6 +60,7 @@ function dxCreate(el) {
         }
     };
     el.onchange = function (e) {
+        if (o.kind == 'date') el.previousSibling.value = el.value;
         if (o.kind == 'grid' && e.target.getAttribute('data-dxfilter')) o.PerformCallback('\u0001filter');
         if (o.events.ValueChanged) o.events.ValueChanged(o, {});
         if (o.events.CheckedChanged) o.events.CheckedChanged(o, {});

@@ -14,9 +14,11 @@ var Sections = [
 ];
 var CurrentApp = '';
 
+// Shows the i-th of the page's section divs (class "section", in order).
 function ShowSection(i) {
     document.getElementById('Entry').style.display = 'block';
-    for (var k = 0; k < Sections.length; k++) document.getElementById('Sec' + k).style.display = k == i ? 'block' : 'none';
+    var divs = document.getElementsByClassName('section');
+    for (var k = 0; k < divs.length; k++) divs[k].style.display = k == i ? 'block' : 'none';
 }
 function SaveSection(i) { window[Sections[i].panel].PerformCallback(Sections[i].save); }
 function NextSection(i) {
@@ -24,17 +26,21 @@ function NextSection(i) {
     if (next.enter) window[next.panel].PerformCallback(next.enter + '~' + CurrentApp);
     ShowSection(i + 1);
 }
-// Reloads every section of the draft, each telling whether it is saved.
+// Reloads a section (or every section) of the draft, each telling whether it is saved.
+function LoadSection(i) { window[Sections[i].panel].PerformCallback(i == 0 ? 'BindFrstHolderUnSaved~' + CurrentApp : Sections[i].load); }
 function LoadSections(app) {
     CurrentApp = app;
-    CbpNameAddress.PerformCallback('BindFrstHolderUnSaved~' + app);
-    for (var i = 1; i < Sections.length; i++) window[Sections[i].panel].PerformCallback(Sections[i].load);
+    for (var i = 0; i < Sections.length; i++) LoadSection(i);
     ShowSection(0);
 }
+// A page's InfoCells[id], if any, names the div each value is shown in (one div for a run of the same name).
 function Show(id, labels, values) {
-    var html = '';
-    for (var i = 0; i < labels.length; i++) html += labels[i] + ': <b>' + (values[i] || '').replace(/&/g, '&amp;').replace(/</g, '&lt;') + '</b><br />';
-    document.getElementById(id).innerHTML = html;
+    var cells = (window.InfoCells || {})[id] || [], html = '';
+    for (var i = 0; i < labels.length; i++) {
+        if (cells[i] != cells[i - 1]) html += (i ? '</div>' : '') + '<div id="' + cells[i] + '">';
+        html += labels[i] + ': <b>' + (values[i] || '').replace(/&/g, '&amp;').replace(/</g, '&lt;') + '</b><br />';
+    }
+    document.getElementById(id).innerHTML = html + (cells.length ? '</div>' : '');
 }
 // Marks the panel's section saved or not, and shows the KYC values the panel answers.
 function SectionEndCallback(s) {

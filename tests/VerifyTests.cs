@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+/// <summary>The Verify page's jobs (V1 to V4) on entries made through the Create page.</summary>
+public class VerifyTests
+{
+    const string Grid = "ctl00$ContentPlaceHolder1$GvVerified";
+
+    static Site Open(string profile)
+    {
+        Site site = Site.SignIn("3", profile);
+        site.Open("DP/CDSL/User/ELRONO_VerifyDPAccount.aspx");
+        return site;
+    }
+
+    static bool Logged(string application, string profile)
+    {
+        return Directory.GetFiles(Path.Combine(Site.Drafts, "../CDSLLog"), "CDSLReg_" + application + "_COR0000001_" + profile + "_*").Length == 1;
+    }
+
+    [Fact]
+    public void V1_SingleAndDoubleListsShowEntriesAndWhetherMakerAndCheckerMatch()
+    {
+        foreach (string app in new[] { "APP1001", "APP1008", "APP1009" }) Entries.Clear(app);
+        Entries.Saved("1", "F", "APP1001", "walk-in");
+        Entries.Saved("1", "M", "APP1008", "same");
+        Entries.Saved("2", "C", "APP1008", "same");
+        Entries.Saved("1", "M", "APP1009", "maker");
+        Entries.Saved("2", "C", "APP1009", "checker");
+
+        Site site = Open("F");
+        site.Callback(Grid, "ShowData~SingleVerification");
+        Assert.Contains("<td>APP1001</td>", site.CallbackHtml);
+        Assert.DoesNotContain("<td>APP1008</td>", site.CallbackHtml);
+
+        site.Callback(Grid, "ShowData~DoubleVerification");
+        Assert.Matches("<td>APP1008</td>.*<td>Matched</td>.*OnVerifyClick\\('Matched','APP1008'", site.CallbackHtml.Replace("\n", ""));
+        Assert.Matches("<td>APP1009</td>.*<td>UnMatched</td>.*Not Verify", site.CallbackHtml.Replace("\n", ""));
+    }
+
+    [Fact]
+    public void V2_SingleVerifySavesTheAccountAndLogsTheFile()
+    {
+        Entries.Clear("APP1002");
+        Entries.Saved("1", "F", "APP1002", "walk-in");
+        Assert.Equal("T", Open("F").Callback(Grid, "SingleFormVerify~APP1002~COR0000001")["cpAfterVerify"]);
+        Assert.Equal("walk-in", Db.Scalar("select UserFld1 from Trans_CDSLOfflineAccount where KRAAplicatnNo = 'APP1002'"));
+        Assert.True(Logged("APP1002", "F"));
+    }
+
+    [Fact]
+    public void V3_DoubleVerifySavesOneAccountAndLogsBothFiles()
+    {
+        Entries.Clear("APP1004");
+        Entries.Saved("1", "M", "APP1004", "same");
+        Entries.Saved("2", "C", "APP1004", "same");
+        Assert.Equal("T", Open("M").Callback(Grid, "DoubleFormVerify~APP1004~COR0000001")["cpAfterVerify"]);
+        Assert.Equal(1L, Db.Scalar("select count(*) from Trans_CDSLOfflineAccount where KRAAplicatnNo = 'APP1004'"));
+        Assert.True(Logged("APP1004", "M") && Logged("APP1004", "C"));
+    }
+
+    [Fact]
+    public void V4_EntryDownloadsAsPdf()
+    {
+        Entries.Clear("APP1005");
+        Entries.Saved("1", "F", "APP1005", "walk-in");
+        var response = Open("F").Post(new Dictionary<string, string> { { "ctl00$ContentPlaceHolder1$hdn_PDFDetail", "APP1005~COR0000001~FP" }, { "ctl00$ContentPlaceHolder1$btnPDF", "" } });
+        Assert.Equal("application/pdf", response.Content.Headers.ContentType.MediaType);
+        Assert.StartsWith("%PDF", response.Content.ReadAsStringAsync().Result);
+        Assert.Contains("APP1005", response.Content.ReadAsStringAsync().Result);
+    }
+}
