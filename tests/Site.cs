@@ -134,4 +134,15 @@ static class Entries
         site.Callback("CbpUserDefined", "SaveUserField", new Dictionary<string, string> { { "TxtUsrTxt1", userField } });
         site.Callback("CbpPOADtls", "SaveAll");
     }
+
+    /// <summary>A submitted entry verified on the Verify page; answers the account's id.</summary>
+    public static string Verified(string application)
+    {
+        Clear(application);
+        Saved("1", "F", application, "walk-in");
+        Site site = Site.SignIn("3", "F");
+        site.Open("DP/CDSL/User/ELRONO_VerifyDPAccount.aspx");
+        site.Callback("ctl00$ContentPlaceHolder1$GvVerified", "SingleFormVerify~" + application + "~COR0000001");
+        return Db.Scalar("select CdslOfflineAccount_ID from Trans_CDSLOfflineAccount where KRAAplicatnNo = @p0", application).ToString();
+    }
 }
