@@ -15,9 +15,10 @@ stop
 [ "$1" = stop ] && exit 0
 bash db/setup.sh
 dotnet build CDSL.csproj -nologo -v q
-# Drafts and export files: with MONO_IOMAP=all the Export page's CDSLDOC/ finds CDSLDoc/ (two
-# folders differing only in case would let Mono pick either when it creates a file).
+# Drafts (CDSLDoc) and logged entries (CDSLLog); the Export page writes its upload files to
+# CDSLDOC, which is CDSLDoc under another case (Mono keeps file names case-sensitive).
 mkdir -p web/DP/CDSL/CDSLDoc web/DP/CDSL/CDSLLog
+ln -sfn CDSLDoc web/DP/CDSL/CDSLDOC
 MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$PWD/web" --socket=tcp:127.0.0.1:9000 \
     --loglevels=Standard > $RUN/fastcgi.log 2>&1 &
 echo $! > $RUN/fastcgi.pid

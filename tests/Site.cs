@@ -145,4 +145,17 @@ static class Entries
         site.Callback("ctl00$ContentPlaceHolder1$GvVerified", "SingleFormVerify~" + application + "~COR0000001");
         return Db.Scalar("select CdslOfflineAccount_ID from Trans_CDSLOfflineAccount where KRAAplicatnNo = @p0", application).ToString();
     }
+
+    /// <summary>A verified account authorized by users 1 and 2 on the Authorize page; answers its id.</summary>
+    public static string Authorized(string application)
+    {
+        string id = Verified(application);
+        foreach (string user in new[] { "1", "2" })
+        {
+            Site site = Site.SignIn(user, "F");
+            site.Open("DP/CDSL/User/ELRONO_AuthorizeDPAccount.aspx");
+            site.Callback("GvAuthRecord", "Update", new Dictionary<string, string> { { "GvAuthRecord$sel", id } });
+        }
+        return id;
+    }
 }
