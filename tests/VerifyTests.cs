@@ -70,4 +70,31 @@ public class VerifyTests
         Assert.StartsWith("%PDF", response.Content.ReadAsStringAsync().Result);
         Assert.Contains("APP1005", response.Content.ReadAsStringAsync().Result);
     }
+
+    [Fact]
+    public void V5_EntryOpensInVerifyEditAndASectionChanges()
+    {
+        Entries.Clear("APP1012");
+        Entries.Saved("1", "F", "APP1012", "walk-in");
+        Site site = Open("F");
+        Assert.Equal("APP1012_COR0000001", site.Callback(Grid, "SingleVerifyDetail~APP1012~COR0000001")["cpApplCmpID"]);
+
+        site.Open("DP/CDSL/User/ELRONO_VerifyEditDPAccount.aspx?flid=Single_APP1012_COR0000001_F&frm=");
+        Assert.Equal("T", site.Callback("CbpUserDefined", "SaveUserField", new Dictionary<string, string> { { "TxtUsrTxt1", "verified by phone" } })["cpSaveUserFld"]);
+        Assert.Contains("<UserFld1>verified by phone</UserFld1>", File.ReadAllText(Path.Combine(Site.Drafts, "CDSLReg_APP1012_COR0000001_F_Verifying")));
+    }
+
+    [Fact]
+    public void V6_CompareMarksExactlyTheFieldsThatDiffer()
+    {
+        Entries.Clear("APP1011");
+        Entries.Saved("1", "M", "APP1011", "maker");
+        Entries.Saved("2", "C", "APP1011", "checker");
+        Site site = Site.SignIn("1", "M");
+        site.Open("DP/CDSL/User/ELRONO_VerifyEditDPAccount.aspx?flid=Double_APP1011_COR0000001_M&frm=F1011");
+        var props = site.Callback("CbpCompare", "BindCompareControls");
+        Assert.Equal("Row100_Col1~", props["cpMisMatchControls"]);
+        Assert.Equal("T", props["cpCompareControls"]);
+        Assert.Contains("id=\"Row100_Col1\"", site.Html);
+    }
 }
