@@ -244,12 +244,12 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
 
             if (EntryProfileType == "C")
             {
-                SecondFileName = SelfFileName.Replace("_C_", "_M_");
+                SecondFileName = GetXmlFileName("Main", this.ApplCmpID + "_M_");
                 EntryProfileType = "M";
             }
             else
             {
-                SecondFileName = SelfFileName.Replace("_M_", "_C_");
+                SecondFileName = GetXmlFileName("Main", this.ApplCmpID + "_C_");
                 EntryProfileType = "C";
             }
 

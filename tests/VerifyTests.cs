@@ -50,11 +50,12 @@ public class VerifyTests
     }
 
     [Fact]
-    public void V3_DoubleVerifySavesOneAccountAndLogsBothFiles()
+    public void V3_DoubleVerifySavesOneAccountAndLogsBothFilesAfterOneWasOpened()
     {
         Entries.Clear("APP1004");
         Entries.Saved("1", "M", "APP1004", "same");
         Entries.Saved("2", "C", "APP1004", "same");
+        Site.SignIn("1", "M").Open("DP/CDSL/User/ELRONO_VerifyEditDPAccount.aspx?flid=Double_APP1004_COR0000001_M&frm=F1004");
         Assert.Equal("T", Open("M").Callback(Grid, "DoubleFormVerify~APP1004~COR0000001")["cpAfterVerify"]);
         Assert.Equal(1L, Db.Scalar("select count(*) from Trans_CDSLOfflineAccount where KRAAplicatnNo = 'APP1004'"));
         Assert.True(Logged("APP1004", "M") && Logged("APP1004", "C"));
