@@ -28,8 +28,6 @@ namespace DevExpress.Web.ASPxClasses
         public string EndCallback { get; set; }
         public string Click { get; set; }
         public string ValueChanged { get; set; }
-        public string CheckedChanged { get; set; }
-        public string KeyUp { get; set; }
     }
 
     public abstract class ASPxWebControl : WebControl

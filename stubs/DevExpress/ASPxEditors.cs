@@ -115,25 +115,18 @@ namespace DevExpress.Web.ASPxEditors
         }
     }
 
-    public class ASPxButton : ASPxWebControl, IPostBackEventHandler
+    /// <summary>A button that runs its client Click handler.</summary>
+    public class ASPxButton : ASPxWebControl
     {
         public ASPxButton() : base(HtmlTextWriterTag.Input) { }
         public string Text { get; set; }
-        public bool AutoPostBack { get; set; }
-        public event EventHandler Click;
         protected override string ClientKind { get { return "button"; } }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "button");
             writer.AddAttribute(HtmlTextWriterAttribute.Value, Text ?? "");
-            if (AutoPostBack) writer.AddAttribute("data-dxpostback", Page.ClientScript.GetPostBackEventReference(this, ""));
             base.AddAttributesToRender(writer);
-        }
-
-        public void RaisePostBackEvent(string eventArgument)
-        {
-            if (Click != null) Click(this, EventArgs.Empty);
         }
     }
 

@@ -27,14 +27,13 @@ namespace DevExpress.Web.Data
 
 namespace DevExpress.Web.ASPxGridView
 {
-    public enum GridViewRowType { Data, Header, Filter, Detail }
+    public enum GridViewRowType { Data }
 
     public abstract class GridViewColumn
     {
         protected GridViewColumn() { Visible = true; }
         public string Caption { get; set; }
         public bool Visible { get; set; }
-        public string Width { get; set; }
         internal virtual string Field { get { return null; } }
     }
 

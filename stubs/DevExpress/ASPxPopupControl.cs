@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress popup window (commercial, not served): a hidden box that shows its
-// content or a page in a frame; Show/Hide/SetContentUrl on its client object (dx.js).
+// content or, once SetContentUrl is called, a page in a frame; Show/Hide on its client object.
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxClasses;
@@ -11,7 +11,6 @@ namespace DevExpress.Web.ASPxPopupControl
     {
         public ASPxPopupControl() : base(HtmlTextWriterTag.Div) { }
         public string HeaderText { get; set; }
-        public string ContentUrl { get; set; }
         protected override string ClientKind { get { return "popup"; } }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
@@ -29,8 +28,6 @@ namespace DevExpress.Web.ASPxPopupControl
         protected override void RenderContents(HtmlTextWriter writer)
         {
             writer.Write("<div class=\"dxpc-header\">" + System.Web.HttpUtility.HtmlEncode(HeaderText ?? "") + " <a href=\"javascript:void(0)\" data-dxclose=\"1\">[x]</a></div>");
-            if (ContentUrl != null)
-                writer.Write("<iframe src=\"" + ResolveUrl(ContentUrl) + "\" style=\"width:" + (Width.IsEmpty ? "900px" : Width.ToString()) + ";height:" + (Height.IsEmpty ? "500px" : Height.ToString()) + ";border:0\"></iframe>");
             base.RenderContents(writer);
         }
     }

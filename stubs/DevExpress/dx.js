@@ -21,11 +21,6 @@ function dxCreate(el) {
         else if (o.kind == 'date') el.previousSibling.value = el.value = v ? v.getFullYear() + '-' + ('0' + (v.getMonth() + 1)).slice(-2) + '-' + ('0' + v.getDate()).slice(-2) : '';
         else el.value = v == null ? '' : v;
     };
-    o.GetText = function () { return o.kind == 'combo' ? (el.selectedIndex < 0 ? '' : el.options[el.selectedIndex].text) : el.value; };
-    o.SetText = o.SetValue;
-    o.GetChecked = function () { return el.checked; };
-    o.SetChecked = function (v) { el.checked = !!v; };
-    o.SetEnabled = function (v) { el.disabled = !v; };
     o.PerformCallback = function (arg) {
         if (typeof WebForm_InitCallback == 'function' && typeof __theFormPostData != 'undefined') {
             __theFormPostData = ''; __theFormPostCollection = []; WebForm_InitCallback();
@@ -47,12 +42,7 @@ function dxCreate(el) {
             var radios = document.querySelectorAll('[data-dxgroup="' + group + '"]');
             for (var r = 0; r < radios.length; r++) if (radios[r] != el) radios[r].checked = false;
         }
-        if (o.kind == 'button') {
-            var args = { processOnServer: true };
-            if (o.events.Click) o.events.Click(o, args);
-            var pb = el.getAttribute('data-dxpostback');
-            if (pb && args.processOnServer) eval(pb);
-        }
+        if (o.kind == 'button' && o.events.Click) o.events.Click(o, {});
         if (o.kind == 'grid' && t.getAttribute && t.getAttribute('data-dxkey') != null) {
             var keys = [], boxes = el.querySelectorAll('input[data-dxkey]');
             for (var i = 0; i < boxes.length; i++) if (boxes[i].checked) keys.push(boxes[i].getAttribute('data-dxkey'));
@@ -63,9 +53,7 @@ function dxCreate(el) {
         if (o.kind == 'date') el.previousSibling.value = el.value;
         if (o.kind == 'grid' && e.target.getAttribute('data-dxfilter')) o.PerformCallback('\u0001filter');
         if (o.events.ValueChanged) o.events.ValueChanged(o, {});
-        if (o.events.CheckedChanged) o.events.CheckedChanged(o, {});
     };
-    if (o.events.KeyUp) el.onkeyup = function (e) { o.events.KeyUp(o, { htmlEvent: e }); };
     window[el.getAttribute('data-dxname')] = o;
     return o;
 }

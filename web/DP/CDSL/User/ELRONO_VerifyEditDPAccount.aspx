@@ -64,8 +64,8 @@ function PanelEndCallback(s) {
 <dxpc:PopupControlContentControl ID="PopupControlContentControl2" runat="server">
 <asp:Panel ID="Panel1" runat="server">
 <p>The maker's and the checker's entries differ in the fields marked red.<br />Continue: stay and edit this entry. Back: return to the verification list.</p>
-<dxe:ASPxButton ID="btnCont_PopUpEdit" runat="server" Text="Continue" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { PopUpEdit.Hide(); }" />
-<dxe:ASPxButton ID="btnBack_PopUpEdit" runat="server" Text="Back" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { parent.btnShow_Click(); }" />
+<dxe:ASPxButton ID="btnCont_PopUpEdit" runat="server" Text="Continue" ClientSideEvents-Click="function(s, e) { PopUpEdit.Hide(); }" />
+<dxe:ASPxButton ID="btnBack_PopUpEdit" runat="server" Text="Back" ClientSideEvents-Click="function(s, e) { parent.btnShow_Click(); }" />
 </asp:Panel>
 </dxpc:PopupControlContentControl>
 </dxpc:ASPxPopupControl>
@@ -81,7 +81,7 @@ function PanelEndCallback(s) {
 <tr><td>CbNameAdrs</td><td><dxe:ASPxCheckBox ID="CbNameAdrs" runat="server" Text="Name and address checked" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnSaveNameAddress" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(0); }" /> <dxe:ASPxButton ID="BtnEditNameAdrs" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(0); }" /> <span class="status" id="Status0"></span> <dxe:ASPxButton ID="BtnNext00" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(0); }" />
+<dxe:ASPxButton ID="BtnSaveNameAddress" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(0); }" /> <dxe:ASPxButton ID="BtnEditNameAdrs" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(0); }" /> <span class="status" id="Status0"></span> <dxe:ASPxButton ID="BtnNext00" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(0); }" />
 </div>
 <div id="Div_FContactPan" runat="server" class="section" style="display:none">
 <h4>Contact and PAN</h4>
@@ -94,7 +94,7 @@ function PanelEndCallback(s) {
 <tr><td>CbChecked</td><td><dxe:ASPxCheckBox ID="CbChecked" runat="server" Text="Contact and PAN checked" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvs00" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(0); }" /> <dxe:ASPxButton ID="BtnSaveContactPan" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(1); }" /> <dxe:ASPxButton ID="BtnEditContactPan" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(1); }" /> <span class="status" id="Status1"></span> <dxe:ASPxButton ID="BtnNext0" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(1); }" />
+<dxe:ASPxButton ID="BtnPrvs00" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(0); }" /> <dxe:ASPxButton ID="BtnSaveContactPan" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(1); }" /> <dxe:ASPxButton ID="BtnEditContactPan" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(1); }" /> <span class="status" id="Status1"></span> <dxe:ASPxButton ID="BtnNext0" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(1); }" />
 </div>
 <div id="Div_FUserDefined" runat="server" class="section" style="display:none">
 <h4>User-defined fields</h4>
@@ -105,7 +105,7 @@ function PanelEndCallback(s) {
 <tr><td>TxtUsrTxt3</td><td id="Row102_Col1"><dxe:ASPxTextBox ID="TxtUsrTxt3" runat="server" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvs0" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(1); }" /> <dxe:ASPxButton ID="BtnSaveUserDefined" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(2); }" /> <dxe:ASPxButton ID="BtnEditUserDefined" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(2); }" /> <span class="status" id="Status2"></span> <dxe:ASPxButton ID="BtnNext1" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(2); }" />
+<dxe:ASPxButton ID="BtnPrvs0" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(1); }" /> <dxe:ASPxButton ID="BtnSaveUserDefined" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(2); }" /> <dxe:ASPxButton ID="BtnEditUserDefined" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(2); }" /> <span class="status" id="Status2"></span> <dxe:ASPxButton ID="BtnNext1" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(2); }" />
 </div>
 <div id="Div_SecondAccount" runat="server" class="section" style="display:none">
 <h4>Second holder</h4>
@@ -126,7 +126,7 @@ function PanelEndCallback(s) {
 <tr><td>CbSkip1</td><td id="divSkipSecondAccHolder"><dxe:ASPxCheckBox ID="CbSkip1" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvs1" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(2); }" /> <dxe:ASPxButton ID="BtnSaveScndAcntHlder" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(3); }" /> <dxe:ASPxButton ID="BtnEditScndAcntHlder" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(3); }" /> <span class="status" id="Status3"></span> <dxe:ASPxButton ID="BtnNext2" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(3); }" />
+<dxe:ASPxButton ID="BtnPrvs1" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(2); }" /> <dxe:ASPxButton ID="BtnSaveScndAcntHlder" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(3); }" /> <dxe:ASPxButton ID="BtnEditScndAcntHlder" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(3); }" /> <span class="status" id="Status3"></span> <dxe:ASPxButton ID="BtnNext2" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(3); }" />
 </div>
 <div id="Div_ThirdAccount" runat="server" class="section" style="display:none">
 <h4>Third holder</h4>
@@ -147,7 +147,7 @@ function PanelEndCallback(s) {
 <tr><td>CbSkip2</td><td id="Row23_Col2"><dxe:ASPxCheckBox ID="CbSkip2" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvs2" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(3); }" /> <dxe:ASPxButton ID="BtnSaveThrdAcntHlder" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(4); }" /> <dxe:ASPxButton ID="BtnEditThrdAcntHlder" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(4); }" /> <span class="status" id="Status4"></span> <dxe:ASPxButton ID="BtnNext3" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(4); }" />
+<dxe:ASPxButton ID="BtnPrvs2" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(3); }" /> <dxe:ASPxButton ID="BtnSaveThrdAcntHlder" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(4); }" /> <dxe:ASPxButton ID="BtnEditThrdAcntHlder" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(4); }" /> <span class="status" id="Status4"></span> <dxe:ASPxButton ID="BtnNext3" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(4); }" />
 </div>
 <div id="Div_Product" runat="server" class="section" style="display:none">
 <h4>Product details</h4>
@@ -201,7 +201,7 @@ function PanelEndCallback(s) {
 <tr><td>DPIntrnlRefNo (not entered here)</td><td id="Row32_Col1"></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvs3" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(4); }" /> <dxe:ASPxButton ID="BtnSaveProductDtls" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(5); }" /> <dxe:ASPxButton ID="BtnEditProductDtls" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(5); }" /> <span class="status" id="Status5"></span> <dxe:ASPxButton ID="BtnNext4" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(5); }" />
+<dxe:ASPxButton ID="BtnPrvs3" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(4); }" /> <dxe:ASPxButton ID="BtnSaveProductDtls" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(5); }" /> <dxe:ASPxButton ID="BtnEditProductDtls" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(5); }" /> <span class="status" id="Status5"></span> <dxe:ASPxButton ID="BtnNext4" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(5); }" />
 </div>
 <div id="Div_POA" runat="server" class="section" style="display:none">
 <h4>POA</h4>
@@ -219,7 +219,7 @@ function PanelEndCallback(s) {
 <tr><td>CbSkip3</td><td id="Row59_Col4"><dxe:ASPxCheckBox ID="CbSkip3" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvs4" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(5); }" /> <dxe:ASPxButton ID="BtnSavePOADtls" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(6); }" /> <dxe:ASPxButton ID="BtnEditPOADtls" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(6); }" /> <span class="status" id="Status6"></span> <dxe:ASPxButton ID="BtnNextPOADtls" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(6); }" />
+<dxe:ASPxButton ID="BtnPrvs4" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(5); }" /> <dxe:ASPxButton ID="BtnSavePOADtls" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(6); }" /> <dxe:ASPxButton ID="BtnEditPOADtls" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(6); }" /> <span class="status" id="Status6"></span> <dxe:ASPxButton ID="BtnNextPOADtls" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(6); }" />
 </div>
 <div id="Div_Nominee" runat="server" class="section" style="display:none">
 <h4>Nominee</h4>
@@ -240,7 +240,7 @@ function PanelEndCallback(s) {
 <tr><td>CbSkip4</td><td id="divSkipNomineeNameAddress"><dxe:ASPxCheckBox ID="CbSkip4" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvsNomineeNameAdrs" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(6); }" /> <dxe:ASPxButton ID="BtnSaveNomineeNameAdrs" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(7); }" /> <dxe:ASPxButton ID="BtnEditNomineeNameAdrs" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(7); }" /> <span class="status" id="Status7"></span> <dxe:ASPxButton ID="BtnNextNomineeNameAdrs" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(7); }" />
+<dxe:ASPxButton ID="BtnPrvsNomineeNameAdrs" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(6); }" /> <dxe:ASPxButton ID="BtnSaveNomineeNameAdrs" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(7); }" /> <dxe:ASPxButton ID="BtnEditNomineeNameAdrs" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(7); }" /> <span class="status" id="Status7"></span> <dxe:ASPxButton ID="BtnNextNomineeNameAdrs" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(7); }" />
 </div>
 <div id="Div_Gurdian" runat="server" class="section" style="display:none">
 <h4>Guardian</h4>
@@ -261,7 +261,7 @@ function PanelEndCallback(s) {
 <tr><td>CbSkip5</td><td id="divSkipGurdianNameAddress"><dxe:ASPxCheckBox ID="CbSkip5" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvsGurdianNameAdrs" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(7); }" /> <dxe:ASPxButton ID="BtnSaveGurdianNameAdrs" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(8); }" /> <dxe:ASPxButton ID="BtnEditGurdianNameAdrs" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(8); }" /> <span class="status" id="Status8"></span> <dxe:ASPxButton ID="BtnNextGurdianNameAdrs" runat="server" Text="Next" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { NextSection(8); }" />
+<dxe:ASPxButton ID="BtnPrvsGurdianNameAdrs" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(7); }" /> <dxe:ASPxButton ID="BtnSaveGurdianNameAdrs" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(8); }" /> <dxe:ASPxButton ID="BtnEditGurdianNameAdrs" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(8); }" /> <span class="status" id="Status8"></span> <dxe:ASPxButton ID="BtnNextGurdianNameAdrs" runat="server" Text="Next" ClientSideEvents-Click="function(s, e) { NextSection(8); }" />
 </div>
 <div id="Div_NomGurdian" runat="server" class="section" style="display:none">
 <h4>Nominee's guardian</h4>
@@ -282,7 +282,7 @@ function PanelEndCallback(s) {
 <tr><td>CbSkip6</td><td id="divSkipNomineeGurdianNameAddress"><dxe:ASPxCheckBox ID="CbSkip6" runat="server" Text="Skip this section" /></td></tr>
 </table>
 </dxcp:ASPxCallbackPanel>
-<dxe:ASPxButton ID="BtnPrvsNomGurdianNameAdrs" runat="server" Text="Previous" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { ShowSection(8); }" /> <dxe:ASPxButton ID="BtnSaveNomGurdianNameAdrs" runat="server" Text="Save" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { SaveSection(9); }" /> <dxe:ASPxButton ID="BtnEditNomGurdianNameAdrs" runat="server" Text="Edit" AutoPostBack="false" ClientSideEvents-Click="function(s, e) { LoadSection(9); }" /> <span class="status" id="Status9"></span>
+<dxe:ASPxButton ID="BtnPrvsNomGurdianNameAdrs" runat="server" Text="Previous" ClientSideEvents-Click="function(s, e) { ShowSection(8); }" /> <dxe:ASPxButton ID="BtnSaveNomGurdianNameAdrs" runat="server" Text="Save" ClientSideEvents-Click="function(s, e) { SaveSection(9); }" /> <dxe:ASPxButton ID="BtnEditNomGurdianNameAdrs" runat="server" Text="Edit" ClientSideEvents-Click="function(s, e) { LoadSection(9); }" /> <span class="status" id="Status9"></span>
 </div>
 </div>
 </form>
