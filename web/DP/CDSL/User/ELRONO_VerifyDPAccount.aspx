@@ -7,6 +7,7 @@ function ShowList() {
     GvVerified.PerformCallback('ShowData~' + (document.getElementById('RbSingle').checked ? 'SingleVerification' : 'DoubleVerification'));
 }
 function btnShow_Click() {
+    PopUpVerifyEdit.SetContentUrl('about:blank');
     PopUpVerifyEdit.Hide();
     ShowList();
 }
