@@ -170,20 +170,18 @@ namespace DevExpress.Web.ASPxGridView
                 foreach (DataColumn c in table.Columns) columns.Add(new GridViewDataTextColumn { FieldName = c.ColumnName, Caption = c.ColumnName });
         }
 
+        /// <summary>The row's value of the (one) field named.</summary>
         public object GetRowValues(int visibleIndex, params string[] fieldNames)
         {
-            DataRowView row = rows[visibleIndex];
-            if (fieldNames.Length == 1) return row[fieldNames[0]];
-            return fieldNames.Select(f => row[f]).ToArray();
+            return rows[visibleIndex][fieldNames[0]];
         }
 
-        public object GetMasterRowFieldValues(params string[] fieldNames)
+        /// <summary>In a detail row, the master row's value of the field.</summary>
+        public object GetMasterRowFieldValues(string fieldName)
         {
             Control c = Parent;
             while (!(c is GridViewDetailRowTemplateContainer)) c = c.Parent;
-            DataRowView row = (DataRowView)((GridViewDetailRowTemplateContainer)c).DataItem;
-            if (fieldNames.Length == 1) return row[fieldNames[0]];
-            return fieldNames.Select(f => row[f]).ToArray();
+            return ((DataRowView)((GridViewDetailRowTemplateContainer)c).DataItem)[fieldName];
         }
 
         protected override void LoadPosted(string value)

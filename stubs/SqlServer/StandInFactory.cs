@@ -15,9 +15,5 @@ namespace SqlServerStandIn
         public override DbDataAdapter CreateDataAdapter() { return new StandInDataAdapter(); }
     }
 
-    public sealed class StandInDataAdapter : DbDataAdapter
-    {
-        public StandInDataAdapter() { }
-        public StandInDataAdapter(DbCommand selectCommand) { SelectCommand = selectCommand; }
-    }
+    public sealed class StandInDataAdapter : DbDataAdapter { }
 }
