@@ -27,6 +27,8 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         CbpNameAddress.JSProperties["cpSaveContactPan"] = null;
         CbpNameAddress.JSProperties["cpSaveUserFld"] = null;
         CbpNameAddress.JSProperties["cpBindByXML"] = null;
+        CbpNameAddress.JSProperties["cpCallForFreshEdit"] = null;
+        CbpNameAddress.JSProperties["cpCallForAlreadySaved"] = null;
 
         
         oGenericXML = new GenericXML();

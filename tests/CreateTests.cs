@@ -65,6 +65,12 @@ public class CreateTests
         Assert.True(File.Exists(Draft("APP1008", "Inserting")));
 
         Assert.Equal("T", site.Callback("CbpNameAddress", "BindFrstHolder~APP1008~ ")["cpCallForFreshEdit"]);
+
+        // OK to the question: the client keeps a cp property until the answer sends a new value.
+        props = site.Callback("CbpNameAddress", "BindFrstHolder~APP1008~old");
+        Assert.True(props.ContainsKey("cpCallForFreshEdit") && props["cpCallForFreshEdit"] == null);
+        Assert.True(props.ContainsKey("cpCallForAlreadySaved") && props["cpCallForAlreadySaved"] == null);
+        Assert.StartsWith("Pooja~", (string)props["cpBindFrstHlder"]);
     }
 
     [Fact]
