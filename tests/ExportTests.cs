@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>The Export page's jobs (E1 to E6) on accounts authorized through the Authorize page.</summary>
@@ -101,5 +102,11 @@ public class ExportTests
         var response = site.Post(new Dictionary<string, string> { { "cmbExport", "D" } });
         Assert.Contains("filename=08034500.002", string.Join("", response.Headers.Concat(response.Content.Headers).Where(h => h.Key == "Content-Disposition").SelectMany(h => h.Value)));
         Assert.Equal(File.ReadAllBytes(Path.Combine(Site.Drafts, "08034500.002")), response.Content.ReadAsByteArrayAsync().Result);
+
+        // The answer was the file, so the page stays: later callbacks post the drop-down as its script leaves it.
+        string onchange = Site.Attr(Regex.Match(site.Html, "<select [^>]*id=\"cmbExport\"[^>]*>").Value, "onchange");
+        var held = new Dictionary<string, string> { { "hdngridbindornot", "1" }, { "CmbRecordChoser", "A" }, { "cmbExport", onchange.EndsWith("this.value = ''; }") ? "" : "D" } };
+        site.Callback("batchcancelgrid", "A", held);
+        Assert.Contains("openpopupgrid(&#39;002&#39;", site.CallbackHtml);
     }
 }

@@ -62,7 +62,8 @@ Accounts listed: <span id="TotalDoc"></span>, selected: <span id="ExportDoc"></s
 </div>
 </dxcp:ASPxCallbackPanel>
 <div id="Download" style="display:none">The upload file is ready:
-<asp:DropDownList ID="cmbExport" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExport_SelectedIndexChanged">
+<%-- The answer is the file, so the page stays: the choice is put back once posted, or every later callback would download again. --%>
+<asp:DropDownList ID="cmbExport" runat="server" OnSelectedIndexChanged="cmbExport_SelectedIndexChanged" onchange="if (this.value) { this.form.submit(); this.value = ''; }">
 <asp:ListItem Value="">Choose</asp:ListItem><asp:ListItem Value="D">Download the file</asp:ListItem>
 </asp:DropDownList>
 </div>
