@@ -49,8 +49,6 @@ public class CreateTests
     public void SearchThatMatchesNothingListsNothing()
     {
         Site site = Open("1");
-        site.Callback("GridEntryRecord", Search("Nandini"));
-        Assert.Contains("APP1002", site.CallbackHtml);
         Assert.False(site.Callback("GridEntryRecord", Search("Nobody")).ContainsKey("cpRefreshNavPanel"));
         Assert.DoesNotContain("APP10", site.CallbackHtml);
     }

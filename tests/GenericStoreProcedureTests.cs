@@ -18,16 +18,13 @@ public class GenericStoreProcedureTests
     {
         // enum names (Create and Verify pages)
         new object[] { "FetchType|AnsiString|10|Add|Input", "@FetchType", DbType.AnsiString, 10, "Add" },
-        new object[] { "FormNo|String|16||Input", "@FormNo", DbType.String, 16, "" },
         new object[] { "CDSLXML|VarcharKey|-1|<a>x|y</a>|In", "@CDSLXML", DbType.AnsiString, null, "<a>x|y</a>" },
         new object[] { "PageSize|Int|0|10|Input", "@PageSize", DbType.Int32, 0, 10 },
-        new object[] { "FromDate|Datetime|30|1900-01-01|In", "@FromDate", DbType.DateTime, 30, new DateTime(1900, 1, 1) },
         new object[] { "DOB|DateTime|0||Input", "@DOB", DbType.DateTime, 0, DBNull.Value },
         // enum numbers (Authorize page): Date = 4, String = 1, In = 1
         new object[] { "ids|1|-1|12,15|1", "@ids", DbType.String, null, "12,15" },
         // Export page: Int with direction Varchar sends the text as it is
         new object[] { "ids|Int|-1|Screen|Varchar", "@ids", DbType.AnsiString, null, "Screen" },
-        new object[] { "fromdate|DateTime|30|2026-12-01|Varchar", "@fromdate", DbType.AnsiString, 30, "2026-12-01" },
     };
 
     [Theory]

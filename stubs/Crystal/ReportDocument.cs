@@ -8,8 +8,9 @@ using System.Web;
 
 namespace CrystalDecisions.Shared
 {
-    public enum PaperOrientation { DefaultPaperOrientation, Portrait, Landscape }
-    public enum ExportFormatType { NoFormat, CrystalReport, RichText, WordForWindows, Excel, PortableDocFormat }
+    // Not set (0), a report prints portrait.
+    public enum PaperOrientation { Landscape = 1 }
+    public enum ExportFormatType { PortableDocFormat }
 }
 
 namespace CrystalDecisions.CrystalReports.Engine

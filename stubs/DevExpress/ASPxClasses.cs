@@ -37,7 +37,6 @@ namespace DevExpress.Web.ASPxClasses
 
         protected ASPxWebControl(HtmlTextWriterTag tag) : base(tag) { }
 
-        public string ClientInstanceName { get; set; }
         public Dictionary<string, object> JSProperties { get { return jsProperties; } }
 
         [PersistenceMode(PersistenceMode.Attribute)]
@@ -45,7 +44,6 @@ namespace DevExpress.Web.ASPxClasses
         public ClientSideEvents ClientSideEvents { get { return clientSideEvents; } }
 
         protected abstract string ClientKind { get; }
-        protected string ClientName { get { return string.IsNullOrEmpty(ClientInstanceName) ? ID : ClientInstanceName; } }
 
         protected override void OnPreRender(EventArgs e)
         {
@@ -58,7 +56,7 @@ namespace DevExpress.Web.ASPxClasses
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
             writer.AddAttribute("data-dx", ClientKind);
-            writer.AddAttribute("data-dxname", ClientName);
+            writer.AddAttribute("data-dxname", ID);
             writer.AddAttribute("data-dxid", UniqueID);
             var events = new Dictionary<string, string>();
             foreach (var p in typeof(ClientSideEvents).GetProperties())

@@ -159,7 +159,6 @@ namespace DevExpress.Web.ASPxEditors
         public ListEditItemCollection Items { get { return items; } }
         public int SelectedIndex { get; set; }
         public ListEditItem SelectedItem { get { return SelectedIndex >= 0 && SelectedIndex < items.Count ? items[SelectedIndex] : null; } }
-        public string Text { get { return SelectedItem == null ? "" : SelectedItem.Text; } }
         public override object Value
         {
             get { return SelectedItem == null ? null : SelectedItem.Value; }

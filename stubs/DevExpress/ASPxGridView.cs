@@ -53,16 +53,15 @@ namespace DevExpress.Web.ASPxGridView
 
     public class GridViewColumnCollection : List<GridViewColumn>
     {
-        public GridViewColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.Field == fieldName || c.Caption == fieldName); } }
+        public GridViewColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.Field == fieldName); } }
     }
 
     public class GridViewDataItemTemplateContainer : Control, IDataItemContainer, INamingContainer
     {
-        internal GridViewDataItemTemplateContainer(DataRowView row, int index) { DataItem = row; VisibleIndex = index; }
+        internal GridViewDataItemTemplateContainer(DataRowView row, int index) { DataItem = row; DataItemIndex = index; }
         public object DataItem { get; private set; }
-        public int VisibleIndex { get; private set; }
-        public int DataItemIndex { get { return VisibleIndex; } }
-        public int DisplayIndex { get { return VisibleIndex; } }
+        public int DataItemIndex { get; private set; }
+        public int DisplayIndex { get { return DataItemIndex; } }
     }
 
     public class GridViewDetailRowTemplateContainer : GridViewDataItemTemplateContainer
@@ -110,12 +109,7 @@ namespace DevExpress.Web.ASPxGridView
         public object GetValue(string fieldName) { return data.Row.Table.Columns.Contains(fieldName) ? data[fieldName] : null; }
     }
 
-    public class ASPxGridViewAutoFilterEventArgs : EventArgs
-    {
-        public ASPxGridViewAutoFilterEventArgs(GridViewColumn column, string value) { Column = column; Value = value; }
-        public GridViewColumn Column { get; private set; }
-        public string Value { get; private set; }
-    }
+    public class ASPxGridViewAutoFilterEventArgs : EventArgs { }
 
     public delegate void ASPxGridViewCustomCallbackEventHandler(object sender, ASPxGridViewCustomCallbackEventArgs e);
     public delegate void ASPxGridViewTableRowEventHandler(object sender, ASPxGridViewTableRowEventArgs e);
@@ -208,7 +202,7 @@ namespace DevExpress.Web.ASPxGridView
             {
                 foreach (GridViewColumn column in columns)
                     if (column.Field != null && filterValues.ContainsKey(column.Field) && ProcessColumnAutoFilter != null)
-                        ProcessColumnAutoFilter(this, new ASPxGridViewAutoFilterEventArgs(column, filterValues[column.Field]));
+                        ProcessColumnAutoFilter(this, new ASPxGridViewAutoFilterEventArgs());
                 DataBind();
             }
             else if (CustomCallback != null) CustomCallback(this, new ASPxGridViewCustomCallbackEventArgs(eventArgument));

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress client objects (commercial, not served): one object per control,
-// named by its ClientInstanceName (or id), with only the members the pages' scripts call.
+// named by its id, with only the members the pages' scripts call.
 function dxInit(root) {
     var els = (root || document).querySelectorAll('[data-dx]');
     for (var i = 0; i < els.length; i++) dxCreate(els[i]);

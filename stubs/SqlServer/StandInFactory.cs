@@ -1,7 +1,6 @@
 // Stand-in for SQL Server's ADO.NET provider (System.Data.SqlClient): a DbProviderFactory whose
-// connection, command, parameter and data adapter hand on to MariaDB through MySqlConnector.
+// connection and data adapter hand on to MariaDB through MySqlConnector.
 using System.Data.Common;
-using MySqlConnector;
 
 namespace SqlServerStandIn
 {
@@ -10,8 +9,6 @@ namespace SqlServerStandIn
         public static readonly StandInFactory Instance = new StandInFactory();
 
         public override DbConnection CreateConnection() { return new StandInConnection(); }
-        public override DbCommand CreateCommand() { return new StandInCommand(); }
-        public override DbParameter CreateParameter() { return new MySqlParameter(); }
         public override DbDataAdapter CreateDataAdapter() { return new StandInDataAdapter(); }
     }
 

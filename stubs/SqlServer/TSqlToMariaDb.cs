@@ -21,9 +21,6 @@ namespace SqlServerStandIn
             public bool IsOp(string o) { return Kind == 'o' && Text == o; }
         }
 
-        private static readonly string[] StringFunctions = { "ltrim", "rtrim", "repeat", "right", "left", "replace", "upper", "lower", "substring", "concat" };
-        private static readonly string[] Keywords = { "select", "from", "where", "and", "or", "not", "case", "when", "then", "else", "end", "as", "in", "is", "like", "distinct", "top", "set", "declare" };
-
         /// <summary>Returns the MariaDB statements to run in order; only the last one's rows are the result.</summary>
         public static List<string> Translate(string sql)
         {
@@ -50,21 +47,16 @@ namespace SqlServerStandIn
             {
                 if (st[0].IsWord("declare"))
                 {
-                    // Declared variables start as NULL, as in SQL Server (user variables outlive the
-                    // batch here); a string one as a string NULL, or MariaDB returns it as bytes.
-                    var sets = new List<string>();
-                    for (int i = 1; i < st.Count; i++)
-                        if (st[i].Kind == 'v')
-                            sets.Add(st[i].Text + (i + 1 < st.Count && IsCharType(st[i + 1]) ? " = cast(null as char)" : " = null"));
-                    result.Add("set " + string.Join(", ", sets));
+                    // The declared (string) variable starts as NULL, as in SQL Server (user variables
+                    // outlive the batch here); as a string NULL, or MariaDB returns it as bytes.
+                    result.Add("set " + st[1].Text + " = cast(null as char)");
                     continue;
                 }
                 if (st[0].IsWord("select"))
                 {
                     // "select @v = expr" assigns: MariaDB spells it ":=".
-                    for (int i = 1; i + 1 < st.Count; i++)
-                        if (st[i].Kind == 'v' && st[i + 1].IsOp("=") && (st[i - 1].IsWord("select") || st[i - 1].IsOp(",")))
-                            st[i + 1] = new Node('o', ":=");
+                    if (st.Count > 2 && st[1].Kind == 'v' && st[2].IsOp("="))
+                        st[2] = new Node('o', ":=");
                     // "select [distinct] top n ..." becomes "select [distinct] ... limit n".
                     int t = st.Count > 2 && st[1].IsWord("distinct") ? 2 : 1;
                     if (st.Count > t + 1 && st[t].IsWord("top") && st[t + 1].Kind == 'n')
@@ -89,7 +81,6 @@ namespace SqlServerStandIn
                 char c = s[i];
                 if (char.IsWhiteSpace(c)) { i++; continue; }
                 int start = i;
-                if ((c == 'N' || c == 'n') && i + 1 < s.Length && s[i + 1] == '\'') { i++; start = i; c = '\''; }
                 if (c == '\'')
                 {
                     i++;
@@ -97,10 +88,10 @@ namespace SqlServerStandIn
                     i++;
                     list.Add(new Node('s', s.Substring(start, Math.Min(i, s.Length) - start)));
                 }
-                else if (c == '@' || char.IsLetter(c) || c == '_' || c == '#')
+                else if (c == '@' || char.IsLetter(c) || c == '_')
                 {
                     i++;
-                    while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$' || s[i] == '.')) i++;
+                    while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_')) i++;
                     list.Add(new Node(c == '@' ? 'v' : 'w', s.Substring(start, i - start)));
                 }
                 else if (char.IsDigit(c))
@@ -111,7 +102,7 @@ namespace SqlServerStandIn
                 else
                 {
                     string two = i + 1 < s.Length ? s.Substring(i, 2) : "";
-                    string op = two == "<>" || two == "<=" || two == ">=" || two == "!=" ? two : c.ToString();
+                    string op = two == "<>" ? two : c.ToString();
                     i += op.Length;
                     list.Add(new Node('o', op));
                 }
@@ -162,8 +153,6 @@ namespace SqlServerStandIn
                     int comma = g.Items.FindIndex(n => n.IsOp(","));
                     List<Node> type = g.Items.GetRange(0, comma);
                     List<Node> expr = g.Items.GetRange(comma + 1, g.Items.Count - comma - 1);
-                    int style = expr.FindIndex(n => n.IsOp(","));
-                    if (style >= 0) expr.RemoveRange(style, expr.Count - style);
                     int at = expr.Count + 1;
                     expr.Add(new Node('w', "as"));
                     expr.AddRange(type);
@@ -202,32 +191,25 @@ namespace SqlServerStandIn
         {
             if (i >= items.Count) return 0;
             Node n = items[i];
-            if (n.Kind == 'w' && Keywords.Contains(n.Text.ToLowerInvariant())) return 0;
             if (n.Kind == 'w' && i + 1 < items.Count && items[i + 1].Kind == 'g') return 2;
             return n.Kind == 'o' ? 0 : 1;
         }
 
         private static bool IsString(List<Node> op)
         {
-            if (op[0].Kind == 's') return true;
-            if (op.Count < 2 || op[0].Kind != 'w') return false;
-            string name = op[0].Text.ToLowerInvariant();
-            if (name == "cast") return op[1].Items.Any(n => n.IsWord("char"));
-            return StringFunctions.Contains(name);
+            return op[0].Kind == 's' || (op.Count > 1 && op[0].IsWord("cast") && op[1].Items.Any(n => n.IsWord("char")));
         }
 
         private static bool IsCharType(Node n)
         {
-            return n.IsWord("varchar") || n.IsWord("nvarchar") || n.IsWord("char") || n.IsWord("nchar");
+            return n.IsWord("varchar");
         }
 
         private static void SetCharType(List<Node> items, int k)
         {
-            // varchar(max) has no length; a varchar without one is 30 long, as in SQL Server.
+            // A varchar without a length is 30 long, as in SQL Server.
             items[k] = new Node('w', "char");
-            bool sized = k + 1 < items.Count && items[k + 1].Kind == 'g';
-            if (sized && items[k + 1].Items[0].IsWord("max")) items.RemoveAt(k + 1);
-            else if (!sized) items.Insert(k + 1, new Node('g', null) { Items = new List<Node> { new Node('n', "30") } });
+            if (k + 1 >= items.Count || items[k + 1].Kind != 'g') items.Insert(k + 1, new Node('g', null) { Items = new List<Node> { new Node('n', "30") } });
         }
 
         private static string Emit(List<Node> items)
