@@ -104,6 +104,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
         if (System.Web.HttpContext.Current.Session["userid"] == null)
         {
             Page.ClientScript.RegisterStartupScript(this.GetType(), "SighOff", "<script>SignOff();</script>");
+            return;
         }
 
         Page.ClientScript.RegisterStartupScript(this.GetType(), "heightL", "<script>height();</script>");
@@ -262,18 +263,24 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
 
     #region UserDefinedFunction
 
+    /// <summary>A value as a string argument of a script in an HTML attribute.</summary>
+    protected string ScriptArgument(string value)
+    {
+        return HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(value));
+    }
+
     protected string GetEditToMatch(string KRAAplicatnNo, string CompanyID, string MatchStatus, string KRAFormNO)
     {
         string ReturningStr = string.Empty;
 
         if ((MatchStatus.Trim().ToString() == "Matched") || (MatchStatus.Trim().ToString() == "UnMatched"))
         {
-            ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnEditClick('" + KRAAplicatnNo + "','" + CompanyID + "','" + MatchStatus + "','" + KRAFormNO + "')\">Edit" +
+            ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnEditClick('" + ScriptArgument(KRAAplicatnNo) + "','" + ScriptArgument(CompanyID) + "','" + ScriptArgument(MatchStatus) + "','" + ScriptArgument(KRAFormNO) + "')\">Edit" +
                            "<span style=\"color:#3C3C3C\">Please Click And Match Between Checker And Maker Entries.</span></a>";
         }
         else
         {
-            ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnEditClick('" + KRAAplicatnNo + "','" + CompanyID + "','" + MatchStatus + "','" + KRAFormNO + "')\">Edit" +
+            ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnEditClick('" + ScriptArgument(KRAAplicatnNo) + "','" + ScriptArgument(CompanyID) + "','" + ScriptArgument(MatchStatus) + "','" + ScriptArgument(KRAFormNO) + "')\">Edit" +
                            "<span style=\"color:#3C3C3C\">Please Click To Modify Entry Detail.</span></a>";
         }
 
@@ -287,7 +294,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
 
         if (MatchStatus.Trim().ToString() == "Matched" || MatchStatus.Trim().ToString() == "Single")
         {
-            ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnVerifyClick('" + MatchStatus + "','" + KRAAplicatnNo + "','" + CompanyID + "')\">Verify" +
+            ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnVerifyClick('" + ScriptArgument(MatchStatus) + "','" + ScriptArgument(KRAAplicatnNo) + "','" + ScriptArgument(CompanyID) + "')\">Verify" +
                            "<span style=\"color:#3C3C3C\">Please Click To Verify.</span></a>";
         }
         else
@@ -323,11 +330,11 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
             fileIdentifier += "_" + ProfileType + "_";
         }
 
-        string pdfFileName = GetXmlFileName("Main", fileIdentifier);
+        string pdfFileName = GetXmlFileName("Find", fileIdentifier);
 
         if (pdfFileName != "")
         {
-            ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnVerifyPDFClick('" + AppID + "','" + CompID + "','" + ProfileType + "')\">" +
+            ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnVerifyPDFClick('" + ScriptArgument(AppID) + "','" + ScriptArgument(CompID) + "','" + ScriptArgument(ProfileType) + "')\">" +
                            "<img src=\"../../../../CentralData/Images/Icon_PDF.jpg\" style=\"border:none\" width=\"20px\" height=\"20px\" /><span style=\"color:#3C3C3C\">Please Click To download PDF" + ProfileTypeFullID + ".</span></a>";
         }
         else
@@ -415,15 +422,15 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
 
             foreach (FileInfo file in oFileInfo)
             {
-                if (WhichCallBy == "Main")
+                if (WhichCallBy == "Main" || WhichCallBy == "Find")
                 {
                     if (file.Name.Contains("Saved") || file.Name.Contains("Verifying"))
                     {
-                        if (file.Name.Contains(fileIdentifier))
+                        if (file.Name.Contains("CDSLReg_" + fileIdentifier))
                         {
                             NewTargetFileName = file.Name;
 
-                            if (!NewTargetFileName.Contains("_F_") && !NewTargetFileName.Contains("_P_"))
+                            if (WhichCallBy == "Find" || (!NewTargetFileName.Contains("_F_") && !NewTargetFileName.Contains("_P_")))
                             {
                                 break;
                             }
@@ -513,7 +520,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
                 fileIdentifier = hdn_PDFDetail.Value.Split('~')[0] + "_" + hdn_PDFDetail.Value.Split('~')[1];
             }
 
-            string pdfFileName = GetXmlFileName("Main", fileIdentifier);
+            string pdfFileName = GetXmlFileName("Find", fileIdentifier);
             if (pdfFileName != "")
             {
                 Print_VerifyPDFDetail(pdfFileName, CompApplID);
@@ -532,31 +539,33 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
         ds = AddVerifyData("VerifyPDF", pdfFileName);
         if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
         {
-            ReportDocument dReportDocument = new ReportDocument();
+            using (ReportDocument dReportDocument = new ReportDocument())
+            {
 
-            dReportDocument.Load(ReportFilePath);
-            dReportDocument.SetDataSource(ds.Tables[0]);
-            dReportDocument.SetDatabaseLogon(words0[2].Substring(words0[2].IndexOf('=') + 1).Trim(), words0[3].Substring(words0[3].IndexOf('=') + 1).Trim(), words0[0].Substring(words0[0].IndexOf('=') + 1).Trim(), words0[1].Substring(words0[1].IndexOf('=') + 1).Trim(), false);
-            dReportDocument.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Landscape;
+                dReportDocument.Load(ReportFilePath);
+                dReportDocument.SetDataSource(ds.Tables[0]);
+                dReportDocument.SetDatabaseLogon(words0[2].Substring(words0[2].IndexOf('=') + 1).Trim(), words0[3].Substring(words0[3].IndexOf('=') + 1).Trim(), words0[0].Substring(words0[0].IndexOf('=') + 1).Trim(), words0[1].Substring(words0[1].IndexOf('=') + 1).Trim(), false);
+                dReportDocument.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Landscape;
 
-            string EntryProfileType = string.Empty;
-            if (pdfFileName.Contains("_C_"))
-            {
-                EntryProfileType = " For Checker ";
+                string EntryProfileType = string.Empty;
+                if (pdfFileName.Contains("_C_"))
+                {
+                    EntryProfileType = " For Checker ";
+                }
+                else if (pdfFileName.Contains("_F_"))
+                {
+                    EntryProfileType = " For Final ";
+                }
+                else if (pdfFileName.Contains("_M_"))
+                {
+                    EntryProfileType = " For Maker ";
+                }
+                else
+                {
+                    EntryProfileType = " For Provisional ";
+                }
+                dReportDocument.ExportToHttpResponse(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, System.Web.HttpContext.Current.Response, true, "DP Account Detail" + EntryProfileType + " " + CompApplID);
             }
-            else if (pdfFileName.Contains("_F_"))
-            {
-                EntryProfileType = " For Final ";
-            }
-            else if (pdfFileName.Contains("_M_"))
-            {
-                EntryProfileType = " For Maker ";
-            }
-            else
-            {
-                EntryProfileType = " For Provisional ";
-            }
-            dReportDocument.ExportToHttpResponse(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, System.Web.HttpContext.Current.Response, true, "DP Account Detail" + EntryProfileType + " " + CompApplID);
         }
         ds.Dispose();
     }

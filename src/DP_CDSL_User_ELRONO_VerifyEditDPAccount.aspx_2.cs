@@ -6,6 +6,7 @@ using System.Web;
 using System.ComponentModel;
 using System.IO;
 using DevExpress.Web.ASPxCallbackPanel;
+using System.Globalization;
 
 public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Page
 {
@@ -157,6 +158,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
         if (System.Web.HttpContext.Current.Session["userid"] == null)
         {
             Page.ClientScript.RegisterStartupScript(this.GetType(), "SighOff", "<script>SignOff();</script>");
+            return;
         }
 
         #endregion
@@ -199,7 +201,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
                     {
                         if (F.Name.Contains("_Saved") || F.Name.Contains("_Verifying"))
                         {
-                            if (F.Name.Contains(AplicatnNo + "_" + CompanyID))
+                            if (F.Name.Contains("CDSLReg_" + AplicatnNo + "_" + CompanyID + "_"))
                             {
                                 XmlFileName = F.Name;
                                 _EntryProfileType = XmlFileName.Split('_')[3].ToString();
@@ -225,7 +227,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
                     {
                         if (F.Name.Contains("_Saved") || F.Name.Contains("_Verifying"))
                         {
-                            if (F.Name.Contains(AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + ""))
+                            if (F.Name.Contains("CDSLReg_" + AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + "_"))
                             {
                                 XmlFileName = F.Name;
                                 break;
@@ -480,7 +482,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             }
 
             String[] Field = { "FHlderExmptnType", "FHlderPanVerificatn", "FHlderUID", "FHlderITCircle", "ContactPan", "VerifyUser" };
-            String[] FieldValues = { ComboPanExempt1Value, ComboPanVerificatn1.Value.ToString(), 
+            String[] FieldValues = { ComboPanExempt1Value, Convert.ToString(ComboPanVerificatn1.Value), 
                                      TxtUIN1.Text.Trim(), TxtDistrict1.Text.Trim(),                                      
                                      "T", _UserID};
 
@@ -609,7 +611,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
             String[] FieldValues = { CbSkip1.Value.ToString(), TxtTitl2.Text.Trim(),TxtFName1.Text.Trim(), TxtMName1.Text.Trim(), TxtLName1.Text.Trim(), 
                            TxtSufx2.Text.Trim(),TxtFthrName1.Text.Trim(),
-                            PanExempt, PanExemptCategory, TxtPan1.Text.Trim(), ComboPanVerificatn2.Value.ToString(), 
+                            PanExempt, PanExemptCategory, TxtPan1.Text.Trim(), Convert.ToString(ComboPanVerificatn2.Value), 
                             TxtUIN2.Text.Trim(),TxtDistrict2.Text.Trim(),"T",
                              _UserID};
 
@@ -696,7 +698,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
             String[] FieldValues = { CbSkip2.Value.ToString(), TxtTitl3.Text.Trim(),TxtFName2.Text.Trim(), TxtMName2.Text.Trim(), TxtLName2.Text.Trim(), 
                            TxtSufx3.Text.Trim(),TxtFthrName2.Text.Trim(),
-                            PanExempt, PanExemptCategory, TxtPan2.Text.Trim(), ComboPanVerificatn3.Value.ToString(), 
+                            PanExempt, PanExemptCategory, TxtPan2.Text.Trim(), Convert.ToString(ComboPanVerificatn3.Value), 
                             TxtUIN3.Text.Trim(),TxtDistrict3.Text.Trim(), "T",_UserID};
 
             oGenericXML = new GenericXML();
@@ -847,12 +849,12 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["MaturityDt"].ToString() != "")
             {
-                DateTime MaturityDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["MaturityDt"].ToString());
+                DateTime MaturityDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["MaturityDt"].ToString(), CultureInfo.InvariantCulture);
                 MaturityDate = MaturityDate1.ToString("MM-dd-yyyy");
             }
             if (DtSave.Tables[0].Rows[0]["RBIAprvlDt"].ToString() != "")
             {
-                DateTime RBIAprvlDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["RBIAprvlDt"].ToString());
+                DateTime RBIAprvlDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["RBIAprvlDt"].ToString(), CultureInfo.InvariantCulture);
                 RBIAprvlDate = RBIAprvlDate1.ToString("MM-dd-yyyy");
             }
             CbpProductDtls.JSProperties["cpBindProductDtls"] = DtSave.Tables[0].Rows[0]["DOB"].ToString() + "~" +
@@ -873,7 +875,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["MaturityDt"].ToString() != "")
             {
-                DateTime MaturityDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["MaturityDt"].ToString());
+                DateTime MaturityDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["MaturityDt"].ToString(), CultureInfo.InvariantCulture);
                 MaturityDate = MaturityDate1.ToString("MM-dd-yyyy");
             }
             TxtLifeStyle.Text = DtSave.Tables[0].Rows[0]["LifeStyle"].ToString();
@@ -916,7 +918,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             TxtRBIRef.Text = DtSave.Tables[0].Rows[0]["RBIRefNo"].ToString();
             if (DtSave.Tables[0].Rows[0]["RBIAprvlDt"].ToString() != "")
             {
-                DateTime RBIAprvlDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["RBIAprvlDt"].ToString());
+                DateTime RBIAprvlDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["RBIAprvlDt"].ToString(), CultureInfo.InvariantCulture);
                 RBIAprvlDate = RBIAprvlDate1.ToString("MM-dd-yyyy");
             }
             TxtSebiReg.Text = DtSave.Tables[0].Rows[0]["SEBIRegNo"].ToString();
@@ -1042,11 +1044,11 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             }
             if (DtSave.Tables[0].Rows[0]["FrmDt"].ToString() != "")
             {
-                FormDt.Date = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["FrmDt"]);
+                FormDt.Date = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["FrmDt"], CultureInfo.InvariantCulture);
             }
             if (DtSave.Tables[0].Rows[0]["ToDt"].ToString() != "")
             {
-                ToDt.Date = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["ToDt"]);
+                ToDt.Date = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["ToDt"], CultureInfo.InvariantCulture);
             }
             TxtUsrFld1.Text = DtSave.Tables[0].Rows[0]["POAUserFld1"].ToString();
             TxtUsrFld2.Text = DtSave.Tables[0].Rows[0]["POAUserFld2"].ToString();
@@ -1112,7 +1114,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["NomineeDOB"].ToString() != "")
             {
-                DateTime NomineeDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomineeDOB"].ToString());
+                DateTime NomineeDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomineeDOB"].ToString(), CultureInfo.InvariantCulture);
                 NomineeDOB = NomineeDOB1.ToString("MM-dd-yyyy");
             }
             CbpNomineeNameAdrs.JSProperties["cpBindNomineeDOB"] = NomineeDOB + "~";
@@ -1162,7 +1164,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             TxtDistrict4.Text = DtSave.Tables[0].Rows[0]["NomineeITCircle"].ToString();
             if (DtSave.Tables[0].Rows[0]["NomineeDOB"].ToString() != "")
             {
-                NomineeDOB = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomineeDOB"].ToString()).ToString("MM-dd-yyyy");
+                NomineeDOB = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomineeDOB"].ToString(), CultureInfo.InvariantCulture).ToString("MM-dd-yyyy");
             }
             CbpNomineeNameAdrs.JSProperties["cpBindNomineeDOB"] = NomineeDOB + "~";
 
@@ -1219,7 +1221,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["GurdianDOB"].ToString() != "")
             {
-                DateTime GurdianDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["GurdianDOB"].ToString());
+                DateTime GurdianDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["GurdianDOB"].ToString(), CultureInfo.InvariantCulture);
                 GurdianDOB = GurdianDOB1.ToString("MM-dd-yyyy");
             }
             CbpGurdianNameAdrs.JSProperties["cpBindGurdianDOB"] = GurdianDOB + "~";
@@ -1267,7 +1269,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             TxtDistrict5.Text = DtSave.Tables[0].Rows[0]["GurdianITCircle"].ToString();
             if (DtSave.Tables[0].Rows[0]["GurdianDOB"].ToString() != "")
             {
-                GurdianDOB = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["GurdianDOB"].ToString()).ToString("MM-dd-yyyy");
+                GurdianDOB = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["GurdianDOB"].ToString(), CultureInfo.InvariantCulture).ToString("MM-dd-yyyy");
             }
             CbpGurdianNameAdrs.JSProperties["cpBindGurdianDOB"] = GurdianDOB + "~";
 
@@ -1328,7 +1330,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["NomGurdianDOB"].ToString() != "")
             {
-                DateTime NomGurdianDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomGurdianDOB"].ToString());
+                DateTime NomGurdianDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomGurdianDOB"].ToString(), CultureInfo.InvariantCulture);
                 NomGurdianDOB = NomGurdianDOB1.ToString("MM-dd-yyyy");
             }
             CbpNomGurdianNameAdrs.JSProperties["cpBindNomGurdianDOB"] = NomGurdianDOB + "~";
@@ -1373,7 +1375,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             TxtDistrict6.Text = DtSave.Tables[0].Rows[0]["NomGurdianITCircle"].ToString();
             if (DtSave.Tables[0].Rows[0]["NomGurdianDOB"].ToString() != "")
             {
-                NomGurdianDOB = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomGurdianDOB"].ToString()).ToString("MM-dd-yyyy");
+                NomGurdianDOB = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomGurdianDOB"].ToString(), CultureInfo.InvariantCulture).ToString("MM-dd-yyyy");
             }
             CbpNomGurdianNameAdrs.JSProperties["cpBindNomGurdianDOB"] = NomGurdianDOB + "~";
 

@@ -355,7 +355,8 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
 
         // When two rows share a KRAAplicatnNo, the row marked "P" (from the database) is dropped,
         // so the draft-file row ("X") is the one shown. If both rows are "X", or both are "P",
-        // both are kept. Rows are removed from the same collection these loops index into.
+        // both are kept. Rows are removed from the same collection these loops index into, so
+        // the index steps back over a removed row.
         for (int i = 0; i < DS.Tables[0].Rows.Count; i++)
         {
             string ApplicationNo = DS.Tables[0].Rows[i]["KRAAplicatnNo"].ToString();
@@ -367,10 +368,13 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                     if (DS.Tables[0].Rows[i]["BindWith"].ToString() == "P")
                     {
                         DS.Tables[0].Rows.RemoveAt(i);
+                        i--;
+                        break;
                     }
                     else if (DS.Tables[0].Rows[j]["BindWith"].ToString() == "P")
                     {
                         DS.Tables[0].Rows.RemoveAt(j);
+                        j--;
                     }
                 }
             }
@@ -395,12 +399,12 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        // The sign-off script is only registered here. The rest of Page_Load still runs when the
-        // session has no userid.
+        // With no userid in the session the page only signs off.
         if (System.Web.HttpContext.Current.Session["userid"] == null)
         {
 
             this.Page.ClientScript.RegisterStartupScript(GetType(), "SighOff", "<script>SignOff();</script>");
+            return;
         }
         //To Set The PopUp Height WRT The Current Window Height
         this.Page.ClientScript.RegisterStartupScript(GetType(), "heightL", "<script> Height('350','350');</script>");

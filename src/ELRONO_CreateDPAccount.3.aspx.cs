@@ -53,6 +53,8 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
 
             DataSet dsFetchData = new DataSet();
             dsFetchData = FetchData();
+            if (dsFetchData.Tables[0].Rows.Count == 0)
+                return;
             CDSLXMLPath = "../CDSLDoc/CDSLReg_" + dsFetchData.Tables[0].Rows[0]["KRAAplicatnNo"].ToString() + "_" + dsFetchData.Tables[0].Rows[0]["CompanyID"].ToString() + "_" + _EntryProfileType + "_Inserting";
 
             if (strSplitCommand[2].ToString() != " ") { oldFileName = strSplitCommand[2]; oGenericXML.Discard_XML(CDSLXMLPath); }
@@ -411,7 +413,8 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             }
             else if (BindFlag == "X")
             {
-                File.Move(Server.MapPath("../CDSLDoc/CDSLReg_" + AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + "_Saved"), Server.MapPath("../CDSLDoc/CDSLReg_" + AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + "_Inserting"));
+                if (!File.Exists(Server.MapPath("../CDSLDoc/CDSLReg_" + AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + "_Inserting")) && File.Exists(Server.MapPath("../CDSLDoc/CDSLReg_" + AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + "_Saved")))
+                    File.Move(Server.MapPath("../CDSLDoc/CDSLReg_" + AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + "_Saved"), Server.MapPath("../CDSLDoc/CDSLReg_" + AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + "_Inserting"));
                 CDSLXMLPath = "../CDSLDoc/CDSLReg_" + AplicatnNo + "_" + CompanyID + "_" + _EntryProfileType + "_Inserting";
             }
             CbpNameAddress.JSProperties["cpBindByXML"] = "T";

@@ -56,10 +56,9 @@ using System.Web.UI.HtmlControls;
                     }
 
                     string[] FldNm = { "FHlderExmptnType", "FHlderPanVerificatn", "FHlderUID", "FHlderITCircle", "ContactPan" };
-                    // The exemption type is null-guarded above, but the verification combo's Value
-                    // is converted directly, so this save expects a verification choice to be
-                    // present. The trailing "T" marks this step as saved for the reload branch.
-                    string[] FldVl = { ExemptionType, (ComboPanVerificatn1.Value).ToString(), TxtUIN1.Text.Trim(), TxtDistrict1.Text.Trim(), "T" };
+                    // With no verification choice the field is saved empty. The trailing "T" marks
+                    // this step as saved for the reload branch.
+                    string[] FldVl = { ExemptionType, Convert.ToString(ComboPanVerificatn1.Value), TxtUIN1.Text.Trim(), TxtDistrict1.Text.Trim(), "T" };
                     // Only the named fields in the CDSLReg element are written; FldNm and FldVl
                     // are paired by position, so both arrays must stay the same length and order.
                     oGenericXML.Update_XML(CDSLXMLPath, FldNm, FldVl, "CDSLReg");
@@ -213,7 +212,7 @@ using System.Web.UI.HtmlControls;
                     // "False"; the reload path checks SkipSHlder against "True" for exactly that
                     // reason, and a different stored form would leave the box unticked.
                     string[] FldVl = { (CbSkip1.Value).ToString(), TxtTitl2.Text.Trim(), TxtFName1.Text.Trim(), TxtMName1.Text.Trim(), TxtLName1.Text.Trim(), TxtSufx2.Text.Trim(),
-                                     TxtFthrName1.Text.Trim(), ExemptName, ExemptionType1, TxtPan1.Text.Trim(), ComboPanVerificatn2.Value.ToString(), TxtUIN2.Text.Trim(),TxtDistrict2.Text.Trim(),
+                                     TxtFthrName1.Text.Trim(), ExemptName, ExemptionType1, TxtPan1.Text.Trim(), Convert.ToString(ComboPanVerificatn2.Value), TxtUIN2.Text.Trim(),TxtDistrict2.Text.Trim(),
                                      "T" };
                     oGenericXML.Update_XML(CDSLXMLPath, FldNm, FldVl, "CDSLReg");
                     CbpSecondAccountHlder.JSProperties["cpSaveScndAcntHlder"] = "T"; ;
@@ -313,7 +312,7 @@ using System.Web.UI.HtmlControls;
                                      "THlderFatherName", "THldrIsPanExmpt", "THlderExmptnType", "THlderPanNo", "THlderPanVerificatn","THlderUID","THlderITCircle",
                                      "THlder" };
                     string[] FldVl = { (CbSkip2.Value).ToString(), TxtTitl3.Text.Trim(), TxtFName2.Text.Trim(), TxtMName2.Text.Trim(), TxtLName2.Text.Trim(), TxtSufx3.Text.Trim(),
-                                     TxtFthrName2.Text.Trim(), ExemptName, ExemptionType2, TxtPan2.Text.Trim(), ComboPanVerificatn3.Value.ToString(), TxtUIN3.Text.Trim(),TxtDistrict3.Text.Trim(),
+                                     TxtFthrName2.Text.Trim(), ExemptName, ExemptionType2, TxtPan2.Text.Trim(), Convert.ToString(ComboPanVerificatn3.Value), TxtUIN3.Text.Trim(),TxtDistrict3.Text.Trim(),
                                      "T" };
                     oGenericXML.Update_XML(CDSLXMLPath, FldNm, FldVl, "CDSLReg");
                     CbpThirdAccountHlder.JSProperties["cpSaveThirdAcntHlder"] = "T"; ;

@@ -8,6 +8,7 @@ using DevExpress.Web.ASPxClasses;
 using System.Data.SqlClient;
 using System.Data;
 using System.Web.SessionState;
+using System.Globalization;
 
 public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
@@ -115,9 +116,8 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
                                         "DIVNDAcNo","DIVNDBnkCCYText","DIVNDBnkCCYValue","ProductDtls","SHlder","THlder"};
 
             // The first slot, DPIntrnlRefNo, is always saved as empty. Dates are written as
-            // MM-dd-yyyy, so reading them back through Convert.ToDateTime relies on a culture that
-            // parses that order. The last three values, "T","T","T", mark ProductDtls, SHlder and
-            // THlder as saved.
+            // MM-dd-yyyy and read back in the invariant culture, which parses that order. The last
+            // three values, "T","T","T", mark ProductDtls, SHlder and THlder as saved.
             string[] XMLFeildValue = { "",
                                         MaturityDt.Date.ToString("MM-dd-yyyy"),TxtLifeStyle.Text.Trim(),
                                         TxtGeoCode.Text.Trim(),TxtGeoCode_hidden.Value.ToString(),TxtEduDegree.Text.Trim(),TxtEduDegree_hidden.Value.ToString(),TxtBoFee.Text.Trim(),TxtLang.Text.Trim(),TxtLang_hidden.Value.ToString(),
@@ -159,7 +159,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             // value leaves the combo's current selection in place instead of clearing it.
             if (dsReader.Tables[0].Rows[0]["MaturityDt"].ToString() != "")
             {
-                MaturityDt.Date = Convert.ToDateTime(dsReader.Tables[0].Rows[0]["MaturityDt"]);
+                MaturityDt.Date = Convert.ToDateTime(dsReader.Tables[0].Rows[0]["MaturityDt"], CultureInfo.InvariantCulture);
             }
 
             TxtLifeStyle.Text = dsReader.Tables[0].Rows[0]["LifeStyle"].ToString();
@@ -206,7 +206,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
 
             if (dsReader.Tables[0].Rows[0]["RBIAprvlDt"].ToString() != "")
             {
-                RBIaprvDt.Date = Convert.ToDateTime(dsReader.Tables[0].Rows[0]["RBIAprvlDt"]);
+                RBIaprvDt.Date = Convert.ToDateTime(dsReader.Tables[0].Rows[0]["RBIAprvlDt"], CultureInfo.InvariantCulture);
             }
 
             TxtSebiReg.Text = dsReader.Tables[0].Rows[0]["SEBIRegNo"].ToString();

@@ -15,6 +15,7 @@ using System.IO;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using DevExpress.Web.ASPxClasses;
+using System.Globalization;
 
 public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
@@ -88,11 +89,11 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             }
             if (dtrecord.Tables[0].Rows[0]["FrmDt"].ToString() != "")
             {
-                FormDt.Date = Convert.ToDateTime(dtrecord.Tables[0].Rows[0]["FrmDt"]);
+                FormDt.Date = Convert.ToDateTime(dtrecord.Tables[0].Rows[0]["FrmDt"], CultureInfo.InvariantCulture);
             }
             if (dtrecord.Tables[0].Rows[0]["ToDt"].ToString() != "")
             {
-                ToDt.Date = Convert.ToDateTime(dtrecord.Tables[0].Rows[0]["ToDt"]);
+                ToDt.Date = Convert.ToDateTime(dtrecord.Tables[0].Rows[0]["ToDt"], CultureInfo.InvariantCulture);
             }
 
             TxtUsrFld1.Text = dtrecord.Tables[0].Rows[0]["POAUserFld1"].ToString();
@@ -101,12 +102,8 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
            
 
             // The checkbox value was stored through Value.ToString(), which gives "True" or
-            // "False". This branch only ever checks the box. A stored "False" leaves the box in
-            // whatever state it already had.
-            if (dtrecord.Tables[0].Rows[0]["SkipPOA"].ToString() == "True")
-            {
-                CbSkip3.Checked = true;
-            }
+            // "False"; the box is set to match.
+            CbSkip3.Checked = dtrecord.Tables[0].Rows[0]["SkipPOA"].ToString() == "True";
 
             // The section flag written on save picks which client property is raised. "T" reports
             // the section as saved; anything else, including empty, reports it as unsaved.
@@ -191,8 +188,8 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             DataSet dtrecord = new DataSet();
             dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
 
-            // SkipNominee follows the same rule as SkipPOA: only the exact text "True" checks the
-            // box.
+            // Only the exact text "True" in SkipNominee checks the box; other text leaves it as it
+            // is.
             if (dtrecord.Tables[0].Rows[0]["SkipNominee"].ToString() == "True")
             {
                 CbSkip4.Checked = true;
@@ -237,7 +234,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             }
             else
             {
-                dobDt1.Date = Convert.ToDateTime(dtrecord.Tables[0].Rows[0]["NomineeDOB"]);
+                dobDt1.Date = Convert.ToDateTime(dtrecord.Tables[0].Rows[0]["NomineeDOB"], CultureInfo.InvariantCulture);
             }
 
             if (dtrecord.Tables[0].Rows[0]["NomineeNameAdrs"].ToString() == "T")
@@ -341,7 +338,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             }
             else
             {
-                dobDt2.Date = Convert.ToDateTime(dtrecord.Tables[0].Rows[0]["GurdianDOB"]);
+                dobDt2.Date = Convert.ToDateTime(dtrecord.Tables[0].Rows[0]["GurdianDOB"], CultureInfo.InvariantCulture);
             }
 
             if (dtrecord.Tables[0].Rows[0]["GurdianNameAdrs"].ToString() == "T")

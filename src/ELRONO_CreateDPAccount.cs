@@ -13,6 +13,7 @@ using DevExpress.Web.ASPxGridView;
 using System.Data.SqlClient;
 using System.Xml;
 using System.IO;
+using System.Globalization;
 
 public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
 {
@@ -106,7 +107,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             }
             else
             {
-                dobDt3.Date = Convert.ToDateTime(dsGen.Tables[0].Rows[0]["NomGurdianDOB"]);
+                dobDt3.Date = Convert.ToDateTime(dsGen.Tables[0].Rows[0]["NomGurdianDOB"], CultureInfo.InvariantCulture);
             }
 
             // Tells the client whether this section was saved ("T" from the save branch) or is

@@ -24,11 +24,10 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
     }
     private string updatebatchnumber = "";
     /// <summary>
-    /// Static fields are shared by every user and request in the application, not per session, so
-    /// concurrent downloads can see each other's values.
+    /// The download's file name and path, found for this request.
     /// </summary>
-    private static String idfilename = string.Empty;
-    private static String idfilepath = string.Empty;
+    private String idfilename = string.Empty;
+    private String idfilepath = string.Empty;
     public DataTable Dtjournalchild
     {
         get { return (DataTable)Session["journaltablechild"]; }
@@ -420,8 +419,8 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
 
         }
         oGenericMethod = new GenericMethod();
-        // If the first lookup found nothing, id is still null and this matches no row, leaving the
-        // file name and path from an earlier download in place.
+        // If the first lookup found nothing, id is still null and this matches no row, so the path
+        // stays empty and no file is sent.
         DataTable dd2 = oGenericMethod.GetDataTable("Trans_ExportFiles", "ExportFiles_Name,ExportFiles_Path", "ExportFiles_Segment='10' and ExportFiles_Type='CDSLCLNTUPLD' and ExportFiles_CreateUser='" + Session["userid"].ToString() + "' and ExportFiles_ID='" + id + "'");
 
         if (dd2.Rows.Count > 0)

@@ -77,6 +77,7 @@ public class CreateTests
         Site site = NewEntry("1", "APP1009");
         Assert.Equal("T", site.Callback("CbpUserDefined", "SaveUserField", new Dictionary<string, string> { { "TxtUsrTxt1", "Walk-in client" } })["cpSaveUserFld"]);
         site.Callback("CbpSecondAccountHlder", "SaveScndAcntHlder", new Dictionary<string, string> { { "CbSkip1", "True" } });
+        Assert.Equal("T", site.Callback("CbpContactPan", "SaveContactPan", new Dictionary<string, string> { { "ComboPanVerificatn1", "" } })["cpSaveContactPan"]);
 
         Assert.Equal("T", site.Callback("CbpUserDefined", "BindUserFldUnSaved")["cpSaveUserFld"]);
         Assert.Contains("value=\"Walk-in client\"", site.CallbackHtml);
@@ -131,18 +132,25 @@ public class CreateTests
     [Fact]
     public void C7_EditListMergesSavedEntriesWithAccountsOnceAndOpensOne()
     {
-        Db.Execute("delete from Trans_CDSLOfflineAccount where KRAAplicatnNo in ('APP1006', 'APP1007')");
+        Db.Execute("delete from Trans_CDSLOfflineAccount where KRAAplicatnNo in ('APP1006', 'APP1007', 'APP1008')");
         Db.Execute("insert into Trans_CDSLOfflineAccount (CompanyID, KRAAplicatnNo, KRAFormNO, FHlderFName, CreateUser, EntryProfileStatus, CdslOfflineAccount_ApplicationNumber) " +
-                   "values ('COR0000001', 'APP1006', 'F1006', 'Lakshmi', '2', 'M', 'APP1006'), ('COR0000001', 'APP1007', 'F1007', 'Sourav', '2', 'M', 'APP1007')");
+                   "values ('COR0000001', 'APP1006', 'F1006', 'Lakshmi', '2', 'M', 'APP1006'), ('COR0000001', 'APP1007', 'F1007', 'Sourav', '2', 'M', 'APP1007'), " +
+                   "('COR0000001', 'APP1008', 'F1008', 'Pooja', '2', 'M', 'APP1008')");
         NewEntry("1", "APP1007").Callback("CbpPOADtls", "SaveAll");
+        NewEntry("1", "APP1008").Callback("CbpPOADtls", "SaveAll");
 
         Site site = Open("1");
         site.Callback("GridEntryRecord", "BindForEdit");
         Assert.Single(Regex.Matches(site.CallbackHtml, "<td>APP1006</td>"));
         Assert.Single(Regex.Matches(site.CallbackHtml, "<td>APP1007</td>"));
+        Assert.Single(Regex.Matches(site.CallbackHtml, "<td>APP1008</td>"));
         File.Delete(Draft("APP1006", "Inserting"));
         Assert.Equal("T", site.Callback("CbpNameAddress", "EditNameAddress~APP1006")["cpBindByXML"]);
         Assert.Contains("<FHlderFName>Lakshmi</FHlderFName>", File.ReadAllText(Draft("APP1006", "Inserting")));
+
+        // A saved entry whose application was started afresh opens the draft that is there.
+        site.Callback("CbpNameAddress", "BindFrstHolder~APP1007~old");
+        Assert.Equal("T", site.Callback("CbpNameAddress", "EditNameAddress~APP1007")["cpBindByXML"]);
     }
 
     [Fact]

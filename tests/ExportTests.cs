@@ -103,6 +103,11 @@ public class ExportTests
         Assert.Contains("filename=08034500.002", string.Join("", response.Headers.Concat(response.Content.Headers).Where(h => h.Key == "Content-Disposition").SelectMany(h => h.Value)));
         Assert.Equal(File.ReadAllBytes(Path.Combine(Site.Drafts, "08034500.002")), response.Content.ReadAsByteArrayAsync().Result);
 
+        // Another user, who exported nothing, gets no file.
+        Site other = Site.SignIn("2", "F");
+        other.Open("DP/CDSL/User/ELRONO_ExportDPAccount.aspx");
+        Assert.Equal("text/html", other.Post(new Dictionary<string, string> { { "cmbExport", "D" } }).Content.Headers.ContentType.MediaType);
+
         // The answer was the file, so the page stays: later callbacks post the drop-down as its script leaves it.
         string onchange = Site.Attr(Regex.Match(site.Html, "<select [^>]*id=\"cmbExport\"[^>]*>").Value, "onchange");
         var held = new Dictionary<string, string> { { "hdngridbindornot", "1" }, { "CmbRecordChoser", "A" }, { "cmbExport", onchange.EndsWith("this.value = ''; }") ? "" : "D" } };

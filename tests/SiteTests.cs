@@ -1,7 +1,7 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>The site as a user meets it: sign-in and the Create page's lists.</summary>
+/// <summary>The site as a user meets it: sign-in, the Create page's lists, and pages opened without signing in.</summary>
 public class SiteTests
 {
     [Fact]
@@ -16,5 +16,12 @@ public class SiteTests
         Assert.Matches("id=\"ComboNomineeState\"[^>]*>\\s*(<option[^>]*>[^<]*</option>\\s*)*<option [^>]*selected=\"selected\">West Bengal<", site.Html);
         Assert.Equal("India", site.Options("ComboNomGurdianCountry")[0]);
         Assert.NotEmpty(site.Options("ComboPanExempt3"));
+    }
+
+    [Fact]
+    public void PagesOpenedWithoutSignInSignOff()
+    {
+        foreach (string page in new[] { "ELRONO_CreateDPAccount.aspx", "ELRONO_VerifyDPAccount.aspx", "ELRONO_VerifyEditDPAccount.aspx?flid=Single_APP1001_COR0000001_F&frm=" })
+            Assert.Contains("<script>SignOff();</script>", new Site().Open("DP/CDSL/User/" + page));
     }
 }

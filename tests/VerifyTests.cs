@@ -23,7 +23,15 @@ public class VerifyTests
     public void V1_SingleAndDoubleListsShowEntriesAndWhetherMakerAndCheckerMatch()
     {
         foreach (string app in new[] { "APP1001", "APP1008", "APP1009" }) Entries.Clear(app);
-        Entries.Saved("1", "F", "APP1001", "walk-in");
+        Db.Execute("update Master_KYCMain set KYCMain_DocNo = 'F1001''\"<b>' where KYCMain_ApplicationNumber = 'APP1001'");
+        try
+        {
+            Entries.Saved("1", "F", "APP1001", "walk-in");
+        }
+        finally
+        {
+            Db.Execute("update Master_KYCMain set KYCMain_DocNo = 'F1001' where KYCMain_ApplicationNumber = 'APP1001'");
+        }
         Entries.Saved("1", "M", "APP1008", "same");
         Entries.Saved("2", "C", "APP1008", "same");
         Entries.Saved("1", "M", "APP1009", "maker");
@@ -33,6 +41,9 @@ public class VerifyTests
         site.Callback(Grid, "ShowData~SingleVerification");
         Assert.Contains("<td>APP1001</td>", site.CallbackHtml);
         Assert.DoesNotContain("<td>APP1008</td>", site.CallbackHtml);
+        // The form number stays inside the script's string, and listing leaves the entry as saved.
+        Assert.Contains("'F1001\\u0027\\&quot;\\u003cb\\u003e')", site.CallbackHtml);
+        Assert.True(File.Exists(Path.Combine(Site.Drafts, "CDSLReg_APP1001_COR0000001_F_Saved")));
 
         site.Callback(Grid, "ShowData~DoubleVerification");
         Assert.Matches("<td>APP1008</td>.*<td>Matched</td>.*OnVerifyClick\\('Matched','APP1008'", site.CallbackHtml.Replace("\n", ""));
@@ -77,6 +88,9 @@ public class VerifyTests
     {
         Entries.Clear("APP1012");
         Entries.Saved("1", "F", "APP1012", "walk-in");
+        // An application whose number ends another's finds none of that one's files.
+        Site.SignIn("3", "F").Open("DP/CDSL/User/ELRONO_VerifyEditDPAccount.aspx?flid=Single_PP1012_COR0000001_F&frm=");
+        Assert.True(File.Exists(Path.Combine(Site.Drafts, "CDSLReg_APP1012_COR0000001_F_Saved")));
         Site site = Open("F");
         Assert.Equal("APP1012_COR0000001", site.Callback(Grid, "SingleVerifyDetail~APP1012~COR0000001")["cpApplCmpID"]);
 

@@ -20,7 +20,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public CrystalDecisions.Shared.PaperOrientation PaperOrientation { get; set; }
     }
 
-    public class ReportDocument
+    public class ReportDocument : IDisposable
     {
         DataTable source;
         public ReportDocument() { PrintOptions = new PrintOptions(); }
@@ -28,6 +28,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void Load(string filename) { }
         public void SetDataSource(DataTable dataTable) { source = dataTable; }
         public void SetDatabaseLogon(string user, string password, string server, string database, bool ignoreCase) { }
+        public void Dispose() { source = null; }
 
         public void ExportToHttpResponse(CrystalDecisions.Shared.ExportFormatType formatType, HttpResponse response, bool asAttachment, string attachmentName)
         {
