@@ -6,9 +6,7 @@ public class AuthorizeTests
 {
     static Site Open(string user)
     {
-        Site site = Site.SignIn(user, "F");
-        site.Open("DP/CDSL/User/ELRONO_AuthorizeDPAccount.aspx");
-        return site;
+        return Site.SignIn(user, "F", "ELRONO_AuthorizeDPAccount.aspx");
     }
 
     static Dictionary<string, object> Authorize(string user, params string[] ids)

@@ -9,9 +9,7 @@ public class CreateTests
 {
     static Site Open(string user)
     {
-        Site site = Site.SignIn(user, "M");
-        site.Open("DP/CDSL/User/ELRONO_CreateDPAccount.aspx");
-        return site;
+        return Site.SignIn(user, "M", "ELRONO_CreateDPAccount.aspx");
     }
 
     static string Draft(string application, string state)

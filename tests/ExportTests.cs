@@ -11,9 +11,7 @@ public class ExportTests
 
     static Site Open()
     {
-        Site site = Site.SignIn("3", "F");
-        site.Open("DP/CDSL/User/ELRONO_ExportDPAccount.aspx");
-        return site;
+        return Site.SignIn("3", "F", "ELRONO_ExportDPAccount.aspx");
     }
 
     /// <summary>Selects the account on the Export page, proposes the batch (Next) and exports it.</summary>
@@ -104,8 +102,7 @@ public class ExportTests
         Assert.Equal(File.ReadAllBytes(Path.Combine(Site.Drafts, "08034500.002")), response.Content.ReadAsByteArrayAsync().Result);
 
         // Another user, who exported nothing, gets no file.
-        Site other = Site.SignIn("2", "F");
-        other.Open("DP/CDSL/User/ELRONO_ExportDPAccount.aspx");
+        Site other = Site.SignIn("2", "F", "ELRONO_ExportDPAccount.aspx");
         Assert.Equal("text/html", other.Post(new Dictionary<string, string> { { "cmbExport", "D" } }).Content.Headers.ContentType.MediaType);
 
         // The answer was the file, so the page stays: later callbacks post the drop-down as its script leaves it.

@@ -19,11 +19,13 @@ class Site
     public static readonly string Drafts = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../web/DP/CDSL/CDSLDoc"));
     string path;
 
-    public static Site SignIn(string user, string profile)
+    /// <summary>Signs in, then opens the page of DP/CDSL/User when one is given.</summary>
+    public static Site SignIn(string user, string profile, string page = null)
     {
         var site = new Site();
         site.Open("Default.aspx");
         site.Post(new Dictionary<string, string> { { "CmbUser", user }, { "CmbProfile", profile }, { "BtnSignIn", "Sign in" } });
+        if (page != null) site.Open("DP/CDSL/User/" + page);
         return site;
     }
 
@@ -128,8 +130,7 @@ static class Entries
     /// <summary>A submitted entry of the application by the user and profile, its user-defined field 1 as given.</summary>
     public static void Saved(string user, string profile, string application, string userField)
     {
-        Site site = Site.SignIn(user, profile);
-        site.Open("DP/CDSL/User/ELRONO_CreateDPAccount.aspx");
+        Site site = Site.SignIn(user, profile, "ELRONO_CreateDPAccount.aspx");
         site.Callback("CbpNameAddress", "BindFrstHolder~" + application + "~ ");
         site.Callback("CbpUserDefined", "SaveUserField", new Dictionary<string, string> { { "TxtUsrTxt1", userField } });
         site.Callback("CbpPOADtls", "SaveAll");
@@ -140,8 +141,7 @@ static class Entries
     {
         Clear(application);
         Saved("1", "F", application, "walk-in");
-        Site site = Site.SignIn("3", "F");
-        site.Open("DP/CDSL/User/ELRONO_VerifyDPAccount.aspx");
+        Site site = Site.SignIn("3", "F", "ELRONO_VerifyDPAccount.aspx");
         site.Callback("ctl00$ContentPlaceHolder1$GvVerified", "SingleFormVerify~" + application + "~COR0000001");
         return Db.Scalar("select CdslOfflineAccount_ID from Trans_CDSLOfflineAccount where KRAAplicatnNo = @p0", application).ToString();
     }
@@ -152,8 +152,7 @@ static class Entries
         string id = Verified(application);
         foreach (string user in new[] { "1", "2" })
         {
-            Site site = Site.SignIn(user, "F");
-            site.Open("DP/CDSL/User/ELRONO_AuthorizeDPAccount.aspx");
+            Site site = Site.SignIn(user, "F", "ELRONO_AuthorizeDPAccount.aspx");
             site.Callback("GvAuthRecord", "Update", new Dictionary<string, string> { { "GvAuthRecord$sel", id } });
         }
         return id;

@@ -9,9 +9,7 @@ public class VerifyTests
 
     static Site Open(string profile)
     {
-        Site site = Site.SignIn("3", profile);
-        site.Open("DP/CDSL/User/ELRONO_VerifyDPAccount.aspx");
-        return site;
+        return Site.SignIn("3", profile, "ELRONO_VerifyDPAccount.aspx");
     }
 
     static bool Logged(string application, string profile)
@@ -66,7 +64,7 @@ public class VerifyTests
         Entries.Clear("APP1004");
         Entries.Saved("1", "M", "APP1004", "same");
         Entries.Saved("2", "C", "APP1004", "same");
-        Site.SignIn("1", "M").Open("DP/CDSL/User/ELRONO_VerifyEditDPAccount.aspx?flid=Double_APP1004_COR0000001_M&frm=F1004");
+        Site.SignIn("1", "M", "ELRONO_VerifyEditDPAccount.aspx?flid=Double_APP1004_COR0000001_M&frm=F1004");
         Assert.Equal("T", Open("M").Callback(Grid, "DoubleFormVerify~APP1004~COR0000001")["cpAfterVerify"]);
         Assert.Equal(1L, Db.Scalar("select count(*) from Trans_CDSLOfflineAccount where KRAAplicatnNo = 'APP1004'"));
         Assert.True(Logged("APP1004", "M") && Logged("APP1004", "C"));
@@ -89,7 +87,7 @@ public class VerifyTests
         Entries.Clear("APP1012");
         Entries.Saved("1", "F", "APP1012", "walk-in");
         // An application whose number ends another's finds none of that one's files.
-        Site.SignIn("3", "F").Open("DP/CDSL/User/ELRONO_VerifyEditDPAccount.aspx?flid=Single_PP1012_COR0000001_F&frm=");
+        Site.SignIn("3", "F", "ELRONO_VerifyEditDPAccount.aspx?flid=Single_PP1012_COR0000001_F&frm=");
         Assert.True(File.Exists(Path.Combine(Site.Drafts, "CDSLReg_APP1012_COR0000001_F_Saved")));
         Site site = Open("F");
         Assert.Equal("APP1012_COR0000001", site.Callback(Grid, "SingleVerifyDetail~APP1012~COR0000001")["cpApplCmpID"]);
@@ -105,8 +103,7 @@ public class VerifyTests
         Entries.Clear("APP1011");
         Entries.Saved("1", "M", "APP1011", "maker");
         Entries.Saved("2", "C", "APP1011", "checker");
-        Site site = Site.SignIn("1", "M");
-        site.Open("DP/CDSL/User/ELRONO_VerifyEditDPAccount.aspx?flid=Double_APP1011_COR0000001_M&frm=F1011");
+        Site site = Site.SignIn("1", "M", "ELRONO_VerifyEditDPAccount.aspx?flid=Double_APP1011_COR0000001_M&frm=F1011");
         var props = site.Callback("CbpCompare", "BindCompareControls");
         Assert.Equal("Row100_Col1~", props["cpMisMatchControls"]);
         Assert.Equal("T", props["cpCompareControls"]);
