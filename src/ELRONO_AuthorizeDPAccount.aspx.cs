@@ -47,7 +47,6 @@ public partial class DP_CDSL_User_ELRONO_AuthorizeDPAccount : System.Web.UI.Page
         // company lookup returns no rows.
         string segementid = CompanyDetail.Rows[0][6].ToString();
 
-        DataSet dt = new DataSet();
         oAspxHelper = new AspxHelper();
 
         #region Process
@@ -68,7 +67,7 @@ public partial class DP_CDSL_User_ELRONO_AuthorizeDPAccount : System.Web.UI.Page
         #endregion
         // Procedure Defined in GenericeStoreProcedure function  
         oGenericStoreProcedure = new GenericStoreProcedure();
-        dt = oGenericStoreProcedure.Procedure_DataSet(LeaveParameter, "CDSL_AuthorizeDPAccount");
+        DataSet dt = oGenericStoreProcedure.Procedure_DataSet(LeaveParameter, "CDSL_AuthorizeDPAccount");
 
 
         if (dt != null)//Ths if Block is added for Error ( Null Reference Exception ).

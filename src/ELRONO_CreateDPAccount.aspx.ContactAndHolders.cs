@@ -32,8 +32,7 @@ using System.Web.UI.HtmlControls;
                 #region Retaining
                 if (callbackType == "NameAdrsNext")
                 {
-                    DataSet _dataSet = new DataSet();
-                    _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
+                    DataSet _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
                     // The client splits this on '~' and reads the seven values by position: office
                     // phone, home phone, fax, mobile, email, PAN-exempt flag, PAN number. Adding,
                     // removing or reordering a column shifts every later field, and a '~' inside
@@ -63,8 +62,7 @@ using System.Web.UI.HtmlControls;
                     // are paired by position, so both arrays must stay the same length and order.
                     oGenericXML.Update_XML(CDSLXMLPath, FldNm, FldVl, "CDSLReg");
 
-                    DataSet _dataSet = new DataSet();
-                    _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
+                    DataSet _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
                     // Reread after the update so the first holder's values sent back match what
                     // the draft now holds, in the same seven-field '~' order as the other
                     // branches.
@@ -80,8 +78,7 @@ using System.Web.UI.HtmlControls;
 
                 if (callbackType == "BindContactPanUnsaved")
                 {
-                    DataSet _dataSet = new DataSet();
-                    _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
+                    DataSet _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
                     // Empty stored values are skipped so an unsaved exemption type does not
                     // overwrite the combo's current selection with an empty value.
                     if (_dataSet.Tables[0].Rows[0]["FHlderExmptnType"].ToString() != "")
@@ -137,10 +134,6 @@ using System.Web.UI.HtmlControls;
                     string[] FldNm = { "UserFld1", "UserFld2", "UserFld3", "UserFld" };
                     string[] FldVl = { TxtUsrTxt1.Text.Trim(), TxtUsrTxt2.Text.Trim(), TxtUsrTxt3.Text.Trim(), "T" };
                     oGenericXML.Update_XML(CDSLXMLPath, FldNm, FldVl, "CDSLReg");
-
-                    // This reread result is not used by the branch.
-                    DataSet _dataSet = new DataSet();
-                    _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
                     CbpUserDefined.JSProperties["cpSaveUserFld"] = "T";
                 }
                 #endregion
@@ -149,8 +142,7 @@ using System.Web.UI.HtmlControls;
 
                 if (callbackType == "BindUserFldUnSaved")
                 {
-                    DataSet _dataSet = new DataSet();
-                    _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
+                    DataSet _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
                     TxtUsrTxt1.Text = _dataSet.Tables[0].Rows[0]["UserFld1"].ToString();
                     TxtUsrTxt2.Text = _dataSet.Tables[0].Rows[0]["UserFld2"].ToString();
                     TxtUsrTxt3.Text = _dataSet.Tables[0].Rows[0]["UserFld3"].ToString();
@@ -211,11 +203,11 @@ using System.Web.UI.HtmlControls;
                     // CbSkip1.Value is stored through ToString(), so the draft holds "True" or
                     // "False"; the reload path checks SkipSHlder against "True" for exactly that
                     // reason, and a different stored form would leave the box unticked.
-                    string[] FldVl = { (CbSkip1.Value).ToString(), TxtTitl2.Text.Trim(), TxtFName1.Text.Trim(), TxtMName1.Text.Trim(), TxtLName1.Text.Trim(), TxtSufx2.Text.Trim(),
+                    string[] FldVl = { CbSkip1.Value.ToString(), TxtTitl2.Text.Trim(), TxtFName1.Text.Trim(), TxtMName1.Text.Trim(), TxtLName1.Text.Trim(), TxtSufx2.Text.Trim(),
                                      TxtFthrName1.Text.Trim(), ExemptName, ExemptionType1, TxtPan1.Text.Trim(), Convert.ToString(ComboPanVerificatn2.Value), TxtUIN2.Text.Trim(),TxtDistrict2.Text.Trim(),
                                      "T" };
                     oGenericXML.Update_XML(CDSLXMLPath, FldNm, FldVl, "CDSLReg");
-                    CbpSecondAccountHlder.JSProperties["cpSaveScndAcntHlder"] = "T"; ;
+                    CbpSecondAccountHlder.JSProperties["cpSaveScndAcntHlder"] = "T";
                 }
                 #endregion
             
@@ -223,8 +215,7 @@ using System.Web.UI.HtmlControls;
                 
                 if (callbackType == "BindScndAcntHlderUnSaved")
                 {
-                    DataSet _dataSet = new DataSet();
-                    _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
+                    DataSet _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
                     TxtTitl2.Text = _dataSet.Tables[0].Rows[0]["SHlderTitle"].ToString();
                     TxtFName1.Text = _dataSet.Tables[0].Rows[0]["SHlderFName"].ToString();
                     TxtMName1.Text = _dataSet.Tables[0].Rows[0]["SHlderMName"].ToString();
@@ -311,19 +302,18 @@ using System.Web.UI.HtmlControls;
                     string[] FldNm = { "SkipTHlder", "THlderTitle", "THlderFName", "THlderMName", "THlderLName", "THlderSufx",
                                      "THlderFatherName", "THldrIsPanExmpt", "THlderExmptnType", "THlderPanNo", "THlderPanVerificatn","THlderUID","THlderITCircle",
                                      "THlder" };
-                    string[] FldVl = { (CbSkip2.Value).ToString(), TxtTitl3.Text.Trim(), TxtFName2.Text.Trim(), TxtMName2.Text.Trim(), TxtLName2.Text.Trim(), TxtSufx3.Text.Trim(),
+                    string[] FldVl = { CbSkip2.Value.ToString(), TxtTitl3.Text.Trim(), TxtFName2.Text.Trim(), TxtMName2.Text.Trim(), TxtLName2.Text.Trim(), TxtSufx3.Text.Trim(),
                                      TxtFthrName2.Text.Trim(), ExemptName, ExemptionType2, TxtPan2.Text.Trim(), Convert.ToString(ComboPanVerificatn3.Value), TxtUIN3.Text.Trim(),TxtDistrict3.Text.Trim(),
                                      "T" };
                     oGenericXML.Update_XML(CDSLXMLPath, FldNm, FldVl, "CDSLReg");
-                    CbpThirdAccountHlder.JSProperties["cpSaveThirdAcntHlder"] = "T"; ;
+                    CbpThirdAccountHlder.JSProperties["cpSaveThirdAcntHlder"] = "T";
                 }
                 #endregion
 
                 #region BindThirdAcntHlderUnSaved
                 if (callbackType == "BindThirdAcntHlderUnSaved")
                 {
-                    DataSet _dataSet = new DataSet();
-                    _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
+                    DataSet _dataSet = oGenericXML.ReadXml(CDSLXMLPath);
                     TxtTitl3.Text = _dataSet.Tables[0].Rows[0]["THlderTitle"].ToString();
                     TxtFName2.Text = _dataSet.Tables[0].Rows[0]["THlderFName"].ToString();
                     TxtMName2.Text = _dataSet.Tables[0].Rows[0]["THlderMName"].ToString();

@@ -119,7 +119,6 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
 
         oGenericStoreProcedure = new GenericStoreProcedure();
         oGenericMethod = new GenericMethod();
-        DS = new DataSet();
         DS = oGenericStoreProcedure.Procedure_DataSet(paramValues, "CDSL_Registration_Fetch");
 
         return DS;
@@ -139,10 +138,9 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
         oGenericXML = new GenericXML();
 
         DataSet DS = new DataSet();
-        DataSet DS1 = new DataSet();
         DataSet DS2 = new DataSet();
 
-        DS1 = FetchData();
+        DataSet DS1 = FetchData();
 
         if (DS1.Tables.Count > 0)
         {

@@ -51,8 +51,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             PageNumber = 1;
             PageSize = 10;
 
-            DataSet dsFetchData = new DataSet();
-            dsFetchData = FetchData();
+            DataSet dsFetchData = FetchData();
             if (dsFetchData.Tables[0].Rows.Count == 0)
                 return;
             CDSLXMLPath = "../CDSLDoc/CDSLReg_" + dsFetchData.Tables[0].Rows[0]["KRAAplicatnNo"].ToString() + "_" + dsFetchData.Tables[0].Rows[0]["CompanyID"].ToString() + "_" + _EntryProfileType + "_Inserting";
@@ -148,7 +147,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
                                                     "","","","","","","","","","","","","","","","","","","","","","","","True",
                                                     "","","","","","","","","","","","","","","","","","","","","","","","True",
                                                     "","","","","","","","","","","","","","","","","","","","","","","",
-                                                    _UserID,Convert.ToDateTime(oDBEngine.GetDate().ToString()).ToString("MM-dd-yyyy"),
+                                                    _UserID,oDBEngine.GetDate().ToString("MM-dd-yyyy"),
                                                     _EntryProfileType,EntryType,""};
 
                         String FileType = "CDSLReg";
@@ -171,12 +170,11 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         if (WhichCall == "SaveNameAddress")
         {
             String[] Att = { "ProductType", "FHlderTitle", "FHlderSufx", "ProductTypeValue", "NameAddress" };
-            String[] AttVal = { TxtProductType.Text.Trim(), TxtTitl1.Text.Trim(), TxtSufx1.Text.Trim(), TxtProductType_hidden.Value.ToString(), "T" };
+            String[] AttVal = { TxtProductType.Text.Trim(), TxtTitl1.Text.Trim(), TxtSufx1.Text.Trim(), TxtProductType_hidden.Value, "T" };
 
             oGenericXML.Update_XML(CDSLXMLPath, Att, AttVal, "CDSLReg");
 
-            DataSet dsFetchData = new DataSet();
-            dsFetchData = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet dsFetchData = oGenericXML.ReadXml(CDSLXMLPath);
             CbpNameAddress.JSProperties["cpBindFrstHlder"] = dsFetchData.Tables[0].Rows[0]["FHlderFName"].ToString() + '~' +
                 dsFetchData.Tables[0].Rows[0]["FHlderMName"].ToString() + '~' + dsFetchData.Tables[0].Rows[0]["FHlderLName"].ToString() + '~' +
                 dsFetchData.Tables[0].Rows[0]["FHlderFatherName"].ToString() + '~' + dsFetchData.Tables[0].Rows[0]["FHlderCAdrs1"].ToString() + '~' +
@@ -208,8 +206,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
 
 
             String BindFlag = "";
-            DataSet dsMergedClntDet = new DataSet();
-            dsMergedClntDet = MergedClientDetailForEdit();
+            DataSet dsMergedClntDet = MergedClientDetailForEdit();
 
             AplicatnNo = strSplitCommand[1];
             if (dsMergedClntDet.Tables[0].Rows.Count > 0)
@@ -230,8 +227,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
                 String GuardianEmpty = "False"; String NomGuardianEmpty = "False";
 
 
-                DataSet dsFetchData = new DataSet();
-                dsFetchData = FetchData();
+                DataSet dsFetchData = FetchData();
 
                 CDSLXMLPath = "../CDSLDoc/CDSLReg_" + dsFetchData.Tables[0].Rows[0]["KRAAplicatnNo"].ToString() + "_" + dsFetchData.Tables[0].Rows[0]["CompanyID"].ToString() + "_" + _EntryProfileType + "_Inserting";
 
@@ -403,7 +399,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
                                             dsFetchData.Tables[0].Rows[i]["NomGurdianFaxNo"].ToString(),dsFetchData.Tables[0].Rows[i]["NomGurdianMobileNo"].ToString(),
                                             dsFetchData.Tables[0].Rows[i]["NomGurdianEmailID"].ToString(),dsFetchData.Tables[0].Rows[i]["NomGurdianPanNo"].ToString(),
                                             dsFetchData.Tables[0].Rows[i]["NomGurdianUID"].ToString(),dsFetchData.Tables[0].Rows[i]["NomGurdianITCircle"].ToString(),
-                                            "T",_UserID,Convert.ToDateTime(oDBEngine.GetDate().ToString()).ToString("MM-dd-yyyy"),_EntryProfileType,EntryType,""
+                                            "T",_UserID,oDBEngine.GetDate().ToString("MM-dd-yyyy"),_EntryProfileType,EntryType,""
                                             };
 
                         String FileType = "CDSLReg";
@@ -433,8 +429,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             }
 
 
-            DataSet dsFetchData = new DataSet();
-            dsFetchData = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet dsFetchData = oGenericXML.ReadXml(CDSLXMLPath);
             TxtProductType.Text = dsFetchData.Tables[0].Rows[0]["ProductType"].ToString();
             TxtTitl1.Text = dsFetchData.Tables[0].Rows[0]["FHlderTitle"].ToString();
             TxtSufx1.Text = dsFetchData.Tables[0].Rows[0]["FHlderSufx"].ToString();

@@ -47,7 +47,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             string[] XMLVal = 
                     {
                         CbSkip6.Value.ToString() , TxtTitl6.Text.Trim() , TxtFName5.Text.Trim() , TxtMName5.Text.Trim() , TxtLName5.Text.Trim() , 
-                        TxtSufx6.Text.Trim() , TxtFthrName5.Text.Trim() , Convert.ToDateTime(dobDt3.Date.ToString()).ToString("MM-dd-yyyy") , TxtNomGurdianAdrs1.Text.Trim() , TxtNomGurdianAdrs2.Text.Trim() , 
+                        TxtSufx6.Text.Trim() , TxtFthrName5.Text.Trim() , dobDt3.Date.ToString("MM-dd-yyyy") , TxtNomGurdianAdrs1.Text.Trim() , TxtNomGurdianAdrs2.Text.Trim() , 
                         TxtNomGurdianAdrs3.Text.Trim() , ComboNomGurdianCity.Value.ToString() , TxtNomGurdianPin.Text.Trim() , ComboNomGurdianState.Value.ToString() , ComboNomGurdianCountry.Value.ToString(),
                         TxtTelOfc3.Text.Trim() , TxtTelRes3.Text.Trim() , TxtFaxNo3.Text.Trim() , TxtMobileNo3.Text.Trim() , TxtEmailID3.Text.Trim(), 
                         TxtPan5.Text.Trim() , TxtUIN6.Text.Trim() , TxtDistrict6.Text.Trim() , "T"
@@ -55,17 +55,13 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             // Writes the values into the "CDSLReg" node of the current draft file at CDSLXMLPath.
             oGenericXML.Update_XML(CDSLXMLPath, XMLType, XMLVal, "CDSLReg");
 
-            DataSet dsGen = new DataSet();
-            dsGen = oGenericXML.ReadXml(CDSLXMLPath);
-
             CbpNomGurdianNameAdrs.JSProperties["cpSaveNomGurdianNameAdrs"] = "T";
         }
         // Refills the guardian controls from the first row of the draft so unsaved work can be
         // shown again.
         if (Command == "NomGurdianNameAdrsUnSaved")
         {
-            DataSet dsGen = new DataSet();
-            dsGen = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet dsGen = oGenericXML.ReadXml(CDSLXMLPath);
             // The skip flag was written from CbSkip6.Value.ToString(), so a checked box reads back
             // as "True". Any other value leaves the box as it is.
             if (dsGen.Tables[0].Rows[0]["SkipNomGurdian"].ToString() == "True")
@@ -181,8 +177,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             }
             EmailID = ValArray[9];
             EntryType = "Add";
-            DataSet dsGen = new DataSet();
-            dsGen = FetchData();
+            DataSet dsGen = FetchData();
 
 
             if (dsGen.Tables.Count > 0)
@@ -195,7 +190,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                     TotalRecord = Convert.ToInt32(dsGen.Tables[0].Rows[0]["TotalRecord"].ToString());
                     // Rounds up to whole pages. With a page size of 10, 25 records give 3 pages
                     // and 20 records give 2.
-                    TotalPage = (TotalRecord % Convert.ToInt32(P_PageSize) == 0) ? ((TotalRecord / Convert.ToInt32(P_PageSize))) : ((TotalRecord / Convert.ToInt32(P_PageSize)) + 1);
+                    TotalPage = (TotalRecord % P_PageSize == 0) ? ((TotalRecord / P_PageSize)) : ((TotalRecord / P_PageSize) + 1);
                     // Navigation panel string is "Flag~StartPage~TotalPage~TotalRecord". A fresh
                     // bind starts from page 1.
                     GridEntryRecord.JSProperties["cpRefreshNavPanel"] = "ShowBtnClick~1~" + TotalPage.ToString() + "~" + TotalRecord.ToString();
@@ -242,7 +237,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                 {
                     #region
                     TotalRecord = Convert.ToInt32(dsGen.Tables[0].Rows[0]["TotalRecord"].ToString());
-                    TotalPage = (TotalRecord % Convert.ToInt32(P_PageSize) == 0) ? ((TotalRecord / Convert.ToInt32(P_PageSize))) : ((TotalRecord / Convert.ToInt32(P_PageSize)) + 1);
+                    TotalPage = (TotalRecord % P_PageSize == 0) ? ((TotalRecord / P_PageSize)) : ((TotalRecord / P_PageSize) + 1);
                     oAspxHelper = new AspxHelper();
                     oAspxHelper.BindGrid(GridEntryRecord, dsGen);
                     GridEntryRecord.JSProperties["cpRefreshNavPanel"] = NavigationFlag + '~' + PagingFrom + '~' + TotalPage.ToString() + '~' + TotalRecord.ToString();
@@ -270,8 +265,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             PageNumber = 1;
             PageSize = 10;
 
-            DataSet dsGen = new DataSet();
-            dsGen = MergedClientDetailForEdit();
+            DataSet dsGen = MergedClientDetailForEdit();
 
             if (dsGen.Tables.Count > 0)
             {
@@ -279,7 +273,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                 {
                     #region
                     TotalRecord = Convert.ToInt32(dsGen.Tables[0].Rows[0]["TotalRecord"].ToString());
-                    TotalPage = (TotalRecord % Convert.ToInt32(P_PageSize) == 0) ? ((TotalRecord / Convert.ToInt32(P_PageSize))) : ((TotalRecord / Convert.ToInt32(P_PageSize)) + 1);
+                    TotalPage = (TotalRecord % P_PageSize == 0) ? ((TotalRecord / P_PageSize)) : ((TotalRecord / P_PageSize) + 1);
                     oAspxHelper.BindGrid(GridEntryRecord, dsGen);
                     GridEntryRecord.JSProperties["cpRefreshNavPanel"] = "ShowBtnClick~1~" + TotalPage.ToString() + '~' + TotalRecord.ToString();
                     #endregion
@@ -359,8 +353,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                 }
                 #endregion
 
-                DataSet dsGen = new DataSet();
-                dsGen = oGenericXML.ReadXml(FilePath);
+                DataSet dsGen = oGenericXML.ReadXml(FilePath);
                 // Name and the two address columns exist only in this in-memory DataSet for grid
                 // display and are not written back to the file.
                 dsGen.Tables[0].Columns.Add("Name", typeof(string));
@@ -404,8 +397,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             int i = 0;
             string DeleteRecord = string.Empty;
             string RecNo = string.Empty;
-            DataSet DsGen = new DataSet();
-            DsGen = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DsGen = oGenericXML.ReadXml(CDSLXMLPath);
             // RecNo becomes the 1-based position of the last row whose KRAAplicatnNo matches. It
             // stays "0" when nothing matches.
             for (int j = 0; j < DsGen.Tables[0].Rows.Count; j++)
@@ -424,8 +416,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             // characters is refused before it becomes part of a server path.
             if (AplicatnNo.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && File.Exists(Server.MapPath(outPath)))
             {
-                DataSet dsInserting = new DataSet();
-                dsInserting = oGenericXML.ReadXml(outPath);
+                DataSet dsInserting = oGenericXML.ReadXml(outPath);
                 DeleteRecord = dsInserting.Tables[0].Rows[0]["CreateUser"].ToString();
                 // Only the user recorded as CreateUser in the draft may delete it. Anyone else
                 // gets the cpAnotherUser flag and both files stay untouched.

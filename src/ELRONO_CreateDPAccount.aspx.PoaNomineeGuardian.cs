@@ -54,9 +54,9 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             // This array is matched to strNewValues by position, so both arrays must keep the same
             // length and order. Adding or moving a field in one without the other stores values
             // under the wrong names.
-            string[] strOldValues = new string[]{(CbSkip3.Value).ToString(), TxtPoaId.Text.Trim(), TxtPoaId_hidden.Value.ToString(),
+            string[] strOldValues = new string[]{CbSkip3.Value.ToString(), TxtPoaId.Text.Trim(), TxtPoaId_hidden.Value,
                 TxtPoaRegNo.Text.Trim(), (ComboPurposeCode.Value).ToString(), (ComboGpaBpa.Value).ToString(), 
-                Convert.ToDateTime(FormDt.Date.ToString()).ToString("MM-dd-yyyy"), Convert.ToDateTime(ToDt.Date.ToString()).ToString("MM-dd-yyyy"),
+                FormDt.Date.ToString("MM-dd-yyyy"), ToDt.Date.ToString("MM-dd-yyyy"),
                 TxtUsrFld1.Text.Trim(), TxtUsrFld2.Text.Trim(), TxtRemarks.Text.Trim(),"T"};
 
             oGenericXML.Update_XML(CDSLXMLPath, strNewValues, strOldValues, "CDSLReg");
@@ -68,8 +68,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         {
             #region BindPoaDtlsUnSaved
 
-            DataSet dtrecord = new DataSet();
-            dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
             // The draft is read as the first row of the first table. An empty or missing file
             // makes these lookups throw, so a save must have created the draft before this runs.
             TxtPoaId.Text = dtrecord.Tables[0].Rows[0]["POAIDText"].ToString();
@@ -168,16 +167,14 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             // The mapping is by position only. TxtDistrict4 fills NomineeITCircle and CbSkip4
             // fills SkipNominee, even though the names differ. The closing "T" sets
             // NomineeNameAdrs, the flag that marks this section as saved.
-            string[] strOldValues = new string[]{(CbSkip4.Value).ToString(), TxtTitl4.Text.Trim(), TxtFName3.Text.Trim(), TxtMName3.Text.Trim(), 
-                TxtLName3.Text.Trim(), TxtSufx4.Text.Trim(), TxtFthrName3.Text.Trim(), Convert.ToDateTime(dobDt1.Date.ToString()).ToString("MM-dd-yyyy"), 
+            string[] strOldValues = new string[]{CbSkip4.Value.ToString(), TxtTitl4.Text.Trim(), TxtFName3.Text.Trim(), TxtMName3.Text.Trim(), 
+                TxtLName3.Text.Trim(), TxtSufx4.Text.Trim(), TxtFthrName3.Text.Trim(), dobDt1.Date.ToString("MM-dd-yyyy"), 
                 TxtNomineeAdrs1.Text.Trim(), TxtNomineeAdrs2.Text.Trim(), TxtNomineeAdrs3.Text.Trim(), (ComboNomineeCity.Value).ToString(), 
                 TxtNomineePin.Text.Trim(), (ComboNomineeState.Value).ToString(), (ComboNomineeCountry.Value).ToString(), TxtTelOfc1.Text.Trim(), 
                 TxtTelRes1.Text.Trim(), TxtFaxNo1.Text.Trim(), TxtMobileNo1.Text.Trim(), TxtEmailID1.Text.Trim(), TxtPan3.Text.Trim(), 
                 TxtUIN4.Text.Trim(), TxtDistrict4.Text.Trim(),"T"};
 
             oGenericXML.Update_XML(CDSLXMLPath, strNewValues, strOldValues, "CDSLReg");           
-            DataSet dtrecord = new DataSet();
-            dtrecord = oGenericXML.ReadXml(CDSLXMLPath);           
             CbpNomineeNameAdrs.JSProperties["cpSaveNomineeNameAdrs"] = "T";
             #endregion
         }
@@ -185,8 +182,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         if (SpDocName == "NomineeNameAdrsUnSaved")
         {
             #region UnSave
-            DataSet dtrecord = new DataSet();
-            dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
 
             // Only the exact text "True" in SkipNominee checks the box; other text leaves it as it
             // is.
@@ -274,18 +270,14 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
 
             // As with the nominee section, values map to GurdianITCircle and the other names by
             // position. The trailing "T" sets GurdianNameAdrs.
-            string[] strOldValues = new string[]{(CbSkip5.Value).ToString(), TxtTitl5.Text.Trim(), TxtFName4.Text.Trim(), TxtMName4.Text.Trim(), 
-                TxtLName4.Text.Trim(), TxtSufx5.Text.Trim(), TxtFthrName4.Text.Trim(), Convert.ToDateTime(dobDt2.Date.ToString()).ToString("MM-dd-yyyy"), 
+            string[] strOldValues = new string[]{CbSkip5.Value.ToString(), TxtTitl5.Text.Trim(), TxtFName4.Text.Trim(), TxtMName4.Text.Trim(), 
+                TxtLName4.Text.Trim(), TxtSufx5.Text.Trim(), TxtFthrName4.Text.Trim(), dobDt2.Date.ToString("MM-dd-yyyy"), 
                 TxtGurdianAdrs1.Text.Trim(), TxtGurdianAdrs2.Text.Trim(), TxtGurdianAdrs3.Text.Trim(), (ComboGurdianCity.Value).ToString(), 
                 TxtGurdianPin.Text.Trim(), (ComboGurdianState.Value).ToString(), (ComboGurdianCountry.Value).ToString(), TxtTelOfc2.Text.Trim(), 
                 TxtTelRes2.Text.Trim(), TxtFaxNo2.Text.Trim(), TxtMobileNo2.Text.Trim(), TxtEmailID2.Text.Trim(), TxtPan4.Text.Trim(), 
                 TxtUIN5.Text.Trim(), TxtDistrict5.Text.Trim(),"T"};
 
             oGenericXML.Update_XML(CDSLXMLPath, strNewValues, strOldValues, "CDSLReg");
-           
-            DataSet dtrecord = new DataSet();
-            dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
-
             CbpGurdianNameAdrs.JSProperties["cpSaveGurdianNameAdrs"] = "T";
             #endregion
         }
@@ -293,8 +285,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         if (SpDocName == "GurdianNameAdrsUnSaved")
         {
             #region UnSave
-            DataSet dtrecord = new DataSet();
-            dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
 
             if (dtrecord.Tables[0].Rows[0]["SkipGurdian"].ToString() == "True")
             {

@@ -81,10 +81,9 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             PageNumber = 1;
             PageSize = 10;
 
-            DataSet dtReader = new DataSet();
             // FetchData is expected to return at least one row. An empty result throws when
             // Rows[0] is read.
-            dtReader = FetchData();
+            DataSet dtReader = FetchData();
             CbpProductDtls.JSProperties["cpBindProductDtls"] = dtReader.Tables[0].Rows[0]["DOB"].ToString() + "~" + dtReader.Tables[0].Rows[0]["GenderText"].ToString() + "~" + dtReader.Tables[0].Rows[0]["OccupationText"].ToString() + "~" + dtReader.Tables[0].Rows[0]["GAIncome"].ToString() + "~" + dtReader.Tables[0].Rows[0]["NationalityText"].ToString() + "~" + dtReader.Tables[0].Rows[0]["StatusText"].ToString();
         }
 
@@ -120,15 +119,15 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             // three values, "T","T","T", mark ProductDtls, SHlder and THlder as saved.
             string[] XMLFeildValue = { "",
                                         MaturityDt.Date.ToString("MM-dd-yyyy"),TxtLifeStyle.Text.Trim(),
-                                        TxtGeoCode.Text.Trim(),TxtGeoCode_hidden.Value.ToString(),TxtEduDegree.Text.Trim(),TxtEduDegree_hidden.Value.ToString(),TxtBoFee.Text.Trim(),TxtLang.Text.Trim(),TxtLang_hidden.Value.ToString(),
-                                        TxtCatg4.Text.Trim(),TxtBnkOptn5.Text.Trim(),TxtStaffRel.Text.Trim(),TxtStaffRel_hidden.Value.ToString(),
+                                        TxtGeoCode.Text.Trim(),TxtGeoCode_hidden.Value,TxtEduDegree.Text.Trim(),TxtEduDegree_hidden.Value,TxtBoFee.Text.Trim(),TxtLang.Text.Trim(),TxtLang_hidden.Value,
+                                        TxtCatg4.Text.Trim(),TxtBnkOptn5.Text.Trim(),TxtStaffRel.Text.Trim(),TxtStaffRel_hidden.Value,
                                         TxtStafCode.Text.Trim(),ComboRGESS.Value.ToString(),ComboAnualReprt.Value.ToString(),ComboPledge.Value.ToString(),
-                                        ComboRTA.Value.ToString(),ComboBSDA.Value.ToString(),TxtSecAccess.Text.Trim(),TxtSecAccess_hidden.Value.ToString(),TxtBoCatg.Text.Trim(),TxtBoCatg_hidden.Value.ToString(),
-                                        ComboBOsett.Value.ToString(),TxtIFSC.Text.Trim(),TxtRBIRef.Text.Trim(),RBIaprvDt.Date.ToString("MM-dd-yyyy"),TxtSebiReg.Text.Trim(),TxtBenTaxStatus.Text.Trim(),TxtBenTaxStatus_hidden.Value.ToString(),
-                                        ComboSmartCrd.Value.ToString(),TxtSmartCrd.Text.Trim(),TxtSmrtCrdPin.Text.Trim(),ComboEcsMandate.Value.ToString(),TxtElectronicConfrmatn.Text.Trim(),TxtDividndCurncy.Text.Trim(),TxtDividndCurncy_hidden.Value.ToString(),TxtGrpCode.Text.Trim(),TxtBoSubstatus.Text.Trim(),TxtBoSubstatus_hidden.Value.ToString(),
-                                        TxtClrngCorpID.Text.Trim(),TxtClrngCorpID_hidden.Value.ToString(),TxtClrngMmbrID.Text.Trim(),TxtStckExchng.Text.Trim(),ComboConfrmatnWavd.Value.ToString(),TxtTtradngID.Text.Trim(),TxtBOStatemntCycle.Text.Trim(),TxtBOStatemntCycle_hidden.Value.ToString(),
-                                        TxtBENFBnkCode.Text.Trim(),TxtBENFBnkAcType.Text.Trim(),TxtBENFBnkAcType_hidden.Value.ToString(),TxtBENFBnkAcNo.Text.Trim(),TxtBENFBnkCCY.Text.Trim(),TxtBENFBnkCCY_hidden.Value.ToString(),
-                                        TxtDIVNDBnkAcType.Text.Trim(),TxtDIVNDBnkAcType_hidden.Value.ToString(),TxtDIVNDBnkCode.Text.Trim(),TxtDIVNDBnkAcNo.Text.Trim(),TxtDIVNDBnkCCY.Text.Trim(),TxtDIVNDBnkCCY_hidden.Value.ToString(),"T","T","T"};
+                                        ComboRTA.Value.ToString(),ComboBSDA.Value.ToString(),TxtSecAccess.Text.Trim(),TxtSecAccess_hidden.Value,TxtBoCatg.Text.Trim(),TxtBoCatg_hidden.Value,
+                                        ComboBOsett.Value.ToString(),TxtIFSC.Text.Trim(),TxtRBIRef.Text.Trim(),RBIaprvDt.Date.ToString("MM-dd-yyyy"),TxtSebiReg.Text.Trim(),TxtBenTaxStatus.Text.Trim(),TxtBenTaxStatus_hidden.Value,
+                                        ComboSmartCrd.Value.ToString(),TxtSmartCrd.Text.Trim(),TxtSmrtCrdPin.Text.Trim(),ComboEcsMandate.Value.ToString(),TxtElectronicConfrmatn.Text.Trim(),TxtDividndCurncy.Text.Trim(),TxtDividndCurncy_hidden.Value,TxtGrpCode.Text.Trim(),TxtBoSubstatus.Text.Trim(),TxtBoSubstatus_hidden.Value,
+                                        TxtClrngCorpID.Text.Trim(),TxtClrngCorpID_hidden.Value,TxtClrngMmbrID.Text.Trim(),TxtStckExchng.Text.Trim(),ComboConfrmatnWavd.Value.ToString(),TxtTtradngID.Text.Trim(),TxtBOStatemntCycle.Text.Trim(),TxtBOStatemntCycle_hidden.Value,
+                                        TxtBENFBnkCode.Text.Trim(),TxtBENFBnkAcType.Text.Trim(),TxtBENFBnkAcType_hidden.Value,TxtBENFBnkAcNo.Text.Trim(),TxtBENFBnkCCY.Text.Trim(),TxtBENFBnkCCY_hidden.Value,
+                                        TxtDIVNDBnkAcType.Text.Trim(),TxtDIVNDBnkAcType_hidden.Value,TxtDIVNDBnkCode.Text.Trim(),TxtDIVNDBnkAcNo.Text.Trim(),TxtDIVNDBnkCCY.Text.Trim(),TxtDIVNDBnkCCY_hidden.Value,"T","T","T"};
 
 
             // Update_XML writes into the "CDSLReg" node of the draft file at CDSLXMLPath. The
@@ -137,8 +136,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             oGenericXML.Update_XML(CDSLXMLPath, XMLField, XMLFeildValue, "CDSLReg");
 
 
-            DataSet dsReader = new DataSet();
-            dsReader = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet dsReader = oGenericXML.ReadXml(CDSLXMLPath);
             // This reply reads "AnnualIncomeText" from the draft, while the BindProductDtls branch
             // reads "GAIncome" from FetchData. The client receives the same six '~'-joined slots
             // either way, so the slot order has to stay DOB, gender, occupation, income,
@@ -151,8 +149,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
 
         if (cgridname == "BindProductDtlsUnSaved")
         {
-            DataSet dsReader = new DataSet();
-            dsReader = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet dsReader = oGenericXML.ReadXml(CDSLXMLPath);
 
             // Dates are assigned only when the stored text is non-empty, because
             // Convert.ToDateTime("") throws. Combos are guarded the same way, so an empty stored

@@ -104,7 +104,6 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
     }
     private void DataFetchandGridBind(string id, string batchnumber)
     {
-        DataSet reader = new DataSet();
         oAspxHelper = new AspxHelper();
         oGenericMethod = new GenericMethod();
         DataTable dtcmp = oGenericMethod.GetDataTable("tbl_master_companyexchange", "exch_internalid", "exch_TMCODE='" + Session["usersegid"].ToString() + "'");
@@ -114,8 +113,8 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
         if (record == null)
             record = "U";
 
-        Parameter[0] = "fromdate|" + GenericStoreProcedure.ParamDBType.DateTime + "|30|" + Convert.ToDateTime(((DevExpress.Web.ASPxEditors.ASPxEditBase)(this.dtDate)).Value).ToString("yyyy-MM-dd") + "|" + GenericStoreProcedure.ParamType.Varchar;
-        Parameter[1] = "todate|" + GenericStoreProcedure.ParamDBType.DateTime + "|30|" + Convert.ToDateTime(((DevExpress.Web.ASPxEditors.ASPxEditBase)(this.dtToDate)).Value).ToString("yyyy-MM-dd") + "|" + GenericStoreProcedure.ParamType.Varchar;
+        Parameter[0] = "fromdate|" + GenericStoreProcedure.ParamDBType.DateTime + "|30|" + Convert.ToDateTime(dtDate.Value).ToString("yyyy-MM-dd") + "|" + GenericStoreProcedure.ParamType.Varchar;
+        Parameter[1] = "todate|" + GenericStoreProcedure.ParamDBType.DateTime + "|30|" + Convert.ToDateTime(dtToDate.Value).ToString("yyyy-MM-dd") + "|" + GenericStoreProcedure.ParamType.Varchar;
         // Passing "Screen" as ids asks the procedure for the listing; a comma list of record ids
         // asks it to stamp those records with the batch and return the upload lines.
         Parameter[2] = "ids|" + GenericStoreProcedure.ParamDBType.Int + "|-1|" + id + "|" + GenericStoreProcedure.ParamType.Varchar;
@@ -126,7 +125,7 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
         Parameter[7] = "SegmentID|" + GenericStoreProcedure.ParamDBType.Int + "|10|" + dtcmp.Rows[0][0].ToString() + "|" + GenericStoreProcedure.ParamType.Varchar;
 
         oGenericStoreProcedure = new GenericStoreProcedure();
-        reader = oGenericStoreProcedure.Procedure_DataSet(Parameter, "CDSL_ExportDPAccount");
+        DataSet reader = oGenericStoreProcedure.Procedure_DataSet(Parameter, "CDSL_ExportDPAccount");
 
         if (hdngridbindornot.Value != "")
         {
@@ -243,7 +242,7 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
         CbpSuggestdocument.JSProperties["cpcancelbatch"] = null;
 
         oAspxHelper = new AspxHelper();
-        string rtrnvalue = ((string)e.Parameters.Split('~')[0]);
+        string rtrnvalue = e.Parameters.Split('~')[0];
         if (rtrnvalue == "s")
         {
             GvAuthRecord.Settings.ShowFilterRow = true;
@@ -280,11 +279,10 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
 
             #region To Find Batchnumber
             oGenericMethod = new GenericMethod();
-            DataTable dd = new DataTable();
             // Next batch number is the highest recorded CDSLCLNTUPLD batch plus one, left-padded
             // with zeros to three digits: max 6 gives "007", max 99 gives "100", max 1234 gives
             // "1235", and no rows give "001".
-            dd = oGenericMethod.GetDataTable("select case when len(cast(isnull(max(ExportFiles_BatchNumber),0)+1 as varchar(5)))<3 then Right(REPLICATE('0',3-len(cast(isnull(max(ExportFiles_BatchNumber),0)+1 as varchar(5))))+ cast(isnull(max(ExportFiles_BatchNumber),0)+1 as varchar(5)),5) else cast(isnull(max(ExportFiles_BatchNumber),0)+1 as varchar(5))end as batchnumber from Trans_ExportFiles where ExportFiles_Type='CDSLCLNTUPLD'");
+            DataTable dd = oGenericMethod.GetDataTable("select case when len(cast(isnull(max(ExportFiles_BatchNumber),0)+1 as varchar(5)))<3 then Right(REPLICATE('0',3-len(cast(isnull(max(ExportFiles_BatchNumber),0)+1 as varchar(5))))+ cast(isnull(max(ExportFiles_BatchNumber),0)+1 as varchar(5)),5) else cast(isnull(max(ExportFiles_BatchNumber),0)+1 as varchar(5))end as batchnumber from Trans_ExportFiles where ExportFiles_Type='CDSLCLNTUPLD'");
             P_batchnumber = dd.Rows[0][0].ToString();
             #endregion
 
@@ -324,8 +322,7 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
     protected void detailGrid_Init(object sender, EventArgs e)
     {
         DevExpress.Web.ASPxGridView.ASPxGridView detailGrid = sender as DevExpress.Web.ASPxGridView.ASPxGridView;
-        DataTable dt = new DataTable();
-        dt = Dtjournalchild.Copy();
+        DataTable dt = Dtjournalchild.Copy();
         // Each detail grid shows only the session rows whose batch number matches its master row;
         // other rows are deleted from a copy so the session table stays whole.
         string updatebatchnumber = (detailGrid.GetMasterRowFieldValues("batchnumber")).ToString();
@@ -345,7 +342,7 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
     }
     protected void batchcancelgrid_CustomCallback(object sender, DevExpress.Web.ASPxGridView.ASPxGridViewCustomCallbackEventArgs e)
     {
-        string rtrnvalue = ((string)e.Parameters.Split('~')[0]); ;
+        string rtrnvalue = e.Parameters.Split('~')[0];
         if (rtrnvalue == "Show")
         {
             this.DataFetchandGridBind("Screen", "NA");
@@ -368,10 +365,10 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
     {
         CbpSuggestdocument.JSProperties["cpdownload"] = null;
         CbpSuggestdocument.JSProperties["cperror"] = null;
-        string WhichCall = ((string)e.Parameter.Split('~')[0]);
+        string WhichCall = e.Parameter.Split('~')[0];
         if (WhichCall == "Cancelbatch")
         {
-            string batchnumber = ((string)e.Parameter.Split('~')[1]);
+            string batchnumber = e.Parameter.Split('~')[1];
 
             #region Cancel Batchnumber
             oGenericMethod = new GenericMethod();
@@ -385,7 +382,7 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
         if (WhichCall == "Export")
         {
             string SelectedIds = P_SelectedIds;
-            updatebatchnumber = ((string)e.Parameter.Split('~')[1]);
+            updatebatchnumber = e.Parameter.Split('~')[1];
             // Guards the file name built from this value later: an empty batch or one with
             // characters illegal in a file name exports nothing.
             if (string.IsNullOrEmpty(updatebatchnumber) || updatebatchnumber.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)

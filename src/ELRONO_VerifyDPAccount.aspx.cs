@@ -273,7 +273,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
     {
         string ReturningStr = string.Empty;
 
-        if ((MatchStatus.Trim().ToString() == "Matched") || (MatchStatus.Trim().ToString() == "UnMatched"))
+        if ((MatchStatus.Trim() == "Matched") || (MatchStatus.Trim() == "UnMatched"))
         {
             ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnEditClick('" + ScriptArgument(KRAAplicatnNo) + "','" + ScriptArgument(CompanyID) + "','" + ScriptArgument(MatchStatus) + "','" + ScriptArgument(KRAFormNO) + "')\">Edit" +
                            "<span style=\"color:#3C3C3C\">Please Click And Match Between Checker And Maker Entries.</span></a>";
@@ -292,7 +292,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
     {
         string ReturningStr = string.Empty;
 
-        if (MatchStatus.Trim().ToString() == "Matched" || MatchStatus.Trim().ToString() == "Single")
+        if (MatchStatus.Trim() == "Matched" || MatchStatus.Trim() == "Single")
         {
             ReturningStr = "<a href=\"javascript:void(0);\" class=\"tip\" onclick=\"OnVerifyClick('" + ScriptArgument(MatchStatus) + "','" + ScriptArgument(KRAAplicatnNo) + "','" + ScriptArgument(CompanyID) + "')\">Verify" +
                            "<span style=\"color:#3C3C3C\">Please Click To Verify.</span></a>";
@@ -535,8 +535,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
         string[] words0 = DBConnectionDefault.Split(';');
 
         string ReportFilePath = System.Web.HttpContext.Current.Server.MapPath("..\\BL\\DPAccount_Detail.rpt");
-        DataSet ds = new DataSet();
-        ds = AddVerifyData("VerifyPDF", pdfFileName);
+        DataSet ds = AddVerifyData("VerifyPDF", pdfFileName);
         if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
         {
             using (ReportDocument dReportDocument = new ReportDocument())

@@ -363,15 +363,14 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
         {
             #region Update
             String[] Field = { "ProductType", "FHlderTitle", "FHlderSufx", "ProductTypeValue", "NameAddress", "VerifyUser" };
-            String[] FieldValues = { TxtProductType.Text.Trim(), TxtTitl1.Text.Trim(), TxtSufx1.Text.Trim(), TxtProductType_hidden.Value.ToString(), "T", _UserID };
+            String[] FieldValues = { TxtProductType.Text.Trim(), TxtTitl1.Text.Trim(), TxtSufx1.Text.Trim(), TxtProductType_hidden.Value, "T", _UserID };
 
             oGenericXML = new GenericXML();
             oGenericXML.Update_XML(CDSLXMLPath, Field, FieldValues, "CDSLReg");
             #endregion
 
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             CbpNameAddress.JSProperties["cpBindFrstHlder"] =
                  DtSave.Tables[0].Rows[0]["FHlderFName"].ToString() + "~" +
                  DtSave.Tables[0].Rows[0]["FHlderMName"].ToString() + "~" +
@@ -405,9 +404,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             }
             AplicatnNo = ParamList[1];
             CDSLXMLPath = RequestedXMLPath;
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             TxtProductType.Text = DtSave.Tables[0].Rows[0]["ProductType"].ToString();
             TxtTitl1.Text = DtSave.Tables[0].Rows[0]["FHlderTitle"].ToString();
             TxtSufx1.Text = DtSave.Tables[0].Rows[0]["FHlderSufx"].ToString();
@@ -459,9 +457,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Operation == "NameAdrsNext")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             CbpContactPan.JSProperties["cpBindFrstHlder"] =
                             DtSave.Tables[0].Rows[0]["TelOfc"].ToString() + "~" +
                             DtSave.Tables[0].Rows[0]["TelRes"].ToString() + "~" +
@@ -490,9 +487,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             oGenericXML.Update_XML(CDSLXMLPath, Field, FieldValues, "CDSLReg");
             #endregion
 
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             CbpContactPan.JSProperties["cpBindFrstHlder"] =
                 DtSave.Tables[0].Rows[0]["TelOfc"].ToString() + "~" +
                 DtSave.Tables[0].Rows[0]["TelRes"].ToString() + "~" +
@@ -507,9 +503,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Operation == "BindContactPanUnsaved")
         {
-            DataSet Dt = new DataSet();
             oGenericXML = new GenericXML();
-            Dt = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet Dt = oGenericXML.ReadXml(CDSLXMLPath);
 
             if (Dt.Tables[0].Rows[0]["FHlderExmptnType"].ToString() != "")
             {
@@ -567,9 +562,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
         }
         if (Operation == "BindUserFldUnSaved")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             TxtUsrTxt1.Text = DtSave.Tables[0].Rows[0]["UserFld1"].ToString();
             TxtUsrTxt2.Text = DtSave.Tables[0].Rows[0]["UserFld2"].ToString();
             TxtUsrTxt3.Text = DtSave.Tables[0].Rows[0]["UserFld3"].ToString();
@@ -625,9 +619,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Operation == "BindScndAcntHlderUnSaved")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             TxtTitl2.Text = DtSave.Tables[0].Rows[0]["SHlderTitle"].ToString();
             TxtFName1.Text = DtSave.Tables[0].Rows[0]["SHlderFName"].ToString();
             TxtMName1.Text = DtSave.Tables[0].Rows[0]["SHlderMName"].ToString();
@@ -710,9 +703,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Operation == "BindThirdAcntHlderUnSaved")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             TxtTitl3.Text = DtSave.Tables[0].Rows[0]["THlderTitle"].ToString();
             TxtFName2.Text = DtSave.Tables[0].Rows[0]["THlderFName"].ToString();
             TxtMName2.Text = DtSave.Tables[0].Rows[0]["THlderMName"].ToString();
@@ -819,34 +811,33 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
                               "DIVNDBnkAcTypeValue","DIVNDBnkCode","DIVNDAcNo","DIVNDBnkCCYText","DIVNDBnkCCYValue","ProductDtls","SHlder","THlder","VerifyUser"};
 
             String[] FieldValues = { "", 
-                                    Convert.ToDateTime(MaturityDt.Date.ToString()).ToString("MM-dd-yyyy"), 
-                                     TxtLifeStyle.Text.Trim(),TxtGeoCode.Text.Trim(), TxtGeoCode_hidden.Value.ToString(),
-                                     TxtEduDegree.Text.Trim(),TxtEduDegree_hidden.Value.ToString(),TxtBoFee.Text.Trim(),
-                                     TxtLang.Text.Trim(),TxtLang_hidden.Value.ToString(),                                  
+                                    MaturityDt.Date.ToString("MM-dd-yyyy"), 
+                                     TxtLifeStyle.Text.Trim(),TxtGeoCode.Text.Trim(), TxtGeoCode_hidden.Value,
+                                     TxtEduDegree.Text.Trim(),TxtEduDegree_hidden.Value,TxtBoFee.Text.Trim(),
+                                     TxtLang.Text.Trim(),TxtLang_hidden.Value,                                  
                                      TxtCatg4.Text.Trim(),TxtBnkOptn5.Text.Trim(),TxtStaffRel.Text.Trim(),
-                                     TxtStaffRel_hidden.Value.ToString(),TxtStafCode.Text.Trim(),
+                                     TxtStaffRel_hidden.Value,TxtStafCode.Text.Trim(),
                                      ComboRGESS.Value.ToString(),ComboAnualReprt.Value.ToString(),
                                      ComboPledge.Value.ToString(),ComboRTA.Value.ToString(),ComboBSDA.Value.ToString(),
-                                     TxtSecAccess.Text.Trim(),TxtSecAccess_hidden.Value.ToString(),TxtBoCatg.Text.Trim(),TxtBoCatg_hidden.Value.ToString(),
-                                     ComboBOsett.Value.ToString(),TxtIFSC.Text.Trim(),TxtRBIRef.Text.Trim(),Convert.ToDateTime(RBIaprvDt.Date.ToString()).ToString("MM-dd-yyyy"),
-                                     TxtSebiReg.Text.Trim(),TxtBenTaxStatus.Text.Trim(),TxtBenTaxStatus_hidden.Value.ToString(),ComboSmartCrd.Value.ToString(),
+                                     TxtSecAccess.Text.Trim(),TxtSecAccess_hidden.Value,TxtBoCatg.Text.Trim(),TxtBoCatg_hidden.Value,
+                                     ComboBOsett.Value.ToString(),TxtIFSC.Text.Trim(),TxtRBIRef.Text.Trim(),RBIaprvDt.Date.ToString("MM-dd-yyyy"),
+                                     TxtSebiReg.Text.Trim(),TxtBenTaxStatus.Text.Trim(),TxtBenTaxStatus_hidden.Value,ComboSmartCrd.Value.ToString(),
                                      TxtSmartCrd.Text.Trim(),TxtSmrtCrdPin.Text.Trim(),ComboEcsMandate.Value.ToString(),TxtElectronicConfrmatn.Text.Trim(),
-                                     TxtDividndCurncy.Text.Trim(), TxtDividndCurncy_hidden.Value.ToString(),TxtGrpCode.Text.Trim(),TxtBoSubstatus.Text.Trim(),
-                                     TxtBoSubstatus_hidden.Value.ToString(),TxtClrngCorpID.Text.Trim(),TxtClrngCorpID_hidden.Value.ToString(),
+                                     TxtDividndCurncy.Text.Trim(), TxtDividndCurncy_hidden.Value,TxtGrpCode.Text.Trim(),TxtBoSubstatus.Text.Trim(),
+                                     TxtBoSubstatus_hidden.Value,TxtClrngCorpID.Text.Trim(),TxtClrngCorpID_hidden.Value,
                                      TxtClrngMmbrID.Text.Trim(),TxtStckExchng.Text.Trim(),ComboConfrmatnWavd.Value.ToString(),TxtTtradngID.Text.Trim(),
-                                     TxtBOStatemntCycle.Text.Trim(),TxtBOStatemntCycle_hidden.Value.ToString(),TxtBENFBnkCode.Text.Trim(),
-                                     TxtBENFBnkAcType.Text.Trim(),TxtBENFBnkAcType_hidden.Value.ToString(),TxtBENFBnkAcNo.Text.Trim(),
-                                     TxtBENFBnkCCY.Text.Trim(),TxtBENFBnkCCY_hidden.Value.ToString(),TxtDIVNDBnkAcType.Text.Trim(),
-                                     TxtDIVNDBnkAcType_hidden.Value.ToString(),TxtDIVNDBnkCode.Text.Trim(),TxtDIVNDBnkAcNo.Text.Trim(),
-                                     TxtDIVNDBnkCCY.Text.Trim(),TxtDIVNDBnkCCY_hidden.Value.ToString(),"T","T","T",_UserID};
+                                     TxtBOStatemntCycle.Text.Trim(),TxtBOStatemntCycle_hidden.Value,TxtBENFBnkCode.Text.Trim(),
+                                     TxtBENFBnkAcType.Text.Trim(),TxtBENFBnkAcType_hidden.Value,TxtBENFBnkAcNo.Text.Trim(),
+                                     TxtBENFBnkCCY.Text.Trim(),TxtBENFBnkCCY_hidden.Value,TxtDIVNDBnkAcType.Text.Trim(),
+                                     TxtDIVNDBnkAcType_hidden.Value,TxtDIVNDBnkCode.Text.Trim(),TxtDIVNDBnkAcNo.Text.Trim(),
+                                     TxtDIVNDBnkCCY.Text.Trim(),TxtDIVNDBnkCCY_hidden.Value,"T","T","T",_UserID};
 
             oGenericXML = new GenericXML();
             oGenericXML.Update_XML(CDSLXMLPath, Field, FieldValues, "CDSLReg");
             #endregion
 
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["MaturityDt"].ToString() != "")
             {
                 DateTime MaturityDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["MaturityDt"].ToString(), CultureInfo.InvariantCulture);
@@ -870,9 +861,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Operation == "BindProductDtlsUnSaved")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["MaturityDt"].ToString() != "")
             {
                 DateTime MaturityDate1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["MaturityDt"].ToString(), CultureInfo.InvariantCulture);
@@ -1014,9 +1004,9 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             String[] Field = { "SkipPOA", "POAIDText", "POAIDValue", "POARegNo", "PurposeCode", "GPABPA","FrmDt","ToDt", 
                                 "POAUserFld1","POAUserFld2", "Remarks", "POADtls","VerifyUser"};
 
-            String[] FieldValues = { CbSkip3.Value.ToString(), TxtPoaId.Text.Trim(),TxtPoaId_hidden.Value.ToString(),TxtPoaRegNo.Text.Trim(),ComboPurposeCode.Value.ToString(), 
+            String[] FieldValues = { CbSkip3.Value.ToString(), TxtPoaId.Text.Trim(),TxtPoaId_hidden.Value,TxtPoaRegNo.Text.Trim(),ComboPurposeCode.Value.ToString(), 
                                      ComboGpaBpa.Value.ToString(),
-                                     Convert.ToDateTime(FormDt.Date.ToString()).ToString("MM-dd-yyyy"),Convert.ToDateTime(ToDt.Date.ToString()).ToString("MM-dd-yyyy"),
+                                     FormDt.Date.ToString("MM-dd-yyyy"),ToDt.Date.ToString("MM-dd-yyyy"),
                                       TxtUsrFld1.Text.Trim(),TxtUsrFld2.Text.Trim(), TxtRemarks.Text.Trim(),
                                      "T",_UserID};
 
@@ -1028,9 +1018,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
         }
         if (Operation == "BindPoaDtlsUnSaved")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             TxtPoaId.Text = DtSave.Tables[0].Rows[0]["POAIDText"].ToString();
             TxtPoaId_hidden.Value = DtSave.Tables[0].Rows[0]["POAIDValue"].ToString();
             TxtPoaRegNo.Text = DtSave.Tables[0].Rows[0]["POARegNo"].ToString();
@@ -1083,7 +1072,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
         CbpNomineeNameAdrs.JSProperties["cpNomineeNameAdrsUnSaved"] = null;
 
         oGenericMethod = new GenericMethod();
-        String NomineeDOB = Convert.ToDateTime(oGenericMethod.GetDate().ToString()).ToString("MM-dd-yyyy");
+        String NomineeDOB = oGenericMethod.GetDate().ToString("MM-dd-yyyy");
         String[] ParamList = e.Parameter.Split('~');
         String Operation = ParamList[0];
 
@@ -1097,7 +1086,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
             String[] FieldValues = { CbSkip4.Value.ToString(), TxtTitl4.Text.Trim(),TxtFName3.Text.Trim(), TxtMName3.Text.Trim(), 
                                      TxtLName3.Text.Trim(), TxtSufx4.Text.Trim(),TxtFthrName3.Text.Trim(),
-                                     Convert.ToDateTime(dobDt1.Date.ToString()).ToString("MM-dd-yyyy"),
+                                     dobDt1.Date.ToString("MM-dd-yyyy"),
                                      TxtNomineeAdrs1.Text.Trim(),TxtNomineeAdrs2.Text.Trim(),TxtNomineeAdrs3.Text.Trim(),
                                      ComboNomineeCity.Value.ToString(),
                                      TxtNomineePin.Text.Trim(),ComboNomineeState.Value.ToString(),ComboNomineeCountry.Value.ToString(),
@@ -1109,9 +1098,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             oGenericXML.Update_XML(CDSLXMLPath, Field, FieldValues, "CDSLReg");
             #endregion
 
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["NomineeDOB"].ToString() != "")
             {
                 DateTime NomineeDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomineeDOB"].ToString(), CultureInfo.InvariantCulture);
@@ -1123,9 +1111,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Operation == "NomineeNameAdrsUnSaved")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
 
             if (DtSave.Tables[0].Rows[0]["SkipNominee"].ToString() == "True")
             {
@@ -1192,7 +1179,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
         CbpGurdianNameAdrs.JSProperties["cpBindGurdianDOB"] = null;
 
         oGenericMethod = new GenericMethod();
-        String GurdianDOB = Convert.ToDateTime(oGenericMethod.GetDate().ToString()).ToString("MM-dd-yyyy");
+        String GurdianDOB = oGenericMethod.GetDate().ToString("MM-dd-yyyy");
         String[] ParamList = e.Parameter.Split('~');
         String Operation = ParamList[0];
 
@@ -1206,7 +1193,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
             String[] FieldValues = { CbSkip5.Value.ToString(), TxtTitl5.Text.Trim(), TxtFName4.Text.Trim(), TxtMName4.Text.Trim(), TxtLName4.Text.Trim(),
                                      TxtSufx5.Text.Trim(), TxtFthrName4.Text.Trim(),
-                                     Convert.ToDateTime(dobDt2.Date.ToString()).ToString("MM-dd-yyyy"),
+                                     dobDt2.Date.ToString("MM-dd-yyyy"),
                                      TxtGurdianAdrs1.Text.Trim(), TxtGurdianAdrs2.Text.Trim(),TxtGurdianAdrs3.Text.Trim(),
                                      ComboGurdianCity.Value.ToString(), TxtGurdianPin.Text.Trim(),ComboGurdianState.Value.ToString(),
                                      ComboGurdianCountry.Value.ToString(),TxtTelOfc2.Text.Trim(),TxtTelRes2.Text.Trim(),
@@ -1217,8 +1204,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             oGenericXML.Update_XML(CDSLXMLPath, Field, FieldValues, "CDSLReg");
             #endregion
 
-            DataSet DtSave = new DataSet();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["GurdianDOB"].ToString() != "")
             {
                 DateTime GurdianDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["GurdianDOB"].ToString(), CultureInfo.InvariantCulture);
@@ -1230,9 +1216,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Operation == "GurdianNameAdrsUnSaved")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["SkipGurdian"].ToString() == "True")
             {
                 CbSkip5.Checked = true;
@@ -1300,7 +1285,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
         CbpPOADtls.JSProperties["cpSaveAll"] = null;
 
         oGenericMethod = new GenericMethod();
-        String NomGurdianDOB = Convert.ToDateTime(oGenericMethod.GetDate().ToString()).ToString("MM-dd-yyyy");
+        String NomGurdianDOB = oGenericMethod.GetDate().ToString("MM-dd-yyyy");
         String[] ParamList = e.Parameter.Split('~');
         String Operation = ParamList[0];
 
@@ -1314,7 +1299,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
             String[] FieldValues = { CbSkip6.Value.ToString(), TxtTitl6.Text.Trim(), TxtFName5.Text.Trim(), TxtMName5.Text.Trim(), TxtLName5.Text.Trim(),
                                      TxtSufx6.Text.Trim(), TxtFthrName5.Text.Trim(),
-                                     Convert.ToDateTime(dobDt3.Date.ToString()).ToString("MM-dd-yyyy"),
+                                     dobDt3.Date.ToString("MM-dd-yyyy"),
                                      TxtNomGurdianAdrs1.Text.Trim(), TxtNomGurdianAdrs2.Text.Trim(), TxtNomGurdianAdrs3.Text.Trim(),
                                      ComboNomGurdianCity.Value.ToString(), 
                                      TxtNomGurdianPin.Text.Trim(), ComboNomGurdianState.Value.ToString(), ComboNomGurdianCountry.Value.ToString(),
@@ -1326,8 +1311,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             oGenericXML.Update_XML(CDSLXMLPath, Field, FieldValues, "CDSLReg");
             #endregion
 
-            DataSet DtSave = new DataSet();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["NomGurdianDOB"].ToString() != "")
             {
                 DateTime NomGurdianDOB1 = Convert.ToDateTime(DtSave.Tables[0].Rows[0]["NomGurdianDOB"].ToString(), CultureInfo.InvariantCulture);
@@ -1339,9 +1323,8 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Operation == "NomGurdianNameAdrsUnSaved")
         {
-            DataSet DtSave = new DataSet();
             oGenericXML = new GenericXML();
-            DtSave = oGenericXML.ReadXml(CDSLXMLPath);
+            DataSet DtSave = oGenericXML.ReadXml(CDSLXMLPath);
             if (DtSave.Tables[0].Rows[0]["SkipNomGurdian"].ToString() == "True")
             {
                 CbSkip6.Checked = true;
@@ -1411,7 +1394,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
             String ComparedControls = CompareDataFromXml(VerifyingFile);
 
             CbpCompare.JSProperties["cpMatchControls"] = ComparedControls.Split('!')[0];
-            if (ComparedControls.Split('!')[1].Trim().ToString() != string.Empty)
+            if (ComparedControls.Split('!')[1].Trim() != string.Empty)
             {
                 CbpCompare.JSProperties["cpMisMatchControls"] = ComparedControls.Split('!')[1];
                 CbpCompare.JSProperties["cpCompareControls"] = "T";
