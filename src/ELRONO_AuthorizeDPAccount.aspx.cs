@@ -45,7 +45,7 @@ public partial class DP_CDSL_User_ELRONO_AuthorizeDPAccount : System.Web.UI.Page
         DataTable CompanyDetail = OGenericMethod.GetCompanyDetail(Session["LastCompany"].ToString(), Session["UserSegID"].ToString());
         // Column 6 of the first company row is passed as the segment id; this throws if the
         // company lookup returns no rows.
-        string segementid = CompanyDetail.Rows[0][6].ToString();
+        string segmentid = CompanyDetail.Rows[0][6].ToString();
 
         oAspxHelper = new AspxHelper();
 
@@ -53,7 +53,7 @@ public partial class DP_CDSL_User_ELRONO_AuthorizeDPAccount : System.Web.UI.Page
 
         // Each entry is "name|db type|size|value|direction"; a size of -1 is used for the id list,
         // which can be of any length.
-        String[] LeaveParameter = {
+        String[] Parameter = {
                                         "fromdate|" + (int)GenericStoreProcedure.ParamDBType.Date + "|" + "20" + "|" + dtDate.Value + "|" + (int)GenericStoreProcedure.ParamType.In,
                                         "todate|"   + (int)GenericStoreProcedure.ParamDBType.Date + "|" + "20" +  "|" + dtToDate.Value + "|" + (int)GenericStoreProcedure.ParamType.In,
                                         "ids|" + (int)GenericStoreProcedure.ParamDBType.String +  "|" + "-1" + "|" + id + "|" + (int)GenericStoreProcedure.ParamType.In,
@@ -61,32 +61,32 @@ public partial class DP_CDSL_User_ELRONO_AuthorizeDPAccount : System.Web.UI.Page
                                         "authorizefor|" + (int)GenericStoreProcedure.ParamDBType.String + "|" + "1" + "|" + CmbRecordChoser.SelectedItem.Value + "|" + (int)GenericStoreProcedure.ParamType.In,
                                         "Userid|" + (int)GenericStoreProcedure.ParamDBType.String + "|" + "10" + "|" + HttpContext.Current.Session["userid"].ToString() + "|" + (int)GenericStoreProcedure.ParamType.In,
                                         "Company|" + (int)GenericStoreProcedure.ParamDBType.String + "|" + "500" + "|" + HttpContext.Current.Session["userCompanyHierarchy"].ToString() + "|" + (int)GenericStoreProcedure.ParamType.In,
-                                         "Segmentid|" + (int)GenericStoreProcedure.ParamDBType.String + "|" + "10" + "|" + segementid + "|" + (int)GenericStoreProcedure.ParamType.In
+                                         "Segmentid|" + (int)GenericStoreProcedure.ParamDBType.String + "|" + "10" + "|" + segmentid + "|" + (int)GenericStoreProcedure.ParamType.In
 
                                     };
         #endregion
         // Procedure Defined in GenericeStoreProcedure function  
         oGenericStoreProcedure = new GenericStoreProcedure();
-        DataSet dt = oGenericStoreProcedure.Procedure_DataSet(LeaveParameter, "CDSL_AuthorizeDPAccount");
+        DataSet ds = oGenericStoreProcedure.Procedure_DataSet(Parameter, "CDSL_AuthorizeDPAccount");
 
 
-        if (dt != null)//Ths if Block is added for Error ( Null Reference Exception ).
+        if (ds != null)//Ths if Block is added for Error ( Null Reference Exception ).
         {
-            if (dt.Tables.Count > 0)
+            if (ds.Tables.Count > 0)
             {
-                if (dt.Tables[0].Rows.Count > 0)
+                if (ds.Tables[0].Rows.Count > 0)
                 {
 
                     // A result with one column is treated as a message from the procedure rather
                     // than records; its first cell is passed to the client through cpmsgshow
                     // instead of binding the grid.
-                    if (dt.Tables[0].Columns.Count > 1)
+                    if (ds.Tables[0].Columns.Count > 1)
                     {
-                        oAspxHelper.BindGrid(GvAuthRecord, dt);
+                        oAspxHelper.BindGrid(GvAuthRecord, ds);
                     }
                     else
                     {
-                        GvAuthRecord.JSProperties["cpmsgshow"] = dt.Tables[0].Rows[0][0].ToString();
+                        GvAuthRecord.JSProperties["cpmsgshow"] = ds.Tables[0].Rows[0][0].ToString();
                     }
                 }
                 else
@@ -140,26 +140,26 @@ public partial class DP_CDSL_User_ELRONO_AuthorizeDPAccount : System.Web.UI.Page
         GvAuthRecord.JSProperties["cpmsgshow"] = null;
         oAspxHelper = new AspxHelper();
         string strSplitCommand = e.Parameters;
-        string strval = strSplitCommand.Split('~')[0];
+        string WhichCall = strSplitCommand.Split('~')[0];
 
         // Only the first "~"-separated token of the callback parameter selects the action; "s"
         // shows the filter row and "All" clears the filter and hides it.
-        if (strval == "s")
+        if (WhichCall == "s")
         {
             GvAuthRecord.Settings.ShowFilterRow = true;
             DataFetchandGridBind("NA","S");
         }
-        if (strval == "All")
+        if (WhichCall == "All")
         {
             GvAuthRecord.FilterExpression = string.Empty;
             GvAuthRecord.Settings.ShowFilterRow = false;
             DataFetchandGridBind("NA","S");
         }
-        if (strval == "Show" || strval == "U" || strval == "A" || strval == "L")
+        if (WhichCall == "Show" || WhichCall == "U" || WhichCall == "A" || WhichCall == "L")
         {
             DataFetchandGridBind("NA","S");
         }
-        if (strval == "Update")
+        if (WhichCall == "Update")
         {
             #region Track Changes
             int VisibleRowCount = GvAuthRecord.VisibleRowCount;

@@ -305,7 +305,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
         }
 
         // inserting the Xml File Table Value on Main Data Table
-        int XmlCountChecK = 0;
+        int XmlRowIndex = 0;
 
         if (DS1.Tables.Count > 0)
         {
@@ -324,30 +324,30 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                 DS.Tables[0].Rows[i]["BindWith"] = DS1.Tables[0].Rows[i]["BindWith"];
 
             }
-            XmlCountChecK = DS1.Tables[0].Rows.Count;
+            XmlRowIndex = DS1.Tables[0].Rows.Count;
         }
 
         if (DS2.Tables.Count > 0)
         {
             for (int i = 0; i < DS2.Tables[0].Rows.Count; i++)
             {
-                // Draft rows go into the slots right after the database rows. XmlCountChecK starts
+                // Draft rows go into the slots right after the database rows. XmlRowIndex starts
                 // at the database row count and moves forward one slot per draft row. With 3
                 // database rows and 2 drafts, the drafts fill rows 3 and 4.
-                DS.Tables[0].Rows[XmlCountChecK]["ClientTypeText"] = DS2.Tables[0].Rows[i]["ClientTypeText"];
+                DS.Tables[0].Rows[XmlRowIndex]["ClientTypeText"] = DS2.Tables[0].Rows[i]["ClientTypeText"];
                 // Draft files store the form number as KRAFormNO, while database rows use FormNo.
                 // Both are mapped into the same FormNo column here.
-                DS.Tables[0].Rows[XmlCountChecK]["FormNo"] = DS2.Tables[0].Rows[i]["KRAFormNO"];
-                DS.Tables[0].Rows[XmlCountChecK]["KRAAplicatnNo"] = DS2.Tables[0].Rows[i]["KRAAplicatnNo"];
-                DS.Tables[0].Rows[XmlCountChecK]["Name"] = DS2.Tables[0].Rows[i]["Name"];
-                DS.Tables[0].Rows[XmlCountChecK]["DOB"] = DS2.Tables[0].Rows[i]["DOB"];
-                DS.Tables[0].Rows[XmlCountChecK]["RegisteredAddress"] = DS2.Tables[0].Rows[i]["RegisteredAddress"];
-                DS.Tables[0].Rows[XmlCountChecK]["CorrespondenceAddress"] = DS2.Tables[0].Rows[i]["CorrespondenceAddress"];
-                DS.Tables[0].Rows[XmlCountChecK]["StatusText"] = DS2.Tables[0].Rows[i]["StatusText"];
-                DS.Tables[0].Rows[XmlCountChecK]["CreatedBy"] = DS2.Tables[0].Rows[i]["CreateUser"];
-                DS.Tables[0].Rows[XmlCountChecK]["CreateDateTime"] = DS2.Tables[0].Rows[i]["CreateDateTime"];
-                DS.Tables[0].Rows[XmlCountChecK]["BindWith"] = DS2.Tables[0].Rows[i]["BindWith"];
-                XmlCountChecK = XmlCountChecK + 1;
+                DS.Tables[0].Rows[XmlRowIndex]["FormNo"] = DS2.Tables[0].Rows[i]["KRAFormNO"];
+                DS.Tables[0].Rows[XmlRowIndex]["KRAAplicatnNo"] = DS2.Tables[0].Rows[i]["KRAAplicatnNo"];
+                DS.Tables[0].Rows[XmlRowIndex]["Name"] = DS2.Tables[0].Rows[i]["Name"];
+                DS.Tables[0].Rows[XmlRowIndex]["DOB"] = DS2.Tables[0].Rows[i]["DOB"];
+                DS.Tables[0].Rows[XmlRowIndex]["RegisteredAddress"] = DS2.Tables[0].Rows[i]["RegisteredAddress"];
+                DS.Tables[0].Rows[XmlRowIndex]["CorrespondenceAddress"] = DS2.Tables[0].Rows[i]["CorrespondenceAddress"];
+                DS.Tables[0].Rows[XmlRowIndex]["StatusText"] = DS2.Tables[0].Rows[i]["StatusText"];
+                DS.Tables[0].Rows[XmlRowIndex]["CreatedBy"] = DS2.Tables[0].Rows[i]["CreateUser"];
+                DS.Tables[0].Rows[XmlRowIndex]["CreateDateTime"] = DS2.Tables[0].Rows[i]["CreateDateTime"];
+                DS.Tables[0].Rows[XmlRowIndex]["BindWith"] = DS2.Tables[0].Rows[i]["BindWith"];
+                XmlRowIndex = XmlRowIndex + 1;
             }
         }
 
@@ -401,7 +401,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
         if (System.Web.HttpContext.Current.Session["userid"] == null)
         {
 
-            this.Page.ClientScript.RegisterStartupScript(GetType(), "SighOff", "<script>SignOff();</script>");
+            this.Page.ClientScript.RegisterStartupScript(GetType(), "SignOff", "<script>SignOff();</script>");
             return;
         }
         //To Set The PopUp Height WRT The Current Window Height

@@ -56,7 +56,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
                 return;
             CDSLXMLPath = "../CDSLDoc/CDSLReg_" + dsFetchData.Tables[0].Rows[0]["KRAAplicatnNo"].ToString() + "_" + dsFetchData.Tables[0].Rows[0]["CompanyID"].ToString() + "_" + _EntryProfileType + "_Inserting";
 
-            if (strSplitCommand[2].ToString() != " ") { oldFileName = strSplitCommand[2]; oGenericXML.Discard_XML(CDSLXMLPath); }
+            if (strSplitCommand[2] != " ") { oldFileName = strSplitCommand[2]; oGenericXML.Discard_XML(CDSLXMLPath); }
             if (File.Exists(Server.MapPath(CDSLXMLPath)) && oldFileName == "")
             {
                 CbpNameAddress.JSProperties["cpCallForFreshEdit"] = "T";
@@ -223,7 +223,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             if (BindFlag == "P")
             {
                 String SecondHolderEmpty = "False"; String ThirdHolderEmpty = "False";
-                String POAEmpty = "False"; String NominieeEmpty = "False";
+                String POAEmpty = "False"; String NomineeEmpty = "False";
                 String GuardianEmpty = "False"; String NomGuardianEmpty = "False";
 
 
@@ -243,7 +243,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
                         if (Convert.ToString(dsFetchData.Tables[0].Rows[i]["POAIDText"]) == "")
                             POAEmpty = "True";
                         if (Convert.ToString(dsFetchData.Tables[0].Rows[i]["NomineeFName"]) == "")
-                            NominieeEmpty = "True";
+                            NomineeEmpty = "True";
                         if (Convert.ToString(dsFetchData.Tables[0].Rows[i]["GurdianFName"]) == "")
                             GuardianEmpty = "True";
                         if (Convert.ToString(dsFetchData.Tables[0].Rows[i]["NomGurdianFName"]) == "")
@@ -366,7 +366,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
                                             dsFetchData.Tables[0].Rows[i]["GPABPA"].ToString(),dsFetchData.Tables[0].Rows[i]["FrmDt"].ToString(),
                                             dsFetchData.Tables[0].Rows[i]["ToDt"].ToString(),dsFetchData.Tables[0].Rows[i]["POAUserFld1"].ToString(),
                                             dsFetchData.Tables[0].Rows[i]["POAUserFld2"].ToString(),dsFetchData.Tables[0].Rows[i]["Remarks"].ToString(),
-                                            "T",NominieeEmpty,dsFetchData.Tables[0].Rows[i]["NomineeTitle"].ToString(),dsFetchData.Tables[0].Rows[i]["NomineeFName"].ToString(),
+                                            "T",NomineeEmpty,dsFetchData.Tables[0].Rows[i]["NomineeTitle"].ToString(),dsFetchData.Tables[0].Rows[i]["NomineeFName"].ToString(),
                                             dsFetchData.Tables[0].Rows[i]["NomineeMName"].ToString(),dsFetchData.Tables[0].Rows[i]["NomineeLName"].ToString(),
                                             dsFetchData.Tables[0].Rows[i]["NomineeSufx"].ToString(),dsFetchData.Tables[0].Rows[i]["NomineeFatherName"].ToString(),
                                             dsFetchData.Tables[0].Rows[i]["NomineeDOB"].ToString(),dsFetchData.Tables[0].Rows[i]["NomineeAdrs1"].ToString(),

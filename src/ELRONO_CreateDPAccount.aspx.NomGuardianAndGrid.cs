@@ -395,7 +395,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             GridEntryRecord.JSProperties["cpBindUnSaved"] = null;
             AplicatnNo = ValArray[1];
             int i = 0;
-            string DeleteRecord = string.Empty;
+            string DraftCreateUser = string.Empty;
             string RecNo = string.Empty;
             DataSet DsGen = oGenericXML.ReadXml(CDSLXMLPath);
             // RecNo becomes the 1-based position of the last row whose KRAAplicatnNo matches. It
@@ -417,10 +417,10 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
             if (AplicatnNo.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && File.Exists(Server.MapPath(outPath)))
             {
                 DataSet dsInserting = oGenericXML.ReadXml(outPath);
-                DeleteRecord = dsInserting.Tables[0].Rows[0]["CreateUser"].ToString();
+                DraftCreateUser = dsInserting.Tables[0].Rows[0]["CreateUser"].ToString();
                 // Only the user recorded as CreateUser in the draft may delete it. Anyone else
                 // gets the cpAnotherUser flag and both files stay untouched.
-                if (DeleteRecord == _UserID)
+                if (DraftCreateUser == _UserID)
                 {
                     // The row is removed from the combined file first, then the individual draft
                     // file is discarded.

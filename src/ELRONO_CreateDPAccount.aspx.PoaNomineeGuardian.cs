@@ -29,12 +29,12 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         // A new GenericXML is created on every callback, so no state carries over between requests
         // except the file at CDSLXMLPath.
         oGenericXML = new GenericXML();
-        string strSpit = e.Parameter;
+        string strSplit = e.Parameter;
         // Only the first token picks the action; the rest is ignored. Split always returns at
         // least one element, so index 0 exists even for an empty parameter. A command that matches
         // no branch returns with every property cleared.
-        string[] strSplitCommand = strSpit.Split('~');
-        string SpDocName = strSplitCommand[0];
+        string[] strSplitCommand = strSplit.Split('~');
+        string WhichCall = strSplitCommand[0];
 
         // Delete Previous 
         CbpPOADtls.JSProperties["cpBindPOADtls"] = null;
@@ -44,27 +44,27 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         CbpPOADtls.JSProperties["cpSavePOADtls"] = null;
         CbpPOADtls.JSProperties["cpPOADtlsUnSaved"] = null;
 
-        if (SpDocName == "SavePOADtls")
+        if (WhichCall == "SavePOADtls")
         {
             #region POA Detail Save
 
-            string[] strNewValues = new string[]{"SkipPOA", "POAIDText", "POAIDValue", "POARegNo", "PurposeCode", "GPABPA",
+            string[] FieldNames = new string[]{"SkipPOA", "POAIDText", "POAIDValue", "POARegNo", "PurposeCode", "GPABPA",
                 "FrmDt", "ToDt", "POAUserFld1", "POAUserFld2", "Remarks", "POADtls"};
 
-            // This array is matched to strNewValues by position, so both arrays must keep the same
+            // This array is matched to FieldNames by position, so both arrays must keep the same
             // length and order. Adding or moving a field in one without the other stores values
             // under the wrong names.
-            string[] strOldValues = new string[]{CbSkip3.Value.ToString(), TxtPoaId.Text.Trim(), TxtPoaId_hidden.Value,
+            string[] FieldValues = new string[]{CbSkip3.Value.ToString(), TxtPoaId.Text.Trim(), TxtPoaId_hidden.Value,
                 TxtPoaRegNo.Text.Trim(), (ComboPurposeCode.Value).ToString(), (ComboGpaBpa.Value).ToString(), 
                 FormDt.Date.ToString("MM-dd-yyyy"), ToDt.Date.ToString("MM-dd-yyyy"),
                 TxtUsrFld1.Text.Trim(), TxtUsrFld2.Text.Trim(), TxtRemarks.Text.Trim(),"T"};
 
-            oGenericXML.Update_XML(CDSLXMLPath, strNewValues, strOldValues, "CDSLReg");
+            oGenericXML.Update_XML(CDSLXMLPath, FieldNames, FieldValues, "CDSLReg");
             CbpPOADtls.JSProperties["cpSavePOADtls"] = "T";
 
             #endregion
         }
-        if (SpDocName == "BindPoaDtlsUnSaved")
+        if (WhichCall == "BindPoaDtlsUnSaved")
         {
             #region BindPoaDtlsUnSaved
 
@@ -118,7 +118,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             #endregion
         }
 
-        if (SpDocName == "ResetAll")
+        if (WhichCall == "ResetAll")
         {
             // The draft may never have been written, so it is discarded only if it exists. cpReset
             // is raised in both cases.
@@ -129,7 +129,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             CbpPOADtls.JSProperties["cpReset"] = "T";
         }
 
-        if (SpDocName == "SaveAll")
+        if (WhichCall == "SaveAll")
         {
             // The draft file is renamed to "CDSLReg_<application>_<company>_<profile type>_Saved"
             // in ../CDSLDoc. File.Move throws if the draft does not exist or a file with that name
@@ -152,14 +152,14 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         CbpNomineeNameAdrs.JSProperties["cpSaveNomineeNameAdrs"] = null;
         CbpNomineeNameAdrs.JSProperties["cpNomineeNameAdrsUnSaved"] = null;
 
-        string strSpit = e.Parameter;
-        string[] strSplitCommand = strSpit.Split('~');
-        string SpDocName = strSplitCommand[0];
+        string strSplit = e.Parameter;
+        string[] strSplitCommand = strSplit.Split('~');
+        string WhichCall = strSplitCommand[0];
 
-        if (SpDocName == "SaveNomineeNameAdrs")
+        if (WhichCall == "SaveNomineeNameAdrs")
         {
             #region Save
-            string[] strNewValues = new string[]{"SkipNominee", "NomineeTitle", "NomineeFName", "NomineeMName", "NomineeLName",
+            string[] FieldNames = new string[]{"SkipNominee", "NomineeTitle", "NomineeFName", "NomineeMName", "NomineeLName",
                 "NomineeSufx", "NomineeFatherName","NomineeDOB","NomineeAdrs1","NomineeAdrs2","NomineeAdrs3","NomineeCity","NomineePin",
                 "NomineeState","NomineeCountry","NomineeTelOfc","NomineeTelRes","NomineeFaxNo","NomineeMobileNo","NomineeEmailID","NomineePanNo",
                 "NomineeUID","NomineeITCircle", "NomineeNameAdrs"};
@@ -167,19 +167,19 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             // The mapping is by position only. TxtDistrict4 fills NomineeITCircle and CbSkip4
             // fills SkipNominee, even though the names differ. The closing "T" sets
             // NomineeNameAdrs, the flag that marks this section as saved.
-            string[] strOldValues = new string[]{CbSkip4.Value.ToString(), TxtTitl4.Text.Trim(), TxtFName3.Text.Trim(), TxtMName3.Text.Trim(), 
+            string[] FieldValues = new string[]{CbSkip4.Value.ToString(), TxtTitl4.Text.Trim(), TxtFName3.Text.Trim(), TxtMName3.Text.Trim(), 
                 TxtLName3.Text.Trim(), TxtSufx4.Text.Trim(), TxtFthrName3.Text.Trim(), dobDt1.Date.ToString("MM-dd-yyyy"), 
                 TxtNomineeAdrs1.Text.Trim(), TxtNomineeAdrs2.Text.Trim(), TxtNomineeAdrs3.Text.Trim(), (ComboNomineeCity.Value).ToString(), 
                 TxtNomineePin.Text.Trim(), (ComboNomineeState.Value).ToString(), (ComboNomineeCountry.Value).ToString(), TxtTelOfc1.Text.Trim(), 
                 TxtTelRes1.Text.Trim(), TxtFaxNo1.Text.Trim(), TxtMobileNo1.Text.Trim(), TxtEmailID1.Text.Trim(), TxtPan3.Text.Trim(), 
                 TxtUIN4.Text.Trim(), TxtDistrict4.Text.Trim(),"T"};
 
-            oGenericXML.Update_XML(CDSLXMLPath, strNewValues, strOldValues, "CDSLReg");           
+            oGenericXML.Update_XML(CDSLXMLPath, FieldNames, FieldValues, "CDSLReg");           
             CbpNomineeNameAdrs.JSProperties["cpSaveNomineeNameAdrs"] = "T";
             #endregion
         }
 
-        if (SpDocName == "NomineeNameAdrsUnSaved")
+        if (WhichCall == "NomineeNameAdrsUnSaved")
         {
             #region UnSave
             DataSet dtrecord = oGenericXML.ReadXml(CDSLXMLPath);
@@ -256,33 +256,33 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         CbpGurdianNameAdrs.JSProperties["cpSaveGurdianNameAdrs"] = null;
         CbpGurdianNameAdrs.JSProperties["cpGurdianNameAdrsUnSaved"] = null;
 
-        string strSpit = e.Parameter;
-        string[] strSplitCommand = strSpit.Split('~');
-        string SpDocName = strSplitCommand[0];
+        string strSplit = e.Parameter;
+        string[] strSplitCommand = strSplit.Split('~');
+        string WhichCall = strSplitCommand[0];
 
-        if (SpDocName == "SaveGurdianNameAdrs")
+        if (WhichCall == "SaveGurdianNameAdrs")
         {
             #region Save
-            string[] strNewValues = new string[]{"SkipGurdian", "GurdianTitle", "GurdianFName", "GurdianMName", "GurdianLName",
+            string[] FieldNames = new string[]{"SkipGurdian", "GurdianTitle", "GurdianFName", "GurdianMName", "GurdianLName",
                 "GurdianSufx", "GurdianFatherName","GurdianDOB","GurdianAdrs1","GurdianAdrs2","GurdianAdrs3","GurdianCity","GurdianPin",
                 "GurdianState","GurdianCountry","GurdianTelOfc","GurdianTelRes","GurdianFaxNo","GurdianMobileNo","GurdianEmailID","GurdianPanNo",
                 "GurdianUID","GurdianITCircle", "GurdianNameAdrs"};
 
             // As with the nominee section, values map to GurdianITCircle and the other names by
             // position. The trailing "T" sets GurdianNameAdrs.
-            string[] strOldValues = new string[]{CbSkip5.Value.ToString(), TxtTitl5.Text.Trim(), TxtFName4.Text.Trim(), TxtMName4.Text.Trim(), 
+            string[] FieldValues = new string[]{CbSkip5.Value.ToString(), TxtTitl5.Text.Trim(), TxtFName4.Text.Trim(), TxtMName4.Text.Trim(), 
                 TxtLName4.Text.Trim(), TxtSufx5.Text.Trim(), TxtFthrName4.Text.Trim(), dobDt2.Date.ToString("MM-dd-yyyy"), 
                 TxtGurdianAdrs1.Text.Trim(), TxtGurdianAdrs2.Text.Trim(), TxtGurdianAdrs3.Text.Trim(), (ComboGurdianCity.Value).ToString(), 
                 TxtGurdianPin.Text.Trim(), (ComboGurdianState.Value).ToString(), (ComboGurdianCountry.Value).ToString(), TxtTelOfc2.Text.Trim(), 
                 TxtTelRes2.Text.Trim(), TxtFaxNo2.Text.Trim(), TxtMobileNo2.Text.Trim(), TxtEmailID2.Text.Trim(), TxtPan4.Text.Trim(), 
                 TxtUIN5.Text.Trim(), TxtDistrict5.Text.Trim(),"T"};
 
-            oGenericXML.Update_XML(CDSLXMLPath, strNewValues, strOldValues, "CDSLReg");
+            oGenericXML.Update_XML(CDSLXMLPath, FieldNames, FieldValues, "CDSLReg");
             CbpGurdianNameAdrs.JSProperties["cpSaveGurdianNameAdrs"] = "T";
             #endregion
         }
 
-        if (SpDocName == "GurdianNameAdrsUnSaved")
+        if (WhichCall == "GurdianNameAdrsUnSaved")
         {
             #region UnSave
             DataSet dtrecord = oGenericXML.ReadXml(CDSLXMLPath);

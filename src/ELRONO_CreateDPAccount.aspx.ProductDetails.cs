@@ -27,7 +27,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         char[] splitchar = { '~' };
         string strSplitCommand = e.Parameter;
         strArr = strSplitCommand.Split(splitchar);
-        String cgridname = strArr[0];
+        String WhichCall = strArr[0];
 
         // All three client flags are cleared first because JSProperties would otherwise go out
         // unset or keep stale values. The client can then treat a non-null flag as the result of
@@ -61,7 +61,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         BindAjaxList("Master_Currency", "Top 10 Currency_Name+'['+ltrim(rtrim(Currency_Symbol))+']' TextField,Cast(Ltrim(Rtrim(Currency_ID)) as Varchar(10))ValueField", "", "", "", TxtBENFBnkCCY);
         BindAjaxList("Master_Currency", "Top 10 Currency_Name+'['+ltrim(rtrim(Currency_Symbol))+']' TextField,Cast(Ltrim(Rtrim(Currency_ID)) as Varchar(10))ValueField", "", "", "", TxtDIVNDBnkCCY);
 
-        if (cgridname == "BindProductDtls")
+        if (WhichCall == "BindProductDtls")
         {
             // These fields act as search filters for FetchData. Only AplicatnNo is really set,
             // from the second token. The dates use 1900-01-01, and the strings are empty, to stand
@@ -88,7 +88,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         }
 
 
-        if (cgridname == "SaveProductDtls")
+        if (WhichCall == "SaveProductDtls")
         {
             // When the smart-card option is "N", the card number and PIN are blanked before
             // saving, so a draft never keeps card details for a declined card. Value.ToString()
@@ -147,7 +147,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
             CbpProductDtls.JSProperties["cpSaveProductDtls"] = 'T';
         }
 
-        if (cgridname == "BindProductDtlsUnSaved")
+        if (WhichCall == "BindProductDtlsUnSaved")
         {
             DataSet dsReader = oGenericXML.ReadXml(CDSLXMLPath);
 

@@ -28,7 +28,7 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
     /// </summary>
     private String idfilename = string.Empty;
     private String idfilepath = string.Empty;
-    public DataTable Dtjournalchild
+    public DataTable DtCancelBatchDetail
     {
         get { return (DataTable)Session["journaltablechild"]; }
         set { Session["journaltablechild"] = value; }
@@ -121,11 +121,11 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
         Parameter[3] = "authorizefor|" + GenericStoreProcedure.ParamDBType.Int + "|1|" + record + "|" + GenericStoreProcedure.ParamType.Varchar;
         Parameter[4] = "Userid|" + GenericStoreProcedure.ParamDBType.Int + "|10|" + HttpContext.Current.Session["userid"].ToString() + "|" + GenericStoreProcedure.ParamType.Varchar;
         Parameter[5] = "Company|" + GenericStoreProcedure.ParamDBType.Int + "|500|" + HttpContext.Current.Session["userCompanyHierarchy"].ToString() + "|" + GenericStoreProcedure.ParamType.Varchar;
-        Parameter[6] = "BatchNumber|" + GenericStoreProcedure.ParamDBType.Int + "|10|" + batchnumber.ToString() + "|" + GenericStoreProcedure.ParamType.Varchar;
+        Parameter[6] = "BatchNumber|" + GenericStoreProcedure.ParamDBType.Int + "|10|" + batchnumber + "|" + GenericStoreProcedure.ParamType.Varchar;
         Parameter[7] = "SegmentID|" + GenericStoreProcedure.ParamDBType.Int + "|10|" + dtcmp.Rows[0][0].ToString() + "|" + GenericStoreProcedure.ParamType.Varchar;
 
         oGenericStoreProcedure = new GenericStoreProcedure();
-        DataSet reader = oGenericStoreProcedure.Procedure_DataSet(Parameter, "CDSL_ExportDPAccount");
+        DataSet dsExport = oGenericStoreProcedure.Procedure_DataSet(Parameter, "CDSL_ExportDPAccount");
 
         if (hdngridbindornot.Value != "")
         {
@@ -134,24 +134,24 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
 
         if (id == "Screen")
         {
-            if (reader != null)
+            if (dsExport != null)
             {
-                if (reader.Tables.Count > 0)
+                if (dsExport.Tables.Count > 0)
                 {
-                    if (reader.Tables[0].Rows.Count > 0)
+                    if (dsExport.Tables[0].Rows.Count > 0)
                     {
                         if (Convert.ToString(CmbRecordChoser.SelectedItem.Value) == "U")
                         {
-                            oAspxHelper.BindGrid(GvAuthRecord, reader);
+                            oAspxHelper.BindGrid(GvAuthRecord, dsExport);
                             // In "U" mode the second table holds a batch number; in other modes
                             // the first table is kept in session for the detail grids and the
                             // second lists batches for cancelling.
-                            P_batchnumber = reader.Tables[1].Rows[0][0].ToString();
+                            P_batchnumber = dsExport.Tables[1].Rows[0][0].ToString();
                         }
                         else
                         {
-                            Dtjournalchild = reader.Tables[0];
-                            oAspxHelper.BindGrid(reader.Tables[1], batchcancelgrid);
+                            DtCancelBatchDetail = dsExport.Tables[0];
+                            oAspxHelper.BindGrid(dsExport.Tables[1], batchcancelgrid);
                         }
                     }
                     else
@@ -168,10 +168,10 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
         }
         else
         {
-            if (reader != null && reader.Tables.Count > 0)
+            if (dsExport != null && dsExport.Tables.Count > 0)
             {
-                oAspxHelper.BindGrid(reader.Tables[0], GvAuthRecord);
-                P_finalbatch = batchnumber.ToString();
+                oAspxHelper.BindGrid(dsExport.Tables[0], GvAuthRecord);
+                P_finalbatch = batchnumber;
                 // File name is "08" plus the segment code minus its first two characters, with the
                 // batch number as extension: segment "12345678" and batch "007" give
                 // "08345678.007". Substring(2) throws if the segment code is shorter than two
@@ -190,16 +190,16 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
                 // The file and its Trans_ExportFiles row exist only when the procedure returns
                 // upload lines in its third table; with no lines the grid is still rebound but no
                 // download is offered.
-                if (reader.Tables[2].Rows.Count > 0)
+                if (dsExport.Tables[2].Rows.Count > 0)
                 {
                     using (StreamWriter writer = new StreamWriter(savepath, false))
                     {
-                        foreach (DataRow row in reader.Tables[2].Rows)
+                        foreach (DataRow row in dsExport.Tables[2].Rows)
                         {
                             // Columns are written back to back with no separator and null columns
                             // are skipped entirely, so each row's columns must already carry the
                             // upload format's fixed layout.
-                            for (int i = reader.Tables[2].Columns.Count, j = 0; j < i; j++)
+                            for (int i = dsExport.Tables[2].Columns.Count, j = 0; j < i; j++)
                             {
                                 if (!Convert.IsDBNull(row[j]))
                                     writer.Write(row[j]);
@@ -216,9 +216,9 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
                     // follows the server culture; the lookup in cmbExport_SelectedIndexChanged
                     // must build the same string on the same day to find this row.
                     string NewFieldValue = "'10','" + EscapeSql(P_finalbatch) + "','CDSLCLNTUPLD','" + EscapeSql(filename) + "','" + EscapeSql(savefilepath) + "','" + Session["userid"].ToString() + "','" + DateTime.Now.ToShortDateString() + "'";
-                    string RecOrdInQueEntryData = "SPECIFICCOL~" + tablename + "~" + specificcolumn + "~" + NewFieldValue;
+                    string InsertData = "SPECIFICCOL~" + tablename + "~" + specificcolumn + "~" + NewFieldValue;
                     oGenericMethod = new GenericMethod();
-                    oGenericMethod.CallGeneric_StoreProcedure("InsertIntoTable", RecOrdInQueEntryData);
+                    oGenericMethod.CallGeneric_StoreProcedure("InsertIntoTable", InsertData);
                     #endregion
                     CbpSuggestdocument.JSProperties["cpdownload"] = "downloadcomplete";
                 }
@@ -242,23 +242,23 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
         CbpSuggestdocument.JSProperties["cpcancelbatch"] = null;
 
         oAspxHelper = new AspxHelper();
-        string rtrnvalue = e.Parameters.Split('~')[0];
-        if (rtrnvalue == "s")
+        string WhichCall = e.Parameters.Split('~')[0];
+        if (WhichCall == "s")
         {
             GvAuthRecord.Settings.ShowFilterRow = true;
             this.DataFetchandGridBind("Screen", "NA");
         }
-        if (rtrnvalue == "All")
+        if (WhichCall == "All")
         {
             GvAuthRecord.FilterExpression = string.Empty;
             GvAuthRecord.Settings.ShowFilterRow = false;
             this.DataFetchandGridBind("Screen", "NA");
         }
-        if (rtrnvalue == "Show" || rtrnvalue == "U" || rtrnvalue == "A" || rtrnvalue == "L")
+        if (WhichCall == "Show" || WhichCall == "U" || WhichCall == "A" || WhichCall == "L")
         {
             this.DataFetchandGridBind("Screen", "NA");
         }
-        if (rtrnvalue == "Next")
+        if (WhichCall == "Next")
         {
             P_SelectedIds = "";
             int cnt = GvAuthRecord.VisibleRowCount;
@@ -305,15 +305,15 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
         if (e.RowType == DevExpress.Web.ASPxGridView.GridViewRowType.Data)
         {
 
-            string batchnomber = e.GetValue("batchnumber").ToString();
+            string batchnumber = e.GetValue("batchnumber").ToString();
             string counting = e.GetValue("counting").ToString();
-            if (batchnomber != "")
+            if (batchnumber != "")
             {
                 e.Row.Cells[1].ToolTip = "Click To Cancel Batch";
                 e.Row.Cells[1].Style.Add("cursor", "hand");
                 // The batch number and count are placed inside a JavaScript string, so they must
                 // not contain quotes.
-                e.Row.Cells[1].Attributes.Add("onclick", "javascript:openpopupgrid('" + batchnomber + "','" + counting + "');");
+                e.Row.Cells[1].Attributes.Add("onclick", "javascript:openpopupgrid('" + batchnumber + "','" + counting + "');");
                 e.Row.Cells[1].Style.Add("color", "Blue");
                 e.Row.Cells[1].Style.Add("text-decoration", "underline");
             }
@@ -322,14 +322,14 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
     protected void detailGrid_Init(object sender, EventArgs e)
     {
         DevExpress.Web.ASPxGridView.ASPxGridView detailGrid = sender as DevExpress.Web.ASPxGridView.ASPxGridView;
-        DataTable dt = Dtjournalchild.Copy();
+        DataTable dt = DtCancelBatchDetail.Copy();
         // Each detail grid shows only the session rows whose batch number matches its master row;
         // other rows are deleted from a copy so the session table stays whole.
         string updatebatchnumber = (detailGrid.GetMasterRowFieldValues("batchnumber")).ToString();
 
         for (int j = 0; j < dt.Rows.Count; j++)
         {
-            if (dt.Rows[j]["batchnumber"].ToString().Trim() != updatebatchnumber.ToString().Trim())
+            if (dt.Rows[j]["batchnumber"].ToString().Trim() != updatebatchnumber.Trim())
             {
                 dt.Rows[j].Delete();
             }
@@ -342,18 +342,18 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
     }
     protected void batchcancelgrid_CustomCallback(object sender, DevExpress.Web.ASPxGridView.ASPxGridViewCustomCallbackEventArgs e)
     {
-        string rtrnvalue = e.Parameters.Split('~')[0];
-        if (rtrnvalue == "Show")
+        string WhichCall = e.Parameters.Split('~')[0];
+        if (WhichCall == "Show")
         {
             this.DataFetchandGridBind("Screen", "NA");
         }
-        if (rtrnvalue == "s")
+        if (WhichCall == "s")
         {
             batchcancelgrid.Settings.ShowFilterRow = true;
 
             this.DataFetchandGridBind("Screen", "NA");
         }
-        if (rtrnvalue == "All")
+        if (WhichCall == "All")
         {
             batchcancelgrid.FilterExpression = string.Empty;
             batchcancelgrid.Settings.ShowFilterRow = false;
@@ -374,8 +374,8 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
             oGenericMethod = new GenericMethod();
             // Cancelling clears the batch fields on every account record in that batch so they can
             // be exported again; the success flag is set only when at least one record changed.
-            int a = oGenericMethod.Update_Table("Trans_CDSLOfflineAccount", "CdslOfflineAccount_BatchDateTime=null,CdslOfflineAccount_BatchUser=null,CdslOfflineAccount_BatchNumber=null", "CdslOfflineAccount_BatchNumber='" + EscapeSql(batchnumber) + "'");
-            if (a > 0)
+            int updatedRows = oGenericMethod.Update_Table("Trans_CDSLOfflineAccount", "CdslOfflineAccount_BatchDateTime=null,CdslOfflineAccount_BatchUser=null,CdslOfflineAccount_BatchNumber=null", "CdslOfflineAccount_BatchNumber='" + EscapeSql(batchnumber) + "'");
+            if (updatedRows > 0)
                 CbpSuggestdocument.JSProperties["cpcancelbatch"] = "successfullycancel";
             #endregion
         }
@@ -427,27 +427,25 @@ public partial class DP_CDSL_User_ELRONO_ExportDPAccount : System.Web.UI.Page
 
         }
         #endregion
-        fn();
+        DownloadExportFile();
     }
-    protected void fn()
+    protected void DownloadExportFile()
     {
         // idfilepath is relative to the site root, for example "CDSLDOC/08345678.007", hence the
         // leading parent folder.
         string FilePath = Server.MapPath("..\\" + idfilepath);
-        System.IO.FileInfo filess = new System.IO.FileInfo(FilePath);
-        if (filess.Exists)
+        System.IO.FileInfo exportFile = new System.IO.FileInfo(FilePath);
+        if (exportFile.Exists)
         {
-            string SS = filess.Name;
-            string[] name;
-            name = SS.Split('\\');
+            string[] name = exportFile.Name.Split('\\');
             Response.Clear();
             Response.AddHeader("Content-Disposition", "attachment;filename=" + name[0]);
-            Response.AddHeader("Content-Length", filess.Length.ToString());
+            Response.AddHeader("Content-Length", exportFile.Length.ToString());
             Response.ContentType = "application/octet-stream";
             // Headers are sent before the file body; Response.End stops the rest of the page from
             // being rendered into the download.
             Response.Flush();
-            Response.WriteFile(filess.FullName);
+            Response.WriteFile(exportFile.FullName);
             Response.End();
         }
     }

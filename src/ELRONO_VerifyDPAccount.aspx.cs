@@ -103,7 +103,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
     {
         if (System.Web.HttpContext.Current.Session["userid"] == null)
         {
-            Page.ClientScript.RegisterStartupScript(this.GetType(), "SighOff", "<script>SignOff();</script>");
+            Page.ClientScript.RegisterStartupScript(this.GetType(), "SignOff", "<script>SignOff();</script>");
             return;
         }
 
@@ -347,7 +347,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
 
     protected DataSet GetRecords()
     {
-        string[] GsProceduteParams = 
+        string[] GsProcedureParams = 
         {
             "CallBy|" + GenericStoreProcedure.ParamDBType.String + "|100|" + this.P_CallBy + "|" + GenericStoreProcedure.ParamType.Input,
             "FromDate|" + GenericStoreProcedure.ParamDBType.DateTime + "|30|" + this.P_DateFrom + "|" + GenericStoreProcedure.ParamType.Input,
@@ -358,7 +358,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
         };
 
         this.oGenericStoreProcedure = new GenericStoreProcedure();
-        this.dsData = this.oGenericStoreProcedure.Procedure_DataSet(GsProceduteParams, "CDSL_VerifyDPAccount");
+        this.dsData = this.oGenericStoreProcedure.Procedure_DataSet(GsProcedureParams, "CDSL_VerifyDPAccount");
 
         return this.dsData;
     }
@@ -532,7 +532,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
     protected void Print_VerifyPDFDetail(string pdfFileName, string CompApplID)
     {
         string DBConnectionDefault = ConfigurationManager.AppSettings["DBConnectionDefault"];
-        string[] words0 = DBConnectionDefault.Split(';');
+        string[] ConnectionParts = DBConnectionDefault.Split(';');
 
         string ReportFilePath = System.Web.HttpContext.Current.Server.MapPath("..\\BL\\DPAccount_Detail.rpt");
         DataSet ds = AddVerifyData("VerifyPDF", pdfFileName);
@@ -543,7 +543,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyDPAccount : System.Web.UI.Page
 
                 dReportDocument.Load(ReportFilePath);
                 dReportDocument.SetDataSource(ds.Tables[0]);
-                dReportDocument.SetDatabaseLogon(words0[2].Substring(words0[2].IndexOf('=') + 1).Trim(), words0[3].Substring(words0[3].IndexOf('=') + 1).Trim(), words0[0].Substring(words0[0].IndexOf('=') + 1).Trim(), words0[1].Substring(words0[1].IndexOf('=') + 1).Trim(), false);
+                dReportDocument.SetDatabaseLogon(ConnectionParts[2].Substring(ConnectionParts[2].IndexOf('=') + 1).Trim(), ConnectionParts[3].Substring(ConnectionParts[3].IndexOf('=') + 1).Trim(), ConnectionParts[0].Substring(ConnectionParts[0].IndexOf('=') + 1).Trim(), ConnectionParts[1].Substring(ConnectionParts[1].IndexOf('=') + 1).Trim(), false);
                 dReportDocument.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Landscape;
 
                 string EntryProfileType = string.Empty;

@@ -157,7 +157,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (System.Web.HttpContext.Current.Session["userid"] == null)
         {
-            Page.ClientScript.RegisterStartupScript(this.GetType(), "SighOff", "<script>SignOff();</script>");
+            Page.ClientScript.RegisterStartupScript(this.GetType(), "SignOff", "<script>SignOff();</script>");
             return;
         }
 
@@ -171,20 +171,20 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
         if (Request.QueryString["frm"] != null)
         {
-            FormNo = Request.QueryString["frm"].ToString();
+            FormNo = Request.QueryString["frm"];
         }
 
         if (Request.QueryString["flid"] != null)
         {
-            strXml = Request.QueryString["flid"].ToString();
+            strXml = Request.QueryString["flid"];
 
             #region Query String Splitting
 
             String[] strXmlSplit = strXml.Split('_');
-            FileMode = strXmlSplit[0].ToString();
-            AplicatnNo = strXmlSplit[1].ToString();
-            CompanyID = strXmlSplit[2].ToString();
-            _EntryProfileType = strXmlSplit[3].ToString();
+            FileMode = strXmlSplit[0];
+            AplicatnNo = strXmlSplit[1];
+            CompanyID = strXmlSplit[2];
+            _EntryProfileType = strXmlSplit[3];
 
             #endregion
 
@@ -204,7 +204,7 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
                             if (F.Name.Contains("CDSLReg_" + AplicatnNo + "_" + CompanyID + "_"))
                             {
                                 XmlFileName = F.Name;
-                                _EntryProfileType = XmlFileName.Split('_')[3].ToString();
+                                _EntryProfileType = XmlFileName.Split('_')[3];
                                 break;
                             }
                         }
@@ -2114,7 +2114,6 @@ public partial class DP_CDSL_User_ELRONO_VerifyEditDPAccount : System.Web.UI.Pag
 
             strXmlFiles = fi1.FullName + "~" + fi2.FullName;
             xmlFiles = strXmlFiles.Split('~');
-            oGenericXML = new GenericXML();
             oGenericXML = new GenericXML();
             strGenerateXmlFile = oGenericXML.AppendXMLFiles(clientDocFullPath, xmlFiles);
 
