@@ -16,12 +16,8 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
     #region cbpNameAddress
     protected void CbpNameAddress_Callback(object source, DevExpress.Web.ASPxClasses.CallbackEventArgsBase e)
     {        
-        String strSplitComm = e.Parameter;
-        String[] strSplitCommand;
-        strSplitCommand = strSplitComm.Split('~');
-        String WhichCall;
-
-        WhichCall = strSplitCommand[0];
+        String[] strSplitCommand = e.Parameter.Split('~');
+        String WhichCall = strSplitCommand[0];
         CbpNameAddress.JSProperties["cpBindFrstHlder"] = null;
         CbpNameAddress.JSProperties["cpSaveNameAddress"] = null;
         CbpNameAddress.JSProperties["cpSaveContactPan"] = null;

@@ -23,10 +23,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page, System.Web.Ses
         oGenericXML = new GenericXML();
         oGenericMethod = new GenericMethod();
 
-        string[] strArr = null;
-        char[] splitchar = { '~' };
-        string strSplitCommand = e.Parameter;
-        strArr = strSplitCommand.Split(splitchar);
+        string[] strArr = e.Parameter.Split('~');
         String WhichCall = strArr[0];
 
         // All three client flags are cleared first because JSProperties would otherwise go out
