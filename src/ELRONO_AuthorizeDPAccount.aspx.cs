@@ -199,8 +199,6 @@ public partial class DP_CDSL_User_ELRONO_AuthorizeDPAccount : System.Web.UI.Page
     }
     private void SetStyleForGridViewRow(ASPxGridViewTableRowEventArgs e)
     {
-        int visibleIndex = ((ASPxGridViewRowEventArgs)e).VisibleIndex;
-        string idvalue = Convert.ToString(e.GetValue("CdslOfflineAccount_ID"));
         string authidvalue1 = Convert.ToString(e.GetValue("CdslOfflineAccount_AuthorizeUser1"));
         string authidvalue2 = Convert.ToString(e.GetValue("CdslOfflineAccount_AuthorizeUser2"));
         string authidvalue3 = Convert.ToString(e.GetValue("CdslOfflineAccount_AuthorizeUser3"));

@@ -91,16 +91,10 @@ namespace DevExpress.Web.ASPxGridView
         public string Parameters { get; private set; }
     }
 
-    public class ASPxGridViewRowEventArgs : EventArgs
-    {
-        public ASPxGridViewRowEventArgs(int visibleIndex) { VisibleIndex = visibleIndex; }
-        public int VisibleIndex { get; private set; }
-    }
-
-    public class ASPxGridViewTableRowEventArgs : ASPxGridViewRowEventArgs
+    public class ASPxGridViewTableRowEventArgs : EventArgs
     {
         readonly DataRowView data;
-        internal ASPxGridViewTableRowEventArgs(TableRow row, GridViewRowType rowType, int visibleIndex, DataRowView data) : base(visibleIndex)
+        internal ASPxGridViewTableRowEventArgs(TableRow row, GridViewRowType rowType, DataRowView data)
         {
             Row = row; RowType = rowType; this.data = data;
         }
@@ -256,7 +250,7 @@ namespace DevExpress.Web.ASPxGridView
                     }
                     else if (rows[i].Row.Table.Columns.Contains(text.FieldName)) cell.Text = System.Web.HttpUtility.HtmlEncode(Convert.ToString(rows[i][text.FieldName]));
                 }
-                if (HtmlRowCreated != null) HtmlRowCreated(this, new ASPxGridViewTableRowEventArgs(tr, GridViewRowType.Data, i, rows[i]));
+                if (HtmlRowCreated != null) HtmlRowCreated(this, new ASPxGridViewTableRowEventArgs(tr, GridViewRowType.Data, rows[i]));
                 if (settingsDetail.ShowDetailRow && templates.DetailRow != null)
                 {
                     var detail = new TableRow();
