@@ -190,7 +190,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                     TotalRecord = Convert.ToInt32(dsGen.Tables[0].Rows[0]["TotalRecord"].ToString());
                     // Rounds up to whole pages. With a page size of 10, 25 records give 3 pages
                     // and 20 records give 2.
-                    TotalPage = (TotalRecord % P_PageSize == 0) ? ((TotalRecord / P_PageSize)) : ((TotalRecord / P_PageSize) + 1);
+                    TotalPage = (TotalRecord % P_PageSize == 0) ? TotalRecord / P_PageSize : TotalRecord / P_PageSize + 1;
                     // Navigation panel string is "Flag~StartPage~TotalPage~TotalRecord". A fresh
                     // bind starts from page 1.
                     GridEntryRecord.JSProperties["cpRefreshNavPanel"] = "ShowBtnClick~1~" + TotalPage.ToString() + "~" + TotalRecord.ToString();
@@ -237,7 +237,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                 {
                     #region
                     TotalRecord = Convert.ToInt32(dsGen.Tables[0].Rows[0]["TotalRecord"].ToString());
-                    TotalPage = (TotalRecord % P_PageSize == 0) ? ((TotalRecord / P_PageSize)) : ((TotalRecord / P_PageSize) + 1);
+                    TotalPage = (TotalRecord % P_PageSize == 0) ? TotalRecord / P_PageSize : TotalRecord / P_PageSize + 1;
                     oAspxHelper = new AspxHelper();
                     oAspxHelper.BindGrid(GridEntryRecord, dsGen);
                     GridEntryRecord.JSProperties["cpRefreshNavPanel"] = NavigationFlag + '~' + PagingFrom + '~' + TotalPage.ToString() + '~' + TotalRecord.ToString();
@@ -273,7 +273,7 @@ public partial class ELRONO_CreateDPAccount : System.Web.UI.Page
                 {
                     #region
                     TotalRecord = Convert.ToInt32(dsGen.Tables[0].Rows[0]["TotalRecord"].ToString());
-                    TotalPage = (TotalRecord % P_PageSize == 0) ? ((TotalRecord / P_PageSize)) : ((TotalRecord / P_PageSize) + 1);
+                    TotalPage = (TotalRecord % P_PageSize == 0) ? TotalRecord / P_PageSize : TotalRecord / P_PageSize + 1;
                     oAspxHelper.BindGrid(GridEntryRecord, dsGen);
                     GridEntryRecord.JSProperties["cpRefreshNavPanel"] = "ShowBtnClick~1~" + TotalPage.ToString() + '~' + TotalRecord.ToString();
                     #endregion
